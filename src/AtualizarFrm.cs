@@ -1,0 +1,241 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic;
+using System.Media;
+using System.Management;
+using System.Windows.Forms;
+
+public partial class AtualizarFrm : System.Windows.Forms.Form
+{
+	public AtualizarFrm()
+	{
+		this.Load += new EventHandler(AtualizarFrm_Load);
+		this.MouseEnter += new EventHandler(AtualizarFrm_MouseEnter);
+		InitializeComponent();
+	}
+
+	private void UpdateTimer_Tick(object sender, EventArgs e)
+	{
+		try
+		{
+			if (Operators.CompareString(AppState.string_4, "", false) != 0)
+			{
+				LoginLb.Text = AppUtilities.smethod_21("Labels", "LOGIN") + "\r\n" + AppState.string_4;
+				ValLb.Text = AppUtilities.smethod_21("Labels", "VALIDADE") + "\r\n" + AppState.string_3;
+
+				var processorApiadsada = string.Format("{0} - v{1}", AppContainer.Class1_0.Info.OSFullName, AppContainer.Class1_0.Info.OSVersion);
+
+				int intSpeedProcessor = 0;
+				var query = new System.Management.SelectQuery("Win32_Processor");
+				var searcher = new System.Management.ManagementObjectSearcher(query);
+				var collection = searcher.Get();
+				string valuevaluevalue = "";
+				foreach (ManagementObject classObjectthings in collection)
+				{
+					valuevaluevalue = Conversions.ToString(classObjectthings["Name"]);
+					try
+					{
+						var valuesvaluesvaluessa = valuevaluevalue.Split(' ');
+						foreach (var sa in valuesvaluesvaluessa)
+						{
+							if (sa.ToLower().Contains("ghz"))
+								intSpeedProcessor = Conversions.ToInteger((sa.ToLower().Replace("ghz", "").Split('.')).First());
+						}
+					}
+					catch (Exception ex)
+					{
+						intSpeedProcessor = 10;
+					}
+
+					Debug.WriteLine(string.Format("Processador foi: {0}", intSpeedProcessor));
+				}
+				var searcher2 = new ManagementObjectSearcher("Select * from Win32_OperatingSystem");
+				string memoryText = "";
+				var memoryGb = 0;
+				foreach (var valuesaass in searcher2.Get())
+				{
+					memoryText = (Conversions.ToInteger(valuesaass["TotalVisibleMemorySize"].ToString()) / 1048576.0).ToString("n2") + " Gb";
+
+					memoryGb = Convert.ToInt32(Math.Round(Conversions.ToInteger(valuesaass["TotalVisibleMemorySize"].ToString()) / 1048576.0));
+
+					Debug.WriteLine("Memória foi");
+				}
+
+
+				Debug.WriteLine(processorApiadsada);
+				Debug.WriteLine(valuevaluevalue);
+				Debug.WriteLine(memoryText);
+				Debug.WriteLine(AppState.string_4);
+
+				UpdateTimer.Enabled = false;
+
+				if (Operators.CompareString(Interaction.GetSetting(Application.ProductName, "Avisos", "ReqMemQnt", ""), memoryGb.ToString(), false) != 0)
+					Interaction.SaveSetting(Application.ProductName, "Avisos", "ReqMem", Conversions.ToString(false));
+
+				if (memoryGb < 3 & Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Avisos", "ReqMem", Conversions.ToString(false))) == false)
+				{
+					Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "AVISO_MEMORIA_NAO_ATENDE_REQUISITOS"), MsgBoxStyle.Information, null);
+					Interaction.SaveSetting(Application.ProductName, "Avisos", "ReqMem", Conversions.ToString(true));
+					Interaction.SaveSetting(Application.ProductName, "Avisos", "ReqMemQnt", Conversions.ToString(memoryGb));
+				}
+
+				if (Operators.CompareString(Interaction.GetSetting(Application.ProductName, "Avisos", "ReqProcGHz", ""), intSpeedProcessor.ToString(), false) != 0)
+					Interaction.SaveSetting(Application.ProductName, "Avisos", "ReqProc", Conversions.ToString(false));
+
+				if (Operators.CompareString(Interaction.GetSetting(Application.ProductName, "Savestate", "Erro", "").Trim(), "", false) != 0)
+				{
+					Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ERRO_AO_CARREGAR_SAVESTATE") + Interaction.GetSetting(Application.ProductName, "Savestate", "Erro", ""), MsgBoxStyle.Critical, null);
+					Interaction.SaveSetting(Application.ProductName, "Savestate", "Erro", "");
+				}
+				else if (Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Savestate", "Salvo", Conversions.ToString(true))) == false)
+				{
+					Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ATENCAO_FOI_PROGRAMA_FECHADO_BRUSCAMENTE"), MsgBoxStyle.Exclamation, null);
+					Interaction.SaveSetting(Application.ProductName, "Savestate", "Salvo", Conversions.ToString(true));
+				}
+
+				try
+				{
+					string varValue;
+					if (Operators.CompareString(AppState.string_5, "Marcelo", false) == 0)
+					{
+						varValue = new WebClient().DownloadString("http://203.0.113.10/Avisos/TormeZa23A.txt");
+					}
+					else
+					{
+						varValue = new WebClient().DownloadString("http://203.0.113.10/Avisos/TormeZa23F.txt");
+					}
+					if (varValue.Trim().Length > 1)
+					{
+						if (Operators.CompareString(varValue + Application.ProductVersion, Interaction.GetSetting(Application.ProductName, "Configurações", "Boas-Vindas", ""), false) != 0)
+						{
+							if (varValue.StartsWith("[[BotLink="))
+							{
+								string str36A = varValue.Split(new char[] { Conversions.ToChar(" ") }).First().Replace("[[BotLink=", "").Replace("]]", "");
+								if (Interaction.MsgBox(varValue.Replace(string.Format("[[BotLink={0}]]", str36A), "").TrimStart(), MsgBoxStyle.Question | MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
+								{
+									if (Operators.CompareString(str36A, "https://support.example/suporte/", false) == 0 & AppState.bool_8 == true)
+										str36A = "https://wa.me/5500000000000";
+									if (IsWebLink(str36A))
+										Process.Start(str36A);
+								}
+							}
+							else if (varValue.StartsWith("[[Update]]"))
+							{
+								if (Interaction.MsgBox(varValue.Replace("[[Update]]", "").TrimStart(), MsgBoxStyle.Question | MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
+								{
+									Interaction.Shell(Application.ExecutablePath.Replace(Application.ExecutablePath.Split(new char[] { Conversions.ToChar("\\") }).Last(), "") + @"\updater.exe", AppWinStyle.MinimizedFocus);
+									ProjectData.EndApp();
+								}
+								Interaction.SaveSetting(Application.ProductName, "Configurações", "Boas-Vindas", varValue + Application.ProductVersion);
+							}
+							else
+							{
+								Interaction.MsgBox(varValue, MsgBoxStyle.Information, null);
+								Interaction.SaveSetting(Application.ProductName, "Configurações", "Boas-Vindas", varValue + Application.ProductVersion);
+							}
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+				}
+
+				try
+				{
+					var Reqstrg10 = new WebClient().DownloadString(@"http://203.0.113.10/atualizador/glead/updatesFile.txt");
+					var textsg10 = Reqstrg10.Split(new char[] { Conversions.ToChar("\r") });
+					string stringg10 = "";
+					foreach (var textt10 in textsg10)
+					{
+						if (textt10.Contains("ProductVersion "))
+						{
+							stringg10 = textt10.Trim().Split(new char[] { Conversions.ToChar("=") }).Last();
+							break;
+						}
+					}
+
+					int intg10 = Conversions.ToInteger(stringg10.Trim().Replace(".", ""));
+					int int2g10 = Conversions.ToInteger(Application.ProductVersion.Trim().Replace(".", ""));
+
+					if (intg10 > int2g10)
+					{
+						if (Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ATUALIZACAO_DISPONIVEL_DESEJA_BAIXAR"), MsgBoxStyle.YesNo | MsgBoxStyle.Information) == MsgBoxResult.Yes)
+						{
+							Interaction.Shell(Application.ExecutablePath.Replace(Application.ExecutablePath.Split(new char[] { Conversions.ToChar("\\") }).Last(), "") + @"\updater.exe", AppWinStyle.MinimizedFocus);
+							ProjectData.EndApp();
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+				}
+
+				if (Operators.CompareString(AppUtilities.smethod_24("Navegador"), Interaction.GetSetting(Application.ProductName, "Configurações", "NavegadorPadrão", AppUtilities.smethod_24("Navegador")), false) != 0)
+					Interaction.SaveSetting(Application.ProductName, "Configurações", "Navegador", AppUtilities.smethod_24("Navegador"));
+				Interaction.SaveSetting(Application.ProductName, "Configurações", "NavegadorPadrão", AppUtilities.smethod_24("Navegador"));
+
+				ComboBox1.SelectedIndex = Conversions.ToInteger(Interaction.GetSetting(Application.ProductName, "Configurações", "Navegador", AppUtilities.smethod_24("Navegador")));
+			}
+		}
+		catch (Exception ex)
+		{
+			Debug.WriteLine(string.Format("Erro no timer de configurações do atualizar: {0}", ex.Message));
+		}
+
+		if (AppState.bool_9 && (Operators.CompareString(AppState.string_4, null, false) == 0) | (Operators.CompareString(AppState.string_4, "", false) == 0))
+			ProjectData.EndApp();
+	}
+
+	private void AtualizarBt_Click(object sender, EventArgs e)
+	{
+		try
+		{
+			var Reqstrg11 = new WebClient().DownloadString(@"http://203.0.113.10/atualizador/glead/updatesFile.txt");
+			var textsg11 = Reqstrg11.Split(new char[] { Conversions.ToChar("\r") });
+			string stringg11 = "";
+			foreach (var textt11 in textsg11)
+			{
+				if (textt11.Contains("ProductVersion "))
+				{
+					stringg11 = textt11.Trim().Split(new char[] { Conversions.ToChar("=") }).Last();
+					break;
+				}
+			}
+
+			int intg11 = Conversions.ToInteger(stringg11.Trim().Replace(".", ""));
+			int int2g11 = Conversions.ToInteger(Application.ProductVersion.Trim().Replace(".", ""));
+
+			if (intg11 > int2g11)
+			{
+				if (Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ATUALIZACAO_DISPONIVEL_DESEJA_BAIXAR"), MsgBoxStyle.YesNo | MsgBoxStyle.Information) == MsgBoxResult.Yes)
+				{
+					Interaction.Shell(Application.ExecutablePath.Replace(Application.ExecutablePath.Split(new char[] { Conversions.ToChar("\\") }).Last(), "") + @"\updater.exe", AppWinStyle.MinimizedFocus);
+					ProjectData.EndApp();
+				}
+			}
+			else
+			{
+				Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "NENHUMA_ATUALIZACAO_DISPONIVEL"), MsgBoxStyle.Information);
+			}
+		}
+		catch (Exception ex)
+		{
+		}
+	}
+
+	private void RefLoginBt_Click(object sender, EventArgs e)
+	{
+		AppState.bool_10 = true;
+		AppContainer.Class3_0.FrmLogin_0.ShowDialog();
+	}
+
+	private static bool IsWebLink(string link)
+	{
+		Uri uri;
+		return Uri.TryCreate(link, UriKind.Absolute, out uri)
+			&& (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
+	}
+}

@@ -1,0 +1,623 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using FontAwesome.Sharp;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using NAudio.Wave;
+using OpenQA.Selenium;
+using Conversions = Microsoft.VisualBasic.CompilerServices.Conversions;
+using DateAndTime = Microsoft.VisualBasic.DateAndTime;
+using Interaction = Microsoft.VisualBasic.Interaction;
+using ProjectData = Microsoft.VisualBasic.CompilerServices.ProjectData;
+
+public partial class EnvioPrivado : Form
+{
+    internal virtual IconButton SmsIconButton
+    {
+        get => _SMSIcBt;
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = OpenWebsite;
+            IconButton sMSIcBt = _SMSIcBt;
+            if (sMSIcBt != null)
+            {
+                sMSIcBt.Click -= value2;
+            }
+            _SMSIcBt = value;
+            sMSIcBt = _SMSIcBt;
+            if (sMSIcBt != null)
+            {
+                sMSIcBt.Click += value2;
+            }
+        }
+    }
+
+    internal virtual IconButton SmsButton
+    {
+        get => _SMSBt;
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = OpenWebsite;
+            IconButton sMSBt = _SMSBt;
+            if (sMSBt != null)
+            {
+                sMSBt.Click -= value2;
+            }
+            _SMSBt = value;
+            sMSBt = _SMSBt;
+            if (sMSBt != null)
+            {
+                sMSBt.Click += value2;
+            }
+        }
+    }
+
+    internal virtual Label DelaySegLb
+    {
+        get => _DelaySegLb;
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set => _DelaySegLb = value;
+    }
+
+    internal virtual NumericUpDown Delay2Bx
+    {
+        get => _Delay2Bx;
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = SaveDelay2;
+            NumericUpDown delay2Bx = _Delay2Bx;
+            if (delay2Bx != null)
+            {
+                delay2Bx.ValueChanged -= value2;
+            }
+            _Delay2Bx = value;
+            delay2Bx = _Delay2Bx;
+            if (delay2Bx != null)
+            {
+                delay2Bx.ValueChanged += value2;
+            }
+        }
+    }
+
+    internal virtual NumericUpDown Delay1Bx
+    {
+        get => _Delay1Bx;
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = SaveDelay1;
+            NumericUpDown delay1Bx = _Delay1Bx;
+            if (delay1Bx != null)
+            {
+                delay1Bx.ValueChanged -= value2;
+            }
+            _Delay1Bx = value;
+            delay1Bx = _Delay1Bx;
+            if (delay1Bx != null)
+            {
+                delay1Bx.ValueChanged += value2;
+            }
+        }
+    }
+
+    internal virtual Label DelayTracoLb
+    {
+        get => _DelayTracoLb;
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set => _DelayTracoLb = value;
+    }
+
+    private void EnvioPrivado_Load(object sender, EventArgs e)
+    {
+        if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim()))
+        {
+            try
+            {
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim());
+            }
+            catch (Exception projectError)
+            {
+                ProjectData.SetProjectError(projectError);
+                ProjectData.ClearProjectError();
+            }
+        }
+        BackgroundImage = null;
+        SetStyle(ControlStyles.SupportsTransparentBackColor, value: true);
+        BackColor = Color.Transparent;
+        NomeBt.Text = ServiceHelpers.LookupText("Botoes", "NOME");
+        RemBt.Text = ServiceHelpers.LookupText("Botoes", "REMOVER");
+        NomeLegBt.Text = ServiceHelpers.LookupText("Botoes", "NOME");
+        NomeMsgBt.Text = ServiceHelpers.LookupText("Botoes", "NOME");
+        FiltroBt.Text = ServiceHelpers.LookupText("Botoes", "NUMERO");
+        AdcBt.Text = ServiceHelpers.LookupText("Botoes", "ADICIONAR");
+        ImportBt.Text = ServiceHelpers.LookupText("Botoes", "IMPORTAR");
+        LimparArqBt.Text = ServiceHelpers.LookupText("Botoes", "LIMPAR");
+        SalvarEnvBt.Text = ServiceHelpers.LookupText("Botoes", "SALVAR");
+        LimparLstBt.Text = ServiceHelpers.LookupText("Botoes", "LIMPAR");
+        RmvDigBt.Text = ServiceHelpers.LookupText("Botoes", "REM_DIGITO");
+        NoveExtraBt.Text = ServiceHelpers.LookupText("Botoes", "9_EXTRA");
+        VariavelBt.Text = ServiceHelpers.LookupText("Botoes", "VARIAVEL");
+        ImportArqBt.Text = ServiceHelpers.LookupText("Botoes", "IMPORTAR");
+        ProgressoLb.Text = ServiceHelpers.LookupText("Labels", "PROGRESSO");
+        DigitarBt.Text = ServiceHelpers.LookupText("RadioButton", "DIGITAR");
+        GravarReproduzir.Text = ServiceHelpers.LookupText("Botoes", "GRAVAR");
+        ContatoLb.Text = ServiceHelpers.LookupText("Labels", "ENVIAR_CONTATO");
+        ColarBt.Text = ServiceHelpers.LookupText("RadioButton", "COLAR_TEXTO");
+        LegLb.Text = ServiceHelpers.LookupText("Labels", "TEXTO_LEGENDA_MIDIA");
+        PrevLb.Text = ServiceHelpers.LookupText("Labels", "PREVISAO_TERMINO_P");
+        RmvEnvBt.Text = ServiceHelpers.LookupText("Botoes", "REMOVER_ENVIADOS");
+        ApagarBx.Text = ServiceHelpers.LookupText("CheckBox", "APAGAR_CONVERSA");
+        RmvFalhasBt.Text = ServiceHelpers.LookupText("Botoes", "REMOVER_FALHAS");
+        SilenciarBx.Text = ServiceHelpers.LookupText("Botoes", "SILENCIAR_CONVERSA");
+        LimiteEnviosLb.Text = ServiceHelpers.LookupText("Labels", "LIMITE_DE_ENVIOS");
+        RmvSNumBt.Text = ServiceHelpers.LookupText("Botoes", "REMOVER_ESPACOS_EM_BRANCO");
+        SalvarTudoToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_TUDO");
+        ManualmenteToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "MANUALMENTE");
+        SalvarComFalhaToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_COM_FALHA");
+        APartirDeUmCSVTXTToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "A_PARTIR_DE_CSV");
+        SalvarTentativasToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_TENTATIVAS");
+        SalvarComSucessoToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_COM_SUCESSO");
+        VarsMenuItemZero.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_NAO_ENVIADOS");
+        Delay1Bx.Value = Conversions.ToDecimal(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay1", ServiceHelpers.GetConfigValue("Delay1")));
+        Delay2Bx.Value = Conversions.ToDecimal(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay2", ServiceHelpers.GetConfigValue("Delay2")));
+        IsFiltered = true;
+    }
+
+    private void ShowImportMenu(object sender, EventArgs e)
+    {
+        ImportMn.Show();
+        Point point = PointToScreen(ImportBt.Location);
+        ImportMn.Left = point.X;
+        ImportMn.Top = checked(point.Y + 23);
+    }
+
+    private void ClearSendList(object sender, EventArgs e)
+    {
+        AEnviarLst.Items.Clear();
+    }
+
+    private void StartSending(object sender, EventArgs e)
+    {
+        if (AEnviarLst.Items.Count > 0)
+        {
+            if (IsConverting)
+            {
+                GravarReproduzir.PerformClick();
+            }
+            LastSendTime = Conversions.ToDate(DateAndTime.Now.ToString("dd MMMM yyyy HH:mm"));
+            FailedCount2 = 0;
+            FailedCount = 0;
+            SentCount = 0;
+            CurrentMessage = "";
+            DelaySeconds = 0;
+            ProgressoLb.Text = string.Format("{0} 0%", ServiceHelpers.LookupText("LABELS", "PROGRESSO"));
+            SuccessCount = 0;
+            AttemptCount = 0;
+            TotalItems = 1;
+            ProgressoBr.Value = 0;
+            ProgressoBr.Visible = true;
+            ProgressoLb.Visible = true;
+            IsStopped = true;
+            IsOptionEnabled = false;
+            Thread thread = new Thread(ApplyDefaults);
+            thread.SetApartmentState(ApartmentState.MTA);
+            thread.Priority = ThreadPriority.AboveNormal;
+            thread.Start();
+        }
+        else
+        {
+            Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "LISTA_VAZIA"), MsgBoxStyle.Exclamation);
+        }
+    }
+
+    private void AddAudioFile(object sender, EventArgs e)
+    {
+        OpenFileDialog openFileDialog = new OpenFileDialog();
+        if (openFileDialog.ShowDialog() == DialogResult.OK)
+        {
+            if (FileSystem.FileLen(openFileDialog.FileName) > 83886080L)
+            {
+                Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "TAMANHO_ARQUIVO_NAO_PODE_SER_MAIOR_80MB"), MsgBoxStyle.Exclamation);
+                return;
+            }
+            string text = openFileDialog.FileName;
+            if (openFileDialog.FileName.ToLower().EndsWith(".mp3") & Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Configurações", "MP3Convert", ServiceHelpers.GetConfigValue("MP3Convert"))))
+            {
+                try
+                {
+                    string text2 = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", DateAndTime.Now.ToString("ddMMyyyyHHmmss"));
+                    Mp3FileReader waveProvider = new Mp3FileReader(text);
+                    WaveFileWriter.CreateWaveFile(text2, waveProvider);
+                    text = text2;
+                }
+                catch (Exception projectError)
+                {
+                    ProjectData.SetProjectError(projectError);
+                    ProjectData.ClearProjectError();
+                }
+            }
+            AttachmentsComboBox.Items.Add(text);
+            AttachmentPaths.Add("");
+            AttachmentsComboBox.SelectedIndex = checked(AttachmentsComboBox.Items.Count - 1);
+        }
+    }
+
+    private void RemoveSelectedFile(object sender, EventArgs e)
+    {
+        try
+        {
+            if (AttachmentsComboBox.Items.Count == 1)
+            {
+                LegendaBx.Enabled = false;
+                LegendaBx.Text = "";
+            }
+            if (Operators.CompareString(AttachmentsComboBox.Text, CurrentNumber, TextCompare: false) == 0)
+            {
+                PageIndex = 0;
+            }
+            AttachmentPaths.RemoveAt(AttachmentsComboBox.SelectedIndex);
+            AttachmentsComboBox.Items.RemoveAt(AttachmentsComboBox.SelectedIndex);
+            AttachmentsComboBox.SelectedIndex = checked(AttachmentsComboBox.Items.Count - 1);
+            LegendaBx.Text = AttachmentPaths[AttachmentsComboBox.SelectedIndex];
+        }
+        catch (Exception projectError)
+        {
+            ProjectData.SetProjectError(projectError);
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    private void ShowSelectedCaption(object sender, EventArgs e)
+    {
+        if (Operators.CompareString(ServiceHelpers.ReplaceMediaPlaceholders("a", AttachmentsComboBox.Text, "", "", "", "", "", "", "", ""), "", TextCompare: false) == 0)
+        {
+            LegendaBx.Visible = false;
+        }
+        else
+        {
+            LegendaBx.Visible = true;
+        }
+        try
+        {
+            LegendaBx.Text = AttachmentPaths[AttachmentsComboBox.SelectedIndex];
+        }
+        catch (Exception projectError)
+        {
+            ProjectData.SetProjectError(projectError);
+            AttachmentPaths = new List<string>();
+            foreach (object item in AttachmentsComboBox.Items)
+            {
+                RuntimeHelpers.GetObjectValue(item);
+                AttachmentPaths.Add("");
+            }
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    private void SaveCaption(object sender, EventArgs e)
+    {
+        try
+        {
+            AttachmentPaths[AttachmentsComboBox.SelectedIndex] = LegendaBx.Text;
+        }
+        catch (Exception projectError)
+        {
+            ProjectData.SetProjectError(projectError);
+            AttachmentPaths = new List<string>();
+            foreach (object item in AttachmentsComboBox.Items)
+            {
+                RuntimeHelpers.GetObjectValue(item);
+                AttachmentPaths.Add("");
+            }
+            ProjectData.ClearProjectError();
+        }
+    }
+
+    private void UpdateCaptionEnabled(object sender, EventArgs e)
+    {
+        if (Operators.CompareString(AttachmentsComboBox.Text, "", TextCompare: false) != 0)
+        {
+            LegendaBx.Enabled = true;
+        }
+        else
+        {
+            LegendaBx.Enabled = false;
+        }
+    }
+
+    private void SendMessagesWorker()
+    {
+        ref int reference = ref DelaySeconds;
+        checked
+        {
+            reference++;
+            ServiceHelpers.StartDriverCleanup(Browser, PendingItems, "");
+            IsSendRunning = true;
+            DriverState.IsActive = false;
+            DriverState = ServiceHelpers.StartDriver(ref Browser, ref PendingItems, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim(), null, true, CurrentNumber);
+            IsSendRunning = false;
+            try
+            {
+                if (!DriverState.IsActive)
+                {
+                    IsClosing = true;
+                }
+            }
+            catch (Exception projectError)
+            {
+                ProjectData.SetProjectError(projectError);
+                Exception ex = projectError;
+                Debug.WriteLine("Erro ao continuar: " + ex.Message);
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+
+    private void EnterPauseMode(object sender, EventArgs e)
+    {
+        if (IsConverting)
+        {
+            IsImporting = true;
+            GravarReproduzir.Text = ServiceHelpers.LookupText("Botoes", "PARAR");
+        }
+    }
+
+    private void ExitPauseMode(object sender, EventArgs e)
+    {
+        IsImporting = false;
+    }
+
+    private void BlinkRecordButton(object sender, EventArgs e)
+    {
+        if (IsConverting)
+        {
+            SendIntervalTimer.Enabled = false;
+            Button gravarReproduzir = GravarReproduzir;
+            gravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(89, 27, 25);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(89, 27, 25);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(169, 18, 32);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(169, 18, 32);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(249, 9, 37);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(249, 9, 37);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(255, 0, 42);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 0, 42);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(255, 0, 42);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 0, 42);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(249, 9, 37);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(249, 9, 37);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(169, 18, 32);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(169, 18, 32);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(89, 27, 25);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(89, 27, 25);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
+            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
+            ServiceHelpers.WaitWithEvents(90);
+            gravarReproduzir = null;
+            SendIntervalTimer.Enabled = true;
+        }
+        else
+        {
+            GravarReproduzir.BackColor = Color.Transparent;
+        }
+    }
+
+    private void RefreshSendStatus(object sender, EventArgs e)
+    {
+        if (!Information.IsNothing(LastAttemptTime) && DateTime.Compare(LastAttemptTime, DateAndTime.Now) <= 0 & IsConverting)
+        {
+            GravarReproduzir.PerformClick();
+            LastAttemptTime = DateTime.MinValue;
+        }
+        if (IsConverting & !IsImporting)
+        {
+            GravarReproduzir.Text = string.Format("{0}", LastAttemptTime.Subtract(DateAndTime.Now).ToString("m\\:ss"));
+        }
+        if (!LegendaBx.Enabled)
+        {
+            LegendaBx.Text = "";
+        }
+        if (AEnviarLst.Items.Count > 0)
+        {
+            PrevLb.Visible = true;
+        }
+        else
+        {
+            PrevLb.Visible = false;
+        }
+        checked
+        {
+            if (!IsStopped)
+            {
+                DateTime dateTime_ = DateAndTime.Now;
+                if (Operators.CompareString(CurrentNumber, "", TextCompare: false) == 0)
+                {
+                    foreach (object item in AttachmentsComboBox.Items)
+                    {
+                        CurrentNumber = Conversions.ToString(item);
+                        if (!CurrentNumber.ToString().ToLower().EndsWith(".wav"))
+                        {
+                            CurrentNumber = "";
+                            continue;
+                        }
+                        break;
+                    }
+                    if (Operators.CompareString(CurrentNumber, "", TextCompare: false) != 0 & PageIndex == 0)
+                    {
+                        try
+                        {
+                            WaveStream waveStream = new MediaFoundationReader(WavFileName);
+                            PageIndex = (int)Math.Round(waveStream.TotalTime.TotalMilliseconds);
+                        }
+                        catch (Exception projectError)
+                        {
+                            ProjectData.SetProjectError(projectError);
+                            ProjectData.ClearProjectError();
+                        }
+                    }
+                }
+                dateTime_ = dateTime_.AddSeconds(30.0);
+                dateTime_ = dateTime_.AddSeconds((Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay1", ServiceHelpers.GetConfigValue("Delay1"))) + Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay2", ServiceHelpers.GetConfigValue("Delay2")))) / 2.0 * (double)AEnviarLst.Items.Count);
+                dateTime_ = dateTime_.AddSeconds(7 * AEnviarLst.Items.Count);
+                dateTime_ = dateTime_.AddMilliseconds(PageIndex * AEnviarLst.Items.Count);
+                foreach (object item2 in AttachmentsComboBox.Items)
+                {
+                    object objectValue = RuntimeHelpers.GetObjectValue(item2);
+                    if (Operators.CompareString(AttachmentsComboBox.Text, "", TextCompare: false) != 0 & Operators.CompareString(objectValue.ToString(), CurrentNumber, TextCompare: false) != 0)
+                    {
+                        dateTime_ = dateTime_.AddSeconds(12 * AEnviarLst.Items.Count);
+                    }
+                }
+                int num = 0;
+                if (Operators.CompareString(ContatoBx.Text, "", TextCompare: false) != 0)
+                {
+                    dateTime_ = dateTime_.AddSeconds(5 * AEnviarLst.Items.Count);
+                }
+                if (ApagarBx.Checked)
+                {
+                    dateTime_ = dateTime_.AddSeconds(4 * AEnviarLst.Items.Count);
+                }
+                try
+                {
+                    foreach (object tabPage in MensagensTab.TabPages)
+                    {
+                        object objectValue2 = RuntimeHelpers.GetObjectValue(tabPage);
+                        foreach (TextBox item3 in (IEnumerable)NewLateBinding.LateGet(objectValue2, null, "Controls", new object[0], null, null, null))
+                        {
+                            TextBox textBox = item3;
+                            try
+                            {
+                                num += textBox.Text.Length;
+                            }
+                            catch (Exception projectError2)
+                            {
+                                ProjectData.SetProjectError(projectError2);
+                                ProjectData.ClearProjectError();
+                            }
+                        }
+                    }
+                    num = (int)Math.Round((double)num / (double)MensagensTab.TabPages.Count);
+                }
+                catch (Exception projectError3)
+                {
+                    ProjectData.SetProjectError(projectError3);
+                    ProjectData.ClearProjectError();
+                }
+                dateTime_ = dateTime_.AddMilliseconds(Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Digitação", ServiceHelpers.GetConfigValue("Digitação"))) * 5.0 * (double)num * (double)AEnviarLst.Items.Count);
+                dateTime_ = dateTime_.AddSeconds(5.0);
+                DelayStart = dateTime_;
+                PrevLb.Text = string.Format("{0}{1}", ServiceHelpers.LookupText("Labels", "PREVISAO_TERMINO_P"), dateTime_.ToString("HH:mm:ss"));
+            }
+        }
+        if (IsClosing)
+        {
+            PausarBt.IconColor = Color.FromArgb(0, 0, 0);
+            PararBt.IconColor = Color.FromArgb(0, 0, 0);
+        }
+        else
+        {
+            PausarBt.Enabled = true;
+            PararBt.Enabled = true;
+            PausarBt.IconColor = Color.FromArgb(255, 255, 255);
+            PararBt.IconColor = Color.FromArgb(255, 255, 255);
+        }
+        if (IsStopped)
+        {
+            EnviarBt.Visible = false;
+            PararBt.Visible = true;
+            PausarBt.Visible = true;
+            if (IsClosing)
+            {
+                EnviarBt.Enabled = false;
+                PararBt.Enabled = false;
+                PausarBt.Enabled = false;
+                if (Operators.CompareString(EnviarBt.Text, ServiceHelpers.LookupText("Botoes", "PARANDO") + "...", TextCompare: false) == 0)
+                {
+                    EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "PARANDO");
+                }
+                else if (Operators.CompareString(EnviarBt.Text, ServiceHelpers.LookupText("Botoes", "PARANDO") + "..", TextCompare: false) == 0)
+                {
+                    EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "PARANDO") + "...";
+                }
+                else if (Operators.CompareString(EnviarBt.Text, ServiceHelpers.LookupText("Botoes", "PARANDO") + ".", TextCompare: false) == 0)
+                {
+                    EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "PARANDO") + "..";
+                }
+                else if (Operators.CompareString(EnviarBt.Text, ServiceHelpers.LookupText("Botoes", "PARANDO"), TextCompare: false) == 0 | Operators.CompareString(EnviarBt.Text, ServiceHelpers.LookupText("Botoes", "PARAR"), TextCompare: false) == 0)
+                {
+                    EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "PARANDO") + ".";
+                }
+            }
+            else
+            {
+                if (IsOptionEnabled)
+                {
+                    PausarBt.IconChar = IconChar.Play;
+                    EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "RESUMIR");
+                }
+                else
+                {
+                    PausarBt.IconChar = IconChar.Pause;
+                    EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "PARAR");
+                }
+                ProgressoBr.Visible = true;
+                ProgressoLb.Visible = true;
+            }
+        }
+        else
+        {
+            IsSendRunning = false;
+            DriverState.IsActive = false;
+            EnviarBt.Visible = true;
+            PararBt.Visible = false;
+            PausarBt.Visible = false;
+            EnviarBt.Enabled = true;
+            EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "INICIAR");
+            ProgressoBr.Visible = false;
+            ProgressoLb.Visible = false;
+        }
+    }
+
+    private void AddMessageTab(object sender, EventArgs e)
+    {
+        MensagensTab.TabPages.Add("Mensagem " + Conversions.ToString(checked(MensagensTab.TabPages.Count + 1)));
+        TextBox textBox = new TextBox();
+        textBox.Name = "MsgBx";
+        textBox.Multiline = true;
+        textBox.ScrollBars = ScrollBars.Vertical;
+        textBox.BorderStyle = BorderStyle.FixedSingle;
+        textBox.Dock = DockStyle.Fill;
+        textBox.Margin = new Padding(3, 4, 3, 4);
+        textBox.Font = MensagensTab.Font;
+        MensagensTab.TabPages[checked(MensagensTab.TabPages.Count - 1)].Controls.Add(textBox);
+        MensagensTab.SelectedTab = MensagensTab.TabPages[checked(MensagensTab.TabPages.Count - 1)];
+    }
+
+    private void RemoveMessageTab(object sender, EventArgs e)
+    {
+        if (MensagensTab.TabPages.Count > 1)
+        {
+            MensagensTab.TabPages.Remove(MensagensTab.SelectedTab);
+        }
+    }
+}

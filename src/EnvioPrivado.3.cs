@@ -1,0 +1,727 @@
+using Highborn;
+using Microsoft.CSharp;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Support.UI;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+
+public partial class EnvioPrivado : Form
+{
+    private void InsertVar3(object sender, EventArgs e)
+    {
+        // The caret is saved first because replacing Text resets the selection. It is then moved
+        // past the inserted tag. "[[VARX]]" has the same 8-character length as every tag, so a
+        // caret at 5 ends at 13.
+        int selectionStart = LegendaBx.SelectionStart;
+        LegendaBx.Text = LegendaBx.Text.Insert(LegendaBx.SelectionStart, "[[VAR3]]");
+        // The box is focused first so that the caret position set next is visible.
+        LegendaBx.Select();
+        LegendaBx.Select(selectionStart + "[[VARX]]".Length, 0);
+    }
+
+    private void InsertVar4(object sender, EventArgs e)
+    {
+        int selectionStart = LegendaBx.SelectionStart;
+        LegendaBx.Text = LegendaBx.Text.Insert(LegendaBx.SelectionStart, "[[VAR4]]");
+        LegendaBx.Select();
+        LegendaBx.Select(selectionStart + "[[VARX]]".Length, 0);
+    }
+
+    private void InsertVar5(object sender, EventArgs e)
+    {
+        int selectionStart = LegendaBx.SelectionStart;
+        LegendaBx.Text = LegendaBx.Text.Insert(LegendaBx.SelectionStart, "[[VAR5]]");
+        LegendaBx.Select();
+        LegendaBx.Select(selectionStart + "[[VARX]]".Length, 0);
+    }
+
+    private void InsertVar6(object sender, EventArgs e)
+    {
+        int selectionStart = LegendaBx.SelectionStart;
+        LegendaBx.Text = LegendaBx.Text.Insert(LegendaBx.SelectionStart, "[[VAR6]]");
+        LegendaBx.Select();
+        LegendaBx.Select(selectionStart + "[[VARX]]".Length, 0);
+    }
+
+    private void InsertVar7(object sender, EventArgs e)
+    {
+        int selectionStart = LegendaBx.SelectionStart;
+        LegendaBx.Text = LegendaBx.Text.Insert(LegendaBx.SelectionStart, "[[VAR7]]");
+        LegendaBx.Select();
+        LegendaBx.Select(selectionStart + "[[VARX]]".Length, 0);
+    }
+
+    private void FilterByVariable(object sender, EventArgs e)
+    {
+        // The prompt answer goes to the handler as its payload. The handler runs on its own STA
+        // thread, so the form stays responsive.
+        SendHandler handler = new SendHandler();
+        handler.Owner = this;
+        handler.Payload = Interaction.InputBox(ServiceHelpers.LookupText("Mensagens", "AVISO_FILTRAR_VARIAVEL"));
+        Thread thread = new Thread(handler.Invoke);
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+    }
+
+    /// <summary>
+    /// An empty filter leaves the list untouched. Otherwise each row is kept only if one of its
+    /// variable columns contains the filter text, ignoring case.
+    /// </summary>
+    private void FilterSendList(string filter)
+    {
+        IEnumerator enumerator = default(IEnumerator);
+        IEnumerator enumerator2 = default(IEnumerator);
+        IEnumerator enumerator3 = default(IEnumerator);
+        if (!Operators.CompareString(filter, "", TextCompare: false).Equals(0))
+        {
+            // Rows are checked from the last index down, so removing the current row never shifts
+            // the index of a row still to be checked. With 5 rows the first check is on index 4.
+            int num = AEnviarLst.Items.Count - 1;
+            // The rows are cloned into a detached list and the loop walks that copy, so removing
+            // rows from AEnviarLst does not disturb the enumerator.
+            ListView listView = new ListView();
+            try
+            {
+                enumerator3 = AEnviarLst.Items.GetEnumerator();
+                while (enumerator3.MoveNext())
+                {
+                    ListViewItem listViewItem = (ListViewItem)enumerator3.Current;
+                    try
+                    {
+                        NewLateBinding.LateCall(listView.Items, null, "Add", new object[1]
+                        {
+                        listViewItem.Clone()
+                        }, null, null, null, IgnoreReturn: true);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A row that fails to clone is left out of the copy, and the loop goes on.
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                }
+            }
+            finally
+            {
+                if (enumerator3 is IDisposable)
+                {
+                    (enumerator3 as IDisposable).Dispose();
+                }
+            }
+            // Hiding the list while rows are removed avoids a repaint after each removal.
+            AEnviarLst.Visible = false;
+            try
+            {
+                enumerator = listView.Items.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    try
+                    {
+                        bool flag = false;
+                        int num2 = 0;
+                        try
+                        {
+                            // The copy and AEnviarLst share indices, so the row checked in the
+                            // copy is the same row that gets removed below.
+                            enumerator2 = listView.Items[num].SubItems.GetEnumerator();
+                            while (enumerator2.MoveNext())
+                            {
+                                ListViewItem.ListViewSubItem listViewSubItem = (ListViewItem.ListViewSubItem)enumerator2.Current;
+                                // The first three subitems are the status, name and phone columns
+                                // that LoadFromListView creates. Only the columns after them are
+                                // matched.
+                                if (num2 < 3)
+                                {
+                                    num2++;
+                                    continue;
+                                }
+                                if (listViewSubItem.Text.ToLower().Contains(filter.ToLower()))
+                                {
+                                    flag = true;
+                                    break;
+                                }
+                            }
+                        }
+                        finally
+                        {
+                            if (enumerator2 is IDisposable)
+                            {
+                                (enumerator2 as IDisposable).Dispose();
+                            }
+                        }
+                        // A row without any matching variable is removed, so several filters in a
+                        // row narrow the list further.
+                        if (!flag)
+                        {
+                            AEnviarLst.Items[num].Remove();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failure on one row leaves that row in place. The index still steps
+                        // down, so the remaining rows stay aligned.
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                    num--;
+                }
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                {
+                    (enumerator as IDisposable).Dispose();
+                }
+            }
+            AEnviarLst.Visible = true;
+        }
+    }
+
+    /// <summary>
+    /// Appends the rows of source to the send list without clearing it. An empty source only shows
+    /// a message.
+    /// </summary>
+    public void LoadFromListView(ListView source)
+    {
+        if (source.Items.Count == 0)
+        {
+            Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "LISTA_VAZIA"));
+        }
+        else
+        {
+            AEnviarLst.Visible = false;
+            IEnumerator enumerator = default(IEnumerator);
+            try
+            {
+                enumerator = source.Items.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    ListViewItem listViewItem = (ListViewItem)enumerator.Current;
+                    // With more than one column, column 0 is the name and column 1 the phone. With
+                    // a single column, column 0 is the phone and the name is left blank.
+                    bool num2 = source.Columns.Count > 1;
+                    // In the two-column case a row is skipped only when both name and phone are
+                    // blank. A single-column source never skips a row.
+                    if (!num2 || (!(Operators.CompareString(listViewItem.Text.Trim(), "", TextCompare: false) == 0) || !(Operators.CompareString(listViewItem.SubItems[1].Text.Trim(), "", TextCompare: false) == 0)))
+                    {
+                        // Every new row starts with the waiting status text. Its name and cleaned
+                        // phone follow as subitems 1 and 2.
+                        ListViewItem listViewItem2 = new ListViewItem(ServiceHelpers.LookupText("Botoes", "AGUARDANDO"));
+                        listViewItem2.SubItems.Add(num2 ? listViewItem.Text : "");
+                        listViewItem2.SubItems.Add(ServiceHelpers.CleanPhoneNumber(num2 ? listViewItem.SubItems[1].Text : listViewItem.Text));
+                        AEnviarLst.Items.Add(listViewItem2);
+                    }
+                }
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                {
+                    (enumerator as IDisposable).Dispose();
+                }
+            }
+            AEnviarLst.Visible = true;
+            // After loading, the main menu's send button is clicked.
+            AppContainer.Class3_0.MenuPrincipal_0.EnvioBt.PerformClick();
+        }
+    }
+
+    /// <summary>
+    /// Turning ApagarBx on forces SilenciarBx off and locks it. Turning ApagarBx off unlocks
+    /// SilenciarBx but does not re-check it.
+    /// </summary>
+    private void UpdateSilenceState(object sender, EventArgs e)
+    {
+        if (ApagarBx.Checked)
+        {
+            SilenciarBx.Enabled = false;
+            SilenciarBx.Checked = false;
+        }
+        else
+        {
+            SilenciarBx.Enabled = true;
+        }
+    }
+
+    /// <summary>
+    /// The dialog opens filled with the current poll. The stored title, options and count change
+    /// only if the dialog is confirmed, so cancelling keeps them.
+    /// </summary>
+    private void EditPoll(object sender, EventArgs e)
+    {
+        AdcEnquete adcEnquete = new AdcEnquete();
+        adcEnquete.TituloBx.Text = StatusText;
+        List<string>.Enumerator enumerator = NameList.GetEnumerator();
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                string current = enumerator.Current;
+                TextBox textBox = adcEnquete.OptionsBox;
+                // Options are joined with CRLF and no newline goes before the first one, so each
+                // option fills one line of the box.
+                textBox.Text = textBox.Text + string.Format("{0}{1}", (adcEnquete.OptionsBox.Text.Length > 0) ? "\r\n" : "", current);
+            }
+        }
+        finally
+        {
+            enumerator.Dispose();
+        }
+        adcEnquete.QuantBx.Value = Repetitions;
+        adcEnquete.ShowDialog();
+        if (adcEnquete.Confirmed)
+        {
+            StatusText = adcEnquete.TituloBx.Text;
+            NameList.Clear();
+            // Blank lines are dropped and each option is trimmed. Entering no options leaves
+            // NameList empty.
+            string[] lines = adcEnquete.OptionsBox.Lines;
+            foreach (string text in lines)
+            {
+                if (!Operators.CompareString(text.Trim(), "", TextCompare: false).Equals(0))
+                {
+                    NameList.Add(text.TrimStart().TrimEnd());
+                }
+            }
+            // QuantBx holds a decimal. Convert.ToInt32 rounds a fractional value to the nearest
+            // even integer, so 2.5 becomes 2.
+            Repetitions = Convert.ToInt32(adcEnquete.QuantBx.Value);
+        }
+    }
+
+    private void OpenWebsite(object sender, EventArgs e)
+    {
+        Process.Start("https://lines.example/");
+    }
+
+    /// <summary>
+    /// The delay is written to the per-user settings store only while IsFiltered is true. Otherwise
+    /// a change lasts only for the current session.
+    /// </summary>
+    private void SaveDelay1(object sender, EventArgs e)
+    {
+        if (IsFiltered)
+        {
+            Interaction.SaveSetting(Application.ProductName, "Configurações", "Delay1", Conversions.ToString(Delay1Bx.Value));
+        }
+    }
+
+    private void SaveDelay2(object sender, EventArgs e)
+    {
+        if (IsFiltered)
+        {
+            Interaction.SaveSetting(Application.ProductName, "Configurações", "Delay2", Conversions.ToString(Delay2Bx.Value));
+        }
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void EnvioPrivado_Leave(object sender, EventArgs e)
+    {
+        StopRecordingIfActive();
+    }
+
+    /// <summary>
+    /// These handlers all forward to the same two actions: the even-numbered ones start sending and
+    /// the odd-numbered ones save the report. Changing one of those actions changes every control
+    /// wired to these handlers.
+    /// </summary>
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary73(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary74(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary75(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary76(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary77(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary78(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary79(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary80(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary81(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary82(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary83(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary84(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary85(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary86(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary87(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary88(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary89(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary90(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary91(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary92(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary93(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary94(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary95(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary96(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary97(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary98(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary99(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary100(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary101(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary102(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary103(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary104(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary105(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary106(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary107(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary108(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary109(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary110(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary111(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary112(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary113(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary114(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary115(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary116(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary117(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary118(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary119(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary120(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary121(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary122(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary123(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary124(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardPrimary125(object sender, EventArgs e)
+    {
+        StartSendAsync();
+    }
+
+    [SpecialName]
+    [DebuggerHidden]
+    private void ForwardSecondary126(object sender, EventArgs e)
+    {
+        StartSaveReportAsync();
+    }
+
+    [SpecialName]
+    private void ApplyDefaults()
+    {
+        method_8();
+    }
+
+    [SpecialName]
+    private void ApplyLayout()
+    {
+        ImportContacts();
+    }
+}

@@ -1,0 +1,875 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+
+public partial class EnvioPrivado : Form
+{
+    /// <summary>
+    /// Opens the dialog, then inserts AppState.string_18 at the caret of every control on the
+    /// selected message tab. The dialog result is not checked, so the insertion runs whenever the
+    /// dialog closes.
+    /// </summary>
+    private void InsertSpintaxIntoAllTabs(object sender, EventArgs e)
+    {
+        checked
+        {
+            try
+            {
+                AppContainer.Class3_0.SpintaxG_0.ShowDialog();
+                IEnumerator enumerator = null;
+                try
+                {
+                    enumerator = this.MensagensTab.SelectedTab.Controls.GetEnumerator();
+                    while (enumerator.MoveNext())
+                    {
+                        // Every control on the selected tab is cast to TextBox. Any other control
+                        // throws here, which ends this loop and drops into the outer catch.
+                        TextBox textBox = (TextBox)enumerator.Current;
+                        try
+                        {
+                            // Remembers the caret before Text is reassigned, so the caret can be
+                            // placed right after the inserted text.
+                            int selectionStart = textBox.SelectionStart;
+                            textBox.Text = textBox.Text.Insert(selectionStart, AppState.string_18);
+                            textBox.Select();
+                            textBox.Select(selectionStart + AppState.string_18.Length, 0);
+                        }
+                        catch (Exception ex)
+                        {
+                            ProjectData.SetProjectError(ex);
+                            // If inserting at the caret throws, the text is appended to the end of
+                            // this box instead.
+                            textBox.Text += AppState.string_18;
+                            textBox.Select();
+                            textBox.Select(AppState.string_18.Length, 0);
+                            ProjectData.ClearProjectError();
+                        }
+                    }
+                }
+                finally
+                {
+                    if (enumerator is IDisposable)
+                        (enumerator as IDisposable).Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure above, including one from the dialog, lands here. The fallback
+                // appends the text to every control on the tab, and a failure inside the fallback
+                // is swallowed.
+                ProjectData.SetProjectError(ex);
+                try
+                {
+                    IEnumerator enumerator = null;
+                    try
+                    {
+                        enumerator = this.MensagensTab.SelectedTab.Controls.GetEnumerator();
+                        while (enumerator.MoveNext())
+                        {
+                            TextBox textBox = (TextBox)enumerator.Current;
+                            textBox.Text += AppState.string_18;
+                            textBox.Select();
+                            textBox.Select(AppState.string_18.Length, 0);
+                        }
+                    }
+                    finally
+                    {
+                        if (enumerator is IDisposable)
+                            (enumerator as IDisposable).Dispose();
+                    }
+                }
+                catch (Exception ex2)
+                {
+                    ProjectData.SetProjectError(ex2);
+                    ProjectData.ClearProjectError();
+                }
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Every control on the selected tab must be a TextBox. There is no catch here, so another
+    /// control type makes the cast throw out of this handler.
+    /// </summary>
+    private void InsertNameTagIntoAllTabs(object sender, EventArgs e)
+    {
+        checked
+        {
+            IEnumerator enumerator = null;
+            try
+            {
+                enumerator = this.MensagensTab.SelectedTab.Controls.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    TextBox textBox = (TextBox)enumerator.Current;
+                    textBox.Text = textBox.Text.Insert(textBox.SelectionStart, "[[nome]]");
+                    textBox.Select();
+                }
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                    (enumerator as IDisposable).Dispose();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads CSV, TXT or XLSX lines and adds one "waiting" row per usable line. Each row holds the
+    /// status, name, phone and up to 7 extra fields.
+    /// </summary>
+    private void ImportContacts()
+    {
+        checked
+        {
+            try
+            {
+                string[] array;
+                try
+                {
+                    array = HighbornBD.Miscelaneas.ImportarArquivos("CSV, TXT ou XLSX|*.csv;*.txt;*.xlsx", false);
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    string message = string.Format("Erro ao abrir o arquivo: {0}", ex.Message);
+                    Interaction.MsgBox(message, MsgBoxStyle.OkOnly, null);
+                    ProjectData.ClearProjectError();
+                    // Returning here still runs the outer finally, so the counter, progress bar
+                    // and list visibility are reset.
+                    return;
+                }
+                // The list is hidden while rows are added. The outer finally shows it again even
+                // if the import throws.
+                this.AEnviarLst.Visible = false;
+                int num = 0;
+                this.ImportBr.Visible = true;
+                string[] array2 = array;
+                for (int i = 0; i < array2.Length; i++)
+                {
+                    string text2 = array2[i];
+                    string text3 = null;
+                    string text4 = "";
+                    List<string> list = new List<string>();
+                    try
+                    {
+                        num++;
+                        if (num % 100 == 0)
+                        {
+                            this.ImportBr.Value = (int)Math.Round(100.0 * (double)num / unchecked((double)array.Length));
+                        }
+                        try
+                        {
+                            // Semicolons are treated like commas, so both separators split fields
+                            // the same way.
+                            text2 = text2.Replace(";", ",");
+                            if (text2.Contains(","))
+                            {
+                                string[] array3 = text2.Split(new char[]
+                                {
+                                    ','
+                                });
+                                string[] array4 = array3;
+                                int j = 0;
+                                while (j < array4.Length)
+                                {
+                                    string text5 = array4[j];
+                                    try
+                                    {
+                                        if (Operators.CompareString(text5.Trim(), "", false) != 0)
+                                        {
+                                            // Only the first field that is numeric after
+                                            // CleanPhoneNumber becomes the phone. Later numeric
+                                            // fields fall through and are treated as name or
+                                            // extras.
+                                            if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(text5)) & Operators.CompareString(text4, "", false) == 0)
+                                            {
+                                                text4 = ServiceHelpers.CleanPhoneNumber(text5);
+                                            }
+                                            else
+                                            {
+                                                // The first remaining non-blank field is the name.
+                                                // Blank fields are skipped and never take a slot.
+                                                if (Information.IsNothing(text3))
+                                                {
+                                                    text3 = text5;
+                                                }
+                                                else
+                                                {
+                                                    // At most 7 extra fields are kept. Once they are
+                                                    // full and a phone is known, the rest of the line is
+                                                    // ignored.
+                                                    if (list.Count < 7)
+                                                    {
+                                                        list.Add(text5);
+                                                    }
+                                                    else
+                                                    {
+                                                        if (list.Count >= 7 & Operators.CompareString(text4, "", false) != 0)
+                                                        {
+                                                            break;
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                    catch (Exception ex2)
+                                    {
+                                        ProjectData.SetProjectError(ex2);
+                                        ProjectData.ClearProjectError();
+                                    }
+                                    j++;
+                                }
+                            }
+                            else if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(text2)))
+                            {
+                                text4 = ServiceHelpers.CleanPhoneNumber(text2);
+                            }
+                            else
+                            {
+                                text3 = text2;
+                            }
+                            if (Information.IsNothing(text3))
+                            {
+                                text3 = "";
+                            }
+                            else
+                            {
+                                // Lines whose name contains a WhatsApp group invite link are
+                                // skipped. The continue still runs the per-line finally.
+                                if (text3.Contains("chat.whatsapp.com"))
+                                {
+                                    continue;
+                                }
+                            }
+                            // A line is kept if it has a numeric phone or a non-empty name. A line
+                            // with neither is dropped silently.
+                            if (object.Equals(Versioned.IsNumeric(text4), true) | Operators.CompareString(text3, "", false) != 0)
+                            {
+                                ListViewItem listViewItem = new ListViewItem
+                                {
+                                    Text = ServiceHelpers.LookupText("Botoes", "AGUARDANDO")
+                                };
+                                // Extra columns follow name and phone in file order, so the list
+                                // needs enough columns for up to 9 subitems after the status.
+                                listViewItem.SubItems.Add(text3.TrimStart(new char[0]).TrimEnd(new char[0]));
+                                listViewItem.SubItems.Add(text4);
+                                foreach (string value in list)
+                                {
+                                    listViewItem.SubItems.Add(value.TrimStart(new char[0]).TrimEnd(new char[0]));
+                                }
+                                try
+                                {
+                                    bool isDuplicate = false;
+                                    // Duplicate checking scans every existing row for each new
+                                    // line. It only runs for files under 2000 lines, so larger
+                                    // files can add duplicates.
+                                    if (array.Length < 2000)
+                                    {
+                                        IEnumerator enumerator = null;
+                                        try
+                                        {
+                                            enumerator = this.AEnviarLst.Items.GetEnumerator();
+                                            while (enumerator.MoveNext())
+                                            {
+                                                ListViewItem listViewItem2 = (ListViewItem)enumerator.Current;
+                                                // A duplicate has the same name and phone, or the
+                                                // same non-empty phone. Rows that both have no phone
+                                                // but different names are kept.
+                                                if ((Operators.CompareString(listViewItem2.SubItems[1].Text, listViewItem.SubItems[1].Text, false) == 0 & Operators.CompareString(listViewItem2.SubItems[2].Text, listViewItem.SubItems[2].Text, false) == 0) || (Operators.CompareString(listViewItem.SubItems[2].Text, "", false) != 0 & Operators.CompareString(listViewItem2.SubItems[2].Text, listViewItem.SubItems[2].Text, false) == 0))
+                                                {
+                                                    isDuplicate = true;
+                                                    break;
+                                                }
+                                            }
+                                        }
+                                        finally
+                                        {
+                                            if (enumerator is IDisposable)
+                                                (enumerator as IDisposable).Dispose();
+                                        }
+                                    }
+                                    if (!isDuplicate)
+                                    {
+                                        this.AEnviarLst.Items.Add(listViewItem);
+                                    }
+                                }
+                                catch (Exception ex3)
+                                {
+                                    ProjectData.SetProjectError(ex3);
+                                    ProjectData.ClearProjectError();
+                                }
+                            }
+                        }
+                        catch (Exception ex4)
+                        {
+                            ProjectData.SetProjectError(ex4);
+                            ProjectData.ClearProjectError();
+                        }
+                    }
+                    finally
+                    {
+                        // Per-line state is reset here, so a line skipped by continue or an
+                        // exception never leaks its name, phone or extras into the next line.
+                        text3 = null;
+                        text4 = "";
+                        list.Clear();
+                    }
+                }
+            }
+            finally
+            {
+                GC.Collect();
+                // The counter is set to the full list count, including rows that were there before
+                // this import.
+                this.NumericUpDown1.Value = new decimal(this.AEnviarLst.Items.Count);
+                this.ImportBr.Visible = false;
+                this.AEnviarLst.Visible = true;
+            }
+        }
+    }
+
+    private void StartSendingThread(object sender, EventArgs e)
+    {
+        checked
+        {
+            try
+            {
+                // The send work runs off the UI thread. Windows Forms dialogs and clipboard calls
+                // require an STA thread.
+                Thread thread = new Thread(this.ApplyLayout);
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+            }
+            catch (Exception ex)
+            {
+                // A failure to start the thread is swallowed, so nothing is sent and no message is
+                // shown.
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Copies every row from the manual entry dialog, with no duplicate check. All source subitems,
+    /// including the first column, follow the new status column.
+    /// </summary>
+    private void ImportFromManualContacts(object sender, EventArgs e)
+    {
+        checked
+        {
+            AdcManual adcManual = new AdcManual();
+            adcManual.ShowDialog();
+            IEnumerator enumerator = null;
+            try
+            {
+                enumerator = adcManual.ContatosLst.Items.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    ListViewItem listViewItem = (ListViewItem)enumerator.Current;
+                    ListViewItem listViewItem2 = new ListViewItem
+                    {
+                        Text = ServiceHelpers.LookupText("Botoes", "AGUARDANDO")
+                    };
+                    IEnumerator enumerator2 = null;
+                    try
+                    {
+                        enumerator2 = listViewItem.SubItems.GetEnumerator();
+                        while (enumerator2.MoveNext())
+                        {
+                            ListViewItem.ListViewSubItem subItem = (ListViewItem.ListViewSubItem)enumerator2.Current;
+                            listViewItem2.SubItems.Add(subItem.Text);
+                        }
+                    }
+                    finally
+                    {
+                        if (enumerator2 is IDisposable)
+                        {
+                            (enumerator2 as IDisposable).Dispose();
+                        }
+                    }
+                    this.AEnviarLst.Items.Add(listViewItem2);
+                }
+                this.NumericUpDown1.Value = new decimal(this.AEnviarLst.Items.Count);
+                adcManual.Close();
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                {
+                    (enumerator as IDisposable).Dispose();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Builds a data URI from a whole file read into memory. Base64 grows the size by about 4/3, so
+    /// a 3 MB file becomes about a 4 MB string.
+    /// </summary>
+    public string ConvertFileToDataUri(string filePath, string extension)
+    {
+        Debug.WriteLine(string.Format("Entrou no convert: {0}, {1}", filePath, extension));
+        byte[] array = File.ReadAllBytes(filePath);
+        Debug.WriteLine("Leu os bytes");
+        string base64 = Convert.ToBase64String(array);
+        Debug.WriteLine("Converteu");
+        string text = "data:";
+        Debug.WriteLine("gerando data");
+        // Extensions are compared case-sensitively and without a dot. "MP3" or ".mp3" match
+        // nothing, and an unmatched extension returns just "data:" with no payload.
+        if ((Operators.CompareString(extension, "mp3", false) == 0 | Operators.CompareString(extension, "wav", false) == 0) | Operators.CompareString(extension, "ogg", false) == 0)
+        {
+            if (Operators.CompareString(extension, "mp3", false) == 0)
+            {
+                // MP3 audio is labelled audio/mpeg, so "a.mp3" yields
+                // "data:audio/mpeg;base64,...".
+                extension = "mpeg";
+            }
+            text = string.Concat(new string[]
+            {
+                text,
+                "audio/",
+                extension,
+                ";base64,",
+                base64
+            });
+        }
+        else
+            if (((Operators.CompareString(extension, "jpg", false) == 0 | Operators.CompareString(extension, "png", false) == 0) | Operators.CompareString(extension, "jpeg", false) == 0) | Operators.CompareString(extension, "gif", false) == 0)
+            {
+                text = string.Concat(new string[]
+                {
+                    text,
+                    "image/",
+                    extension,
+                    ";base64,",
+                    base64
+                });
+            }
+            else
+                if (Operators.CompareString(extension, "mp4", false) == 0 | Operators.CompareString(extension, "mp4v", false) == 0)
+                {
+                    text = string.Concat(new string[]
+                    {
+                        text,
+                        "video/",
+                        extension,
+                        ";base64,",
+                        base64
+                    });
+                }
+                else
+                    if (Operators.CompareString(extension, "pdf", false) == 0)
+                    {
+                        text = string.Concat(new string[]
+                        {
+                            text,
+                            "application/",
+                            extension,
+                            ";base64,",
+                            base64
+                        });
+                    }
+        Debug.WriteLine("Retornou:");
+        return text;
+    }
+
+    private void RemoveSuccessfulItems(object sender, EventArgs e)
+    {
+        checked
+        {
+            int num = 0;
+            // The index advances only when nothing was removed, because a removal shifts the next
+            // row into the same index.
+            while (num < this.AEnviarLst.Items.Count)
+            {
+                // The status column holds the localized label text, so matching uses the same
+                // lookup that wrote it.
+                if (Operators.CompareString(this.AEnviarLst.Items[num].Text, ServiceHelpers.LookupText("Tabela", "SUCESSO"), false) == 0)
+                {
+                    this.AEnviarLst.Items[num].Remove();
+                }
+                else
+                {
+                    num++;
+                }
+            }
+        }
+    }
+
+    private void RemoveFailedItems(object sender, EventArgs e)
+    {
+        checked
+        {
+            int num = 0;
+            while (num < this.AEnviarLst.Items.Count)
+            {
+                if (Operators.CompareString(this.AEnviarLst.Items[num].Text, ServiceHelpers.LookupText("Tabela", "FALHA"), false) == 0)
+                {
+                    this.AEnviarLst.Items[num].Remove();
+                }
+                else
+                {
+                    num++;
+                }
+            }
+        }
+    }
+
+    private void ExportListToCsv(object sender, EventArgs e)
+    {
+        checked
+        {
+            // Exports through a scratch ListView, so the visible list keeps its status column.
+            ListView listView = new ListView();
+            IEnumerator enumerator = null;
+            try
+            {
+                enumerator = this.AEnviarLst.Columns.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    ColumnHeader columnHeader = (ColumnHeader)enumerator.Current;
+                    listView.Columns.Add((ColumnHeader)columnHeader.Clone());
+                }
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                {
+                    (enumerator as IDisposable).Dispose();
+                }
+            }
+            // The first column (status) is dropped from both the headers and each cloned row, so
+            // the export starts at the name.
+            listView.Columns.RemoveAt(0);
+            IEnumerator enumerator2 = null;
+            try
+            {
+                enumerator2 = this.AEnviarLst.Items.GetEnumerator();
+                while (enumerator2.MoveNext())
+                {
+                    ListViewItem listViewItem = (ListViewItem)enumerator2.Current;
+                    ListViewItem listViewItem2 = (ListViewItem)listViewItem.Clone();
+                    listViewItem2.SubItems.RemoveAt(0);
+                    listView.Items.Add(listViewItem2);
+                }
+            }
+            finally
+            {
+                if (enumerator2 is IDisposable)
+                {
+                    (enumerator2 as IDisposable).Dispose();
+                }
+            }
+            if (HighbornBD.Miscelaneas.SalvarCSV(listView, false, false, ""))
+            {
+                Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "SALVO_COM_SUCESSO"), MsgBoxStyle.Information, null);
+            }
+            else
+            {
+                Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "FALHA_AO_SALVAR"), MsgBoxStyle.Exclamation, null);
+            }
+        }
+    }
+
+    private void OnPlaceholderClick(object sender, EventArgs e)
+    {
+    }
+
+    private void InsertSpintaxIntoLegend(object sender, EventArgs e)
+    {
+        checked
+        {
+            try
+            {
+                AppContainer.Class3_0.SpintaxG_0.ShowDialog();
+                try
+                {
+                    int selectionStart = this.LegendaBx.SelectionStart;
+                    this.LegendaBx.Text = this.LegendaBx.Text.Insert(selectionStart, AppState.string_18);
+                    this.LegendaBx.Select();
+                    this.LegendaBx.Select(selectionStart + AppState.string_18.Length, 0);
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    this.LegendaBx.Text += AppState.string_18;
+                    ProjectData.ClearProjectError();
+                }
+            }
+            catch (Exception ex2)
+            {
+                ProjectData.SetProjectError(ex2);
+                this.LegendaBx.Text += AppState.string_18;
+                this.LegendaBx.Select();
+                this.LegendaBx.Select(AppState.string_18.Length, 0);
+                ProjectData.ClearProjectError();
+            }
+        }
+    }
+
+    private void InsertNameTagIntoLegend(object sender, EventArgs e)
+    {
+        checked
+        {
+            // The caret is read before the insert. It ends up just past the 8-character tag, so a
+            // caret at 5 moves to 13.
+            int selectionStart = this.LegendaBx.SelectionStart;
+            try
+            {
+                // If the insert throws, the text is left unchanged but the caret is still moved.
+                this.LegendaBx.Text = this.LegendaBx.Text.Insert(this.LegendaBx.SelectionStart, "[[nome]]");
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+            this.LegendaBx.Select();
+            this.LegendaBx.Select(selectionStart + "[[nome]]".Length, 0);
+        }
+    }
+
+    private void ApplyDigitCorrection(object sender, EventArgs e)
+    {
+        checked
+        {
+            // Yes removes a fixed digit and No asks for a position. Cancel changes nothing.
+            MsgBoxResult msgBoxResult = Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "REMOVER_9_EXTRA"), MsgBoxStyle.YesNoCancel | MsgBoxStyle.Question, null);
+            if (msgBoxResult == MsgBoxResult.Yes)
+            {
+                int count = this.AEnviarLst.Items.Count;
+                for (int i = 0; i <= count; i++)
+                {
+                    try
+                    {
+                        string text = this.AEnviarLst.Items[i].SubItems[2].Text;
+                        // Only phones longer than 12 characters lose the character at index 4. For
+                        // example, "5511999990000" becomes "551199990000", and 12-character
+                        // numbers stay as they are.
+                        if (text.Length > 12)
+                        {
+                            this.AEnviarLst.Items[i].SubItems[2].Text = text.Substring(0, 4) + text.Substring(5);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                }
+            }
+            else
+            {
+                if (msgBoxResult == MsgBoxResult.No)
+                {
+                    SeletorDeDigito seletorDeDigito = new SeletorDeDigito();
+                    seletorDeDigito.ShowDialog();
+                    // A position of 0 or less means nothing was chosen, so nothing is changed.
+                    if (seletorDeDigito.selectedDigit > 0)
+                    {
+                        int count = this.AEnviarLst.Items.Count;
+                        for (int i = 0; i <= count; i++)
+                        {
+                            try
+                            {
+                                string text = this.AEnviarLst.Items[i].SubItems[2].Text;
+                                // Removes the character at 1-based position selectedDigit. Numbers
+                                // shorter than that position make Substring throw and are left
+                                // unchanged.
+                                this.AEnviarLst.Items[i].SubItems[2].Text = text.Substring(0, seletorDeDigito.selectedDigit - 1) + text.Substring(seletorDeDigito.selectedDigit);
+                            }
+                            catch (Exception ex2)
+                            {
+                                ProjectData.SetProjectError(ex2);
+                                ProjectData.ClearProjectError();
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+
+    private void OnCloseRequested(object sender, EventArgs e)
+    {
+        if (this.IsSendRunning)
+        {
+            // AppState.bool_27 is set only while a send is running, while IsClosing is set in
+            // every case.
+            AppState.bool_27 = true;
+        }
+        this.IsClosing = true;
+    }
+
+    private void ToggleOption(object sender, EventArgs e)
+    {
+        if (this.IsOptionEnabled)
+        {
+            this.IsOptionEnabled = false;
+            return;
+        }
+        this.IsOptionEnabled = true;
+    }
+
+    /// <summary>
+    /// Fills the report template and writes it to the temp folder. It returns the file path, or ""
+    /// if building the report throws.
+    /// </summary>
+    public string BuildHtmlReport()
+    {
+        checked
+        {
+            string result;
+            try
+            {
+                string text = AppState.string_28;
+                text = text.Replace("{{DATE}}", Conversions.ToString(this.LastSendTime));
+                text = text.Replace("{{TOTAL}}", Conversions.ToString(this.SentCount));
+                text = text.Replace("{{SUCCESS}}", Conversions.ToString(this.FailedCount));
+                text = text.Replace("{{FAILED}}", Conversions.ToString(this.FailedCount2));
+                string text2 = "";
+                IEnumerator enumerator = null;
+                try
+                {
+                    enumerator = this.MensagensTab.TabPages.GetEnumerator();
+                    while (enumerator.MoveNext())
+                    {
+                        object tabPage = RuntimeHelpers.GetObjectValue(enumerator.Current);
+                        IEnumerator enumerator2 = null;
+                        try
+                        {
+                            // Controls are read through late binding. VB late binding matches
+                            // "text" to the Text property without regard to case.
+                            enumerator2 = ((IEnumerable)NewLateBinding.LateGet(tabPage, null, "Controls", new object[0], null, null, null)).GetEnumerator();
+                            while (enumerator2.MoveNext())
+                            {
+                                object control = RuntimeHelpers.GetObjectValue(enumerator2.Current);
+                                // Each control on each tab with non-empty text becomes one table
+                                // row, in tab and control order.
+                                if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null), null, false) && Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null), "", false))
+                                {
+                                    text2 = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(text2 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>", NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null)), "</span></td></tr>"));
+                                }
+                            }
+                        }
+                        finally
+                        {
+                            if (enumerator2 is IDisposable)
+                            {
+                                (enumerator2 as IDisposable).Dispose();
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    if (enumerator is IDisposable)
+                    {
+                        (enumerator as IDisposable).Dispose();
+                    }
+                }
+                text = text.Replace("{{MESSAGES}}", text2);
+                string text3 = "";
+                int num = 0;
+                IEnumerator enumerator3 = null;
+                try
+                {
+                    enumerator3 = this.AttachmentsComboBox.Items.GetEnumerator();
+                    while (enumerator3.MoveNext())
+                    {
+                        object objectValue = RuntimeHelpers.GetObjectValue(enumerator3.Current);
+                        if (Operators.CompareString(objectValue.ToString(), null, false) != 0 && Operators.CompareString(objectValue.ToString(), "", false) != 0)
+                        {
+                            // AttachmentPaths must stay parallel to the combo items. IndexOf
+                            // returns the first match, so two attachments with the same name both
+                            // show the first path.
+                            text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + objectValue.ToString() + "<br>" + this.AttachmentPaths[this.AttachmentsComboBox.Items.IndexOf(RuntimeHelpers.GetObjectValue(objectValue))] + "</span></td></tr>";
+                            num++;
+                        }
+                    }
+                }
+                finally
+                {
+                    if (enumerator3 is IDisposable)
+                    {
+                        (enumerator3 as IDisposable).Dispose();
+                    }
+                }
+                if (Operators.CompareString(this.ContatoBx.Text, "", false) != 0)
+                {
+                    text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + string.Format("Contato:{0}", this.ContatoBx.Text) + "</span></td></tr>";
+                }
+                text = text.Replace("{{ATTACHMENTS}}", text3);
+                text = text.Replace("{{NUMBERS}}", this.CurrentMessage);
+                VBMath.Randomize();
+                // The setting is stored as a string. A value that does not convert to Boolean
+                // throws, and the whole report returns "".
+                if (Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Informações", "Cabeçalho", Conversions.ToString(false))))
+                {
+                    string setting = Interaction.GetSetting(Application.ProductName, "Informações", "Icone", "");
+                    string setting2 = Interaction.GetSetting(Application.ProductName, "Informações", "RS", "");
+                    string setting3 = Interaction.GetSetting(Application.ProductName, "Informações", "Nome", "");
+                    string setting4 = Interaction.GetSetting(Application.ProductName, "Informações", "Tel", "");
+                    string setting5 = Interaction.GetSetting(Application.ProductName, "Informações", "Site", "");
+                    string setting6 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional0", "");
+                    string setting7 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional1", "");
+                    string setting8 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional2", "");
+                    text = text.Replace("[[LOGO]]", setting);
+                    text = text.Replace("[[NOME]]", setting3);
+                    text = text.Replace("[[RAZÃO SOCIAL]]", setting2);
+                    text = text.Replace("[[TELEFONE]]", setting4);
+                    text = text.Replace("[[SITE]]", setting5);
+                    // These placeholder spellings must match the template exactly. Any that do not
+                    // match are left in the output.
+                    text = text.Replace("[[OPICIONAL0]]", setting6);
+                    text = text.Replace("[[OPICIONAL1]]", setting7);
+                    text = text.Replace("[[OPICIONAL2]]", setting8);
+                }
+                else
+                {
+                    // Without the header option, the header block is removed by exact text match,
+                    // including CRLFs and indentation. Any whitespace change in the template
+                    // leaves the block and its placeholders in place.
+                    text = text.Replace("<div style=\"float: top;height: 180px;\">\r\n         <div style=\"float: left;width: 345px;\">\r\n            <img class=\"container\" width=\"320\" height=\"180\" src=\"[[LOGO]]\">\r\n         </div>\r\n         \r\n         <div>[[NOME]]</div>\r\n         <div>[[RAZÃO SOCIAL]]</div>\r\n         <div>[[TELEFONE]]</div>\r\n         <div>[[SITE]]</div>\r\n         <div>[[OPICIONAL0]]</div>\r\n         <div>[[OPICIONAL1]]</div>\r\n         <div>[[OPICIONAL2]]</div>\r\n      </div>", "");
+                }
+                // The timestamp uses hyphens instead of colons, which Windows file names do not
+                // allow. Two reports in the same second share one file.
+                string text4 = AppContainer.Class1_0.FileSystem.SpecialDirectories.Temp + "\\Envio Privado " + DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".html";
+                try
+                {
+                    // StreamWriter writes UTF-8 by default, which keeps accented text intact.
+                    StreamWriter streamWriter = new StreamWriter(text4);
+                    streamWriter.Write(text);
+                    streamWriter.Close();
+                }
+                catch (Exception ex)
+                {
+                    // A write failure is swallowed and the path is still returned, so the file may
+                    // not exist.
+                    ProjectData.SetProjectError(ex);
+                    ProjectData.ClearProjectError();
+                }
+                result = text4;
+            }
+            catch (Exception ex2)
+            {
+                ProjectData.SetProjectError(ex2);
+                result = "";
+                ProjectData.ClearProjectError();
+            }
+            return result;
+        }
+    }
+}
