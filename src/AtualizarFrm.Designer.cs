@@ -514,11 +514,11 @@ public partial class AtualizarFrm : Form
 		SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 		BackColor = Color.Transparent;
 
-		VersionLb.Text = AppUtilities.smethod_21("Labels", "VERSAO") + " " + Application.ProductVersion;
-		RefLoginBt.Text = AppUtilities.smethod_21("Botoes", "REFAZER_LOGIN");
-		AtualizarBt.Text = AppUtilities.smethod_21("Botoes", "ATUALIZAR");
-		NovidadesBt.Text = AppUtilities.smethod_21("Botoes", "NOVIDADES");
-		MsgInicialBt.Text = AppUtilities.smethod_21("Botoes", "MENSAGEM_INICIAL");
+		VersionLb.Text = ServiceHelpers.LookupText("Labels", "VERSAO") + " " + Application.ProductVersion;
+		RefLoginBt.Text = ServiceHelpers.LookupText("Botoes", "REFAZER_LOGIN");
+		AtualizarBt.Text = ServiceHelpers.LookupText("Botoes", "ATUALIZAR");
+		NovidadesBt.Text = ServiceHelpers.LookupText("Botoes", "NOVIDADES");
+		MsgInicialBt.Text = ServiceHelpers.LookupText("Botoes", "MENSAGEM_INICIAL");
 	}
 
 	private void AtualizarFrm_MouseEnter(object sender, EventArgs e)
@@ -543,7 +543,7 @@ public partial class AtualizarFrm : Form
 		do
 		{
 			newsInfoFrm.Opacity = (i / 100d);
-			AppUtilities.smethod_9(2);
+			ServiceHelpers.WaitWithEvents(2);
 			newsInfoFrm.FlowLayoutPanel1.Refresh();
 			i += 4;
 			i += 1;
@@ -555,13 +555,13 @@ public partial class AtualizarFrm : Form
 		try
 		{
 			string stringBV;
-			if (Operators.CompareString(AppState.string_5, "Marcelo", false) == 0)
+			if (Operators.CompareString(AppState.ResellerName, "Marcelo", false) == 0)
 			{
-				stringBV = new WebClient().DownloadString("http://203.0.113.10/Avisos/TormeZa23A.txt");
+				stringBV = new WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + "/Avisos/TormeZa23A.txt");
 			}
 			else
 			{
-				stringBV = new WebClient().DownloadString("http://203.0.113.10/Avisos/TormeZa23F.txt");
+				stringBV = new WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + "/Avisos/TormeZa23F.txt");
 			}
 			if (stringBV.Trim().Length > 1)
 			{
@@ -570,7 +570,7 @@ public partial class AtualizarFrm : Form
 					string str36A = stringBV.Split(new char[] { Conversions.ToChar(" ") }).First().Replace("[[BotLink=", "").Replace("]]", "");
 					if (Interaction.MsgBox(stringBV.Replace(string.Format("[[BotLink={0}]]", str36A), "").TrimStart(), MsgBoxStyle.Question | MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
 					{
-						if (Operators.CompareString(str36A, "https://support.example/suporte/", false) == 0 & AppState.bool_8 == true)
+						if (Operators.CompareString(str36A, "https://support.example/suporte/", false) == 0 & AppState.WhatsAppSupport == true)
 							str36A = "https://wa.me/5500000000000";
 						if (IsWebLink(str36A))
 							Process.Start(str36A);
@@ -634,17 +634,17 @@ public partial class AtualizarFrm : Form
 		RefLoginBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "09"), Conversions.ToInteger("&H" + "23"), Conversions.ToInteger("&H" + "13"));
 		MsgInicialBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "09"), Conversions.ToInteger("&H" + "23"), Conversions.ToInteger("&H" + "13"));
 		NovidadesBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "09"), Conversions.ToInteger("&H" + "23"), Conversions.ToInteger("&H" + "13"));
-		AppUtilities.smethod_9(30);
+		ServiceHelpers.WaitWithEvents(30);
 		AtualizarBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "07"), Conversions.ToInteger("&H" + "1D"), Conversions.ToInteger("&H" + "04"));
 		RefLoginBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "07"), Conversions.ToInteger("&H" + "1D"), Conversions.ToInteger("&H" + "04"));
 		MsgInicialBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "07"), Conversions.ToInteger("&H" + "1D"), Conversions.ToInteger("&H" + "04"));
 		NovidadesBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "07"), Conversions.ToInteger("&H" + "1D"), Conversions.ToInteger("&H" + "04"));
-		AppUtilities.smethod_9(30);
+		ServiceHelpers.WaitWithEvents(30);
 		AtualizarBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "05"), Conversions.ToInteger("&H" + "17"), Conversions.ToInteger("&H" + "00"));
 		RefLoginBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "05"), Conversions.ToInteger("&H" + "17"), Conversions.ToInteger("&H" + "00"));
 		MsgInicialBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "05"), Conversions.ToInteger("&H" + "17"), Conversions.ToInteger("&H" + "00"));
 		NovidadesBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "05"), Conversions.ToInteger("&H" + "17"), Conversions.ToInteger("&H" + "00"));
-		AppUtilities.smethod_9(30);
+		ServiceHelpers.WaitWithEvents(30);
 		AtualizarBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "03"), Conversions.ToInteger("&H" + "11"), Conversions.ToInteger("&H" + "04"));
 		RefLoginBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "03"), Conversions.ToInteger("&H" + "11"), Conversions.ToInteger("&H" + "04"));
 		MsgInicialBt.FlatAppearance.MouseOverBackColor = Color.FromArgb(Conversions.ToInteger("&H" + "03"), Conversions.ToInteger("&H" + "11"), Conversions.ToInteger("&H" + "04"));
@@ -688,7 +688,7 @@ public partial class AtualizarFrm : Form
 		{
 			try
 			{
-				WebRequest httpWebRequest = WebRequest.Create("https://licensing.vendor.example/api/resethw.php");
+				WebRequest httpWebRequest = WebRequest.Create(TormeZa.My.MySettings.Default.ServidorTroca + "/api/resethw.php");
 				httpWebRequest.Method = "POST";
 
 				var requestBodyAsString = $"{{\r\n  \"email\": \"{AppState.string_4}\",\r\n  \"software\": \"TormeZa\"\r\n}}";

@@ -23,10 +23,10 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 		{
 			if (Operators.CompareString(AppState.string_4, "", false) != 0)
 			{
-				LoginLb.Text = AppUtilities.smethod_21("Labels", "LOGIN") + "\r\n" + AppState.string_4;
-				ValLb.Text = AppUtilities.smethod_21("Labels", "VALIDADE") + "\r\n" + AppState.string_3;
+				LoginLb.Text = ServiceHelpers.LookupText("Labels", "LOGIN") + "\r\n" + AppState.string_4;
+				ValLb.Text = ServiceHelpers.LookupText("Labels", "VALIDADE") + "\r\n" + AppState.ExpirationDate;
 
-				var processorApiadsada = string.Format("{0} - v{1}", AppContainer.Class1_0.Info.OSFullName, AppContainer.Class1_0.Info.OSVersion);
+				var processorApiadsada = string.Format("{0} - v{1}", AppContainer.Computer.Info.OSFullName, AppContainer.Computer.Info.OSVersion);
 
 				int intSpeedProcessor = 0;
 				var query = new System.Management.SelectQuery("Win32_Processor");
@@ -77,7 +77,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 				if (memoryGb < 3 & Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Avisos", "ReqMem", Conversions.ToString(false))) == false)
 				{
-					Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "AVISO_MEMORIA_NAO_ATENDE_REQUISITOS"), MsgBoxStyle.Information, null);
+					Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "AVISO_MEMORIA_NAO_ATENDE_REQUISITOS"), MsgBoxStyle.Information, null);
 					Interaction.SaveSetting(Application.ProductName, "Avisos", "ReqMem", Conversions.ToString(true));
 					Interaction.SaveSetting(Application.ProductName, "Avisos", "ReqMemQnt", Conversions.ToString(memoryGb));
 				}
@@ -87,25 +87,25 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 				if (Operators.CompareString(Interaction.GetSetting(Application.ProductName, "Savestate", "Erro", "").Trim(), "", false) != 0)
 				{
-					Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ERRO_AO_CARREGAR_SAVESTATE") + Interaction.GetSetting(Application.ProductName, "Savestate", "Erro", ""), MsgBoxStyle.Critical, null);
+					Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "ERRO_AO_CARREGAR_SAVESTATE") + Interaction.GetSetting(Application.ProductName, "Savestate", "Erro", ""), MsgBoxStyle.Critical, null);
 					Interaction.SaveSetting(Application.ProductName, "Savestate", "Erro", "");
 				}
 				else if (Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Savestate", "Salvo", Conversions.ToString(true))) == false)
 				{
-					Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ATENCAO_FOI_PROGRAMA_FECHADO_BRUSCAMENTE"), MsgBoxStyle.Exclamation, null);
+					Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "ATENCAO_FOI_PROGRAMA_FECHADO_BRUSCAMENTE"), MsgBoxStyle.Exclamation, null);
 					Interaction.SaveSetting(Application.ProductName, "Savestate", "Salvo", Conversions.ToString(true));
 				}
 
 				try
 				{
 					string varValue;
-					if (Operators.CompareString(AppState.string_5, "Marcelo", false) == 0)
+					if (Operators.CompareString(AppState.ResellerName, "Marcelo", false) == 0)
 					{
-						varValue = new WebClient().DownloadString("http://203.0.113.10/Avisos/TormeZa23A.txt");
+						varValue = new WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + "/Avisos/TormeZa23A.txt");
 					}
 					else
 					{
-						varValue = new WebClient().DownloadString("http://203.0.113.10/Avisos/TormeZa23F.txt");
+						varValue = new WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + "/Avisos/TormeZa23F.txt");
 					}
 					if (varValue.Trim().Length > 1)
 					{
@@ -116,7 +116,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 								string str36A = varValue.Split(new char[] { Conversions.ToChar(" ") }).First().Replace("[[BotLink=", "").Replace("]]", "");
 								if (Interaction.MsgBox(varValue.Replace(string.Format("[[BotLink={0}]]", str36A), "").TrimStart(), MsgBoxStyle.Question | MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
 								{
-									if (Operators.CompareString(str36A, "https://support.example/suporte/", false) == 0 & AppState.bool_8 == true)
+									if (Operators.CompareString(str36A, "https://support.example/suporte/", false) == 0 & AppState.WhatsAppSupport == true)
 										str36A = "https://wa.me/5500000000000";
 									if (IsWebLink(str36A))
 										Process.Start(str36A);
@@ -145,7 +145,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 				try
 				{
-					var Reqstrg10 = new WebClient().DownloadString(@"http://203.0.113.10/atualizador/glead/updatesFile.txt");
+					var Reqstrg10 = new WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + @"/atualizador/glead/updatesFile.txt");
 					var textsg10 = Reqstrg10.Split(new char[] { Conversions.ToChar("\r") });
 					string stringg10 = "";
 					foreach (var textt10 in textsg10)
@@ -162,7 +162,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 					if (intg10 > int2g10)
 					{
-						if (Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ATUALIZACAO_DISPONIVEL_DESEJA_BAIXAR"), MsgBoxStyle.YesNo | MsgBoxStyle.Information) == MsgBoxResult.Yes)
+						if (Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "ATUALIZACAO_DISPONIVEL_DESEJA_BAIXAR"), MsgBoxStyle.YesNo | MsgBoxStyle.Information) == MsgBoxResult.Yes)
 						{
 							Interaction.Shell(Application.ExecutablePath.Replace(Application.ExecutablePath.Split(new char[] { Conversions.ToChar("\\") }).Last(), "") + @"\updater.exe", AppWinStyle.MinimizedFocus);
 							ProjectData.EndApp();
@@ -173,11 +173,11 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 				{
 				}
 
-				if (Operators.CompareString(AppUtilities.smethod_24("Navegador"), Interaction.GetSetting(Application.ProductName, "Configurações", "NavegadorPadrão", AppUtilities.smethod_24("Navegador")), false) != 0)
-					Interaction.SaveSetting(Application.ProductName, "Configurações", "Navegador", AppUtilities.smethod_24("Navegador"));
-				Interaction.SaveSetting(Application.ProductName, "Configurações", "NavegadorPadrão", AppUtilities.smethod_24("Navegador"));
+				if (Operators.CompareString(ServiceHelpers.GetConfigValue("Navegador"), Interaction.GetSetting(Application.ProductName, "Configurações", "NavegadorPadrão", ServiceHelpers.GetConfigValue("Navegador")), false) != 0)
+					Interaction.SaveSetting(Application.ProductName, "Configurações", "Navegador", ServiceHelpers.GetConfigValue("Navegador"));
+				Interaction.SaveSetting(Application.ProductName, "Configurações", "NavegadorPadrão", ServiceHelpers.GetConfigValue("Navegador"));
 
-				ComboBox1.SelectedIndex = Conversions.ToInteger(Interaction.GetSetting(Application.ProductName, "Configurações", "Navegador", AppUtilities.smethod_24("Navegador")));
+				ComboBox1.SelectedIndex = Conversions.ToInteger(Interaction.GetSetting(Application.ProductName, "Configurações", "Navegador", ServiceHelpers.GetConfigValue("Navegador")));
 			}
 		}
 		catch (Exception ex)
@@ -193,7 +193,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 	{
 		try
 		{
-			var Reqstrg11 = new WebClient().DownloadString(@"http://203.0.113.10/atualizador/glead/updatesFile.txt");
+			var Reqstrg11 = new WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + @"/atualizador/glead/updatesFile.txt");
 			var textsg11 = Reqstrg11.Split(new char[] { Conversions.ToChar("\r") });
 			string stringg11 = "";
 			foreach (var textt11 in textsg11)
@@ -210,7 +210,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 			if (intg11 > int2g11)
 			{
-				if (Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "ATUALIZACAO_DISPONIVEL_DESEJA_BAIXAR"), MsgBoxStyle.YesNo | MsgBoxStyle.Information) == MsgBoxResult.Yes)
+				if (Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "ATUALIZACAO_DISPONIVEL_DESEJA_BAIXAR"), MsgBoxStyle.YesNo | MsgBoxStyle.Information) == MsgBoxResult.Yes)
 				{
 					Interaction.Shell(Application.ExecutablePath.Replace(Application.ExecutablePath.Split(new char[] { Conversions.ToChar("\\") }).Last(), "") + @"\updater.exe", AppWinStyle.MinimizedFocus);
 					ProjectData.EndApp();
@@ -218,7 +218,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 			}
 			else
 			{
-				Interaction.MsgBox(AppUtilities.smethod_21("Mensagens", "NENHUMA_ATUALIZACAO_DISPONIVEL"), MsgBoxStyle.Information);
+				Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "NENHUMA_ATUALIZACAO_DISPONIVEL"), MsgBoxStyle.Information);
 			}
 		}
 		catch (Exception ex)
@@ -229,7 +229,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 	private void RefLoginBt_Click(object sender, EventArgs e)
 	{
 		AppState.bool_10 = true;
-		AppContainer.Class3_0.FrmLogin_0.ShowDialog();
+		AppContainer.Forms.FrmLogin.ShowDialog();
 	}
 
 	private static bool IsWebLink(string link)

@@ -96,7 +96,7 @@ public partial class EnvioPrivado : Form
 			IsConverting = false;
 			// The name has one-second resolution, so two recordings saved within the same second
 			// get the same path.
-			WavFileName = AppContainer.Class1_0.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", Microsoft.VisualBasic.DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss"));
+			WavFileName = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", Microsoft.VisualBasic.DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss"));
 			if (saveFile == true)
 			{
 				mciSendString("save recsound \"" + WavFileName + "\"", "", 0, IntPtr.Zero);

@@ -209,7 +209,7 @@ public partial class EnvioPrivado : Form
             ProgressoLb.Visible = true;
             IsStopped = true;
             IsOptionEnabled = false;
-            Thread thread = new Thread(ApplyDefaults);
+            Thread thread = new Thread(method_8);
             thread.SetApartmentState(ApartmentState.MTA);
             thread.Priority = ThreadPriority.AboveNormal;
             thread.Start();
@@ -343,12 +343,12 @@ public partial class EnvioPrivado : Form
             reference++;
             ServiceHelpers.StartDriverCleanup(Browser, PendingItems, "");
             IsSendRunning = true;
-            DriverState.IsActive = false;
+            DriverState.Succeeded = false;
             DriverState = ServiceHelpers.StartDriver(ref Browser, ref PendingItems, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim(), null, true, CurrentNumber);
             IsSendRunning = false;
             try
             {
-                if (!DriverState.IsActive)
+                if (!DriverState.Succeeded)
                 {
                     IsClosing = true;
                 }
@@ -587,7 +587,7 @@ public partial class EnvioPrivado : Form
         else
         {
             IsSendRunning = false;
-            DriverState.IsActive = false;
+            DriverState.Succeeded = false;
             EnviarBt.Visible = true;
             PararBt.Visible = false;
             PausarBt.Visible = false;

@@ -1,4 +1,3 @@
-using Highborn;
 using Microsoft.CSharp;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -231,7 +230,7 @@ public partial class EnvioPrivado : Form
             }
             AEnviarLst.Visible = true;
             // After loading, the main menu's send button is clicked.
-            AppContainer.Class3_0.MenuPrincipal_0.EnvioBt.PerformClick();
+            AppState.MainMenu.EnvioBt.PerformClick();
         }
     }
 
@@ -331,9 +330,8 @@ public partial class EnvioPrivado : Form
     }
 
     /// <summary>
-    /// These handlers all forward to the same two actions: the even-numbered ones start sending and
-    /// the odd-numbered ones save the report. Changing one of those actions changes every control
-    /// wired to these handlers.
+    /// These handlers are the MouseHover and MouseLeave of every panel button: the primary ones fade
+    /// the buttons' hover colour in and the secondary ones reset it. They send and save nothing.
     /// </summary>
     [SpecialName]
     [DebuggerHidden]

@@ -22,7 +22,7 @@ public partial class EnvioPrivado : Form
         {
             try
             {
-                AppContainer.Class3_0.SpintaxG_0.ShowDialog();
+                AppContainer.Forms.SpintaxG.ShowDialog();
                 IEnumerator enumerator = null;
                 try
                 {
@@ -346,7 +346,7 @@ public partial class EnvioPrivado : Form
             {
                 // The send work runs off the UI thread. Windows Forms dialogs and clipboard calls
                 // require an STA thread.
-                Thread thread = new Thread(this.ApplyLayout);
+                Thread thread = new Thread(this.ImportContacts);
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
             }
@@ -593,7 +593,7 @@ public partial class EnvioPrivado : Form
         {
             try
             {
-                AppContainer.Class3_0.SpintaxG_0.ShowDialog();
+                AppContainer.Forms.SpintaxG.ShowDialog();
                 try
                 {
                     int selectionStart = this.LegendaBx.SelectionStart;
@@ -846,7 +846,7 @@ public partial class EnvioPrivado : Form
                 }
                 // The timestamp uses hyphens instead of colons, which Windows file names do not
                 // allow. Two reports in the same second share one file.
-                string text4 = AppContainer.Class1_0.FileSystem.SpecialDirectories.Temp + "\\Envio Privado " + DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".html";
+                string text4 = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + "\\Envio Privado " + DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".html";
                 try
                 {
                     // StreamWriter writes UTF-8 by default, which keeps accented text intact.

@@ -182,7 +182,7 @@ public class Form1 : Form
 
         try
         {
-            string url = "http://license.example/validar_usuario.php";
+            string url = TormeZa.My.MySettings.Default.ServidorLicenca + "/validar_usuario.php";
             string json = new JavaScriptSerializer().Serialize(new { email = email, senha = senha });
 
             var dados = Encoding.UTF8.GetBytes(json);
@@ -206,7 +206,7 @@ public class Form1 : Form
             if (resposta.Contains("\"status\":\"ok\""))
             {
                 string hwid = GetHWID();
-                string hwidUrl = "http://license.example/validar_hwid.php";
+                string hwidUrl = TormeZa.My.MySettings.Default.ServidorLicenca + "/validar_hwid.php";
                 string hwidJson = new JavaScriptSerializer().Serialize(new { email = email, hwid = hwid });
                 var hwidBytes = Encoding.UTF8.GetBytes(hwidJson);
 

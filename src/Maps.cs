@@ -57,7 +57,7 @@ public partial class Maps
         {
             // The dialog is modal. Its choices are read from the AppState flags right after it
             // closes.
-            AppContainer.Class3_0.Seletor_0.ShowDialog();
+            AppContainer.Forms.Seletor.ShowDialog();
             if (AnyColumnSelected())
             {
                 ListView exportList = BuildExportList();
@@ -83,7 +83,7 @@ public partial class Maps
         }
         else
         {
-            AppContainer.Class3_0.Seletor_0.ShowDialog();
+            AppContainer.Forms.Seletor.ShowDialog();
             if (AnyColumnSelected())
             {
                 ListView exportList = BuildExportList();
@@ -166,7 +166,7 @@ public partial class Maps
     {
         if (isRunning)
         {
-            AppContainer.Class3_0.GForm1_0.Visible = false;
+            AppContainer.Forms.GForm1.Visible = false;
             ListaPrincipalLst.Visible = true;
             Categoriabx.Enabled = false;
             CidadeBx.Enabled = false;
@@ -292,7 +292,7 @@ public partial class Maps
                     return;
                 }
 
-                driver.Navigate().GoToUrl("https://www.google.com.br/maps/");
+                driver.Navigate().GoToUrl(TormeZa.My.MySettings.Default.GoogleMaps);
                 driver.Manage().Window.Position = new Point(0, 0);
                 await Task.Delay(10000).ConfigureAwait(false);
                 if (stopRequested)
@@ -868,12 +868,12 @@ public partial class Maps
     private void IconButton2_Click_1(object sender, EventArgs e)
     {
         // The list view itself is passed on, not a copy.
-        AppContainer.Class3_0.MenuPrincipal_0.filtroNumeros_0.method_21(ListaPrincipalLst);
+        AppState.MainMenu.NumberFilter.LoadFromListView(ListaPrincipalLst);
     }
 
     private void EnviarCampanhaBt_Click(object sender, EventArgs e)
     {
-        AppContainer.Class3_0.MenuPrincipal_0.envioPrivado_0.method_67(ListaPrincipalLst);
+        AppState.MainMenu.PrivateSendPanel.LoadFromListView(ListaPrincipalLst);
     }
 
     private void IconButton2_MouseHover(object sender, EventArgs e) => FadeInButtons();

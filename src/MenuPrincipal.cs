@@ -85,7 +85,7 @@ public class MenuPrincipal : Form
         Control.CheckForIllegalCrossThreadCalls = false;
         try
         {
-            ReadRemoteXml(AppState.TranslationsData, "http://203.0.113.10/Traducoes/Tormeza/Português.xml");
+            ReadRemoteXml(AppState.TranslationsData, TormeZa.My.MySettings.Default.Servidor + "/Traducoes/Tormeza/Português.xml");
         }
         catch (Exception ex)
         {
@@ -97,7 +97,7 @@ public class MenuPrincipal : Form
 
         try
         {
-            ReadRemoteXml(AppState.ConfigData, "http://203.0.113.10/Traducoes/Tormeza/Configs.xml");
+            ReadRemoteXml(AppState.ConfigData, TormeZa.My.MySettings.Default.Servidor + "/Traducoes/Tormeza/Configs.xml");
         }
         catch (Exception ex)
         {
@@ -109,7 +109,7 @@ public class MenuPrincipal : Form
 
         try
         {
-            ReadRemoteXml(AppState.SelectorsData, "http://203.0.113.10/Traducoes/Tormeza/Seletores.xml");
+            ReadRemoteXml(AppState.SelectorsData, TormeZa.My.MySettings.Default.Servidor + "/Traducoes/Tormeza/Seletores.xml");
         }
         catch (Exception ex)
         {
@@ -121,10 +121,10 @@ public class MenuPrincipal : Form
 
         try
         {
-            string lastModification = new System.Net.WebClient().DownloadString("http://203.0.113.10/WhatsappAPI/getLastModification.php");
+            string lastModification = new System.Net.WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + "/WhatsappAPI/getLastModification.php");
             if (Operators.CompareString(Interaction.GetSetting(Application.ProductName, "Configurações", "WAJSDate", ""), lastModification, false) != 0 | !System.IO.File.Exists(Application.StartupPath + "\\WAJS.bin"))
             {
-                AppState.WhatsAppScript = new System.Net.WebClient().DownloadString("http://203.0.113.10/WhatsappAPI/wppconnect-wa.js");
+                AppState.WhatsAppScript = new System.Net.WebClient().DownloadString(TormeZa.My.MySettings.Default.Servidor + "/WhatsappAPI/wppconnect-wa.js");
                 if (System.IO.File.Exists(Application.StartupPath + "\\WAJS.bin"))
                 {
                     System.IO.File.Delete(Application.StartupPath + "\\WAJS.bin");

@@ -27,7 +27,7 @@ namespace TormeZa.My
         {
             if (AppContainer.Form0_0.SaveMySettingsOnExit)
             {
-                Class6.MySettings_0.Save();
+                MySettings.Default.Save();
             }
         }
 
@@ -47,6 +47,60 @@ namespace TormeZa.My
                     }
                 }
                 return defaultInstance;
+            }
+        }
+            [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [DefaultSettingValue("http://203.0.113.10")]
+        public string Servidor
+        {
+            get
+            {
+                return (string)this["Servidor"];
+            }
+        }
+
+        [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [DefaultSettingValue("http://license.example")]
+        public string ServidorLicenca
+        {
+            get
+            {
+                return (string)this["ServidorLicenca"];
+            }
+        }
+
+        [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [DefaultSettingValue("https://licensing.vendor.example")]
+        public string ServidorTroca
+        {
+            get
+            {
+                return (string)this["ServidorTroca"];
+            }
+        }
+
+        [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [DefaultSettingValue("https://web.whatsapp.com/")]
+        public string WhatsAppWeb
+        {
+            get
+            {
+                return (string)this["WhatsAppWeb"];
+            }
+        }
+
+        [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [DefaultSettingValue("https://www.google.com.br/maps/")]
+        public string GoogleMaps
+        {
+            get
+            {
+                return (string)this["GoogleMaps"];
             }
         }
     }

@@ -1,0 +1,63 @@
+using System.Data;
+
+/// <summary>
+/// The program's shared state: the server's texts, configs and selectors, the login that the
+/// login form hands on, and the flags that the forms pass to each other.
+/// </summary>
+public static class AppState
+{
+    public static MenuPrincipal MainMenu;
+
+    public static DataSet TranslationsData = new DataSet();
+
+    public static DataSet ConfigData = new DataSet();
+
+    public static DataSet SelectorsData = new DataSet();
+
+    public static string WhatsAppScript = "";
+
+    public static string DriverFolder = "";
+
+    public static string LitePlan = "";
+
+    public static bool LoginPending;
+
+    // Login e-mail and validity that the login form hands on.
+    public static string string_4 = "";
+
+    public static string ExpirationDate = "";
+
+    public static string ResellerName = "";
+
+    public static bool WhatsAppSupport;
+
+    // Column flags of the export dialog (Seletor).
+    public static bool bool_0;
+    public static bool bool_1;
+    public static bool bool_2;
+    public static bool bool_3;
+    public static bool bool_4;
+    public static bool bool_6;
+
+    public static bool bool_9;
+
+    // Re-login requested from the information panel.
+    public static bool bool_10;
+
+    // Stop requested while a campaign is being sent.
+    public static bool bool_27;
+
+    // Checkout address of the upgrade dialog.
+    public static string string_6 = "https://pay.kiwify.com.br/CHECKOUT_ID";
+
+    // Spintax block built by SpintaxG.
+    public static string string_18 = "";
+
+    public static string string_25 = "";
+
+    // Browser of the driven sessions: "Chrome" or "Edge".
+    public static string string_26 = "Chrome";
+
+    // HTML template of the campaign report.
+    public static string string_28 = "";
+}

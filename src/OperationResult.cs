@@ -1,0 +1,7 @@
+/// <summary>StartDriver's result: whether the browser is up, and the error when not.</summary>
+public class OperationResult
+{
+    public bool Succeeded;
+
+    public string Message = "";
+}

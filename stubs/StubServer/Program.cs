@@ -1,0 +1,115 @@
+// Stand-in for the program's servers (translation, configuration, WhatsApp script, announcements,
+// updates, licence, WhatsApp Web and Google Maps): a small HttpListener on 127.0.0.1:8085 that
+// serves the files of the www folder beside it and answers the endpoints the program calls.
+// The licence endpoints always refuse.
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+
+internal static class Program
+{
+    private static string root;
+
+    private static void Main(string[] args)
+    {
+        string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8085/";
+        root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www");
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add(prefix);
+        listener.Start();
+        Console.WriteLine("Servidor stub em " + prefix);
+        while (true)
+        {
+            HttpListenerContext context = listener.GetContext();
+            try
+            {
+                Handle(context);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Erro: " + ex.Message);
+                try
+                {
+                    context.Response.StatusCode = 500;
+                    context.Response.Close();
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+    }
+
+    private static void Handle(HttpListenerContext context)
+    {
+        string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
+        string body = "";
+        if (context.Request.HasEntityBody)
+        {
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            {
+                body = reader.ReadToEnd();
+            }
+        }
+        Console.WriteLine("{0} {1}", context.Request.HttpMethod, path);
+        switch (path)
+        {
+            case "/validar_usuario.php":
+            case "/validar_hwid.php":
+            case "/api/resethw.php":
+                Reply(context, 200, "application/json", "{\"status\":\"error\",\"mensagem\":\"Licença não encontrada para este e-mail.\"}");
+                return;
+            case "/WhatsappAPI/getLastModification.php":
+                Reply(context, 200, "text/plain", File.GetLastWriteTimeUtc(Path.Combine(root, "WhatsappAPI", "wppconnect-wa.js")).ToString("yyyy-MM-dd HH:mm:ss"));
+                return;
+            case "/whatsapp/log":
+                File.AppendAllText(Path.Combine(root, "whatsapp", "envios.log"), body.Replace("\r", " ").Replace("\n", " ") + Environment.NewLine, Encoding.UTF8);
+                Reply(context, 200, "text/plain", "ok");
+                return;
+        }
+        string file = Path.GetFullPath(Path.Combine(root, path.TrimStart('/')));
+        if (Directory.Exists(file))
+        {
+            file = Path.Combine(file, "index.html");
+        }
+        if (!file.StartsWith(root) || !File.Exists(file))
+        {
+            Reply(context, 404, "text/plain", "não encontrado");
+            return;
+        }
+        Reply(context, 200, ContentType(file), File.ReadAllBytes(file));
+    }
+
+    private static string ContentType(string file)
+    {
+        switch (Path.GetExtension(file).ToLower())
+        {
+            case ".xml":
+                return "text/xml; charset=utf-8";
+            case ".js":
+                return "application/javascript; charset=utf-8";
+            case ".html":
+                return "text/html; charset=utf-8";
+            case ".json":
+                return "application/json; charset=utf-8";
+            default:
+                return "text/plain; charset=utf-8";
+        }
+    }
+
+    private static void Reply(HttpListenerContext context, int status, string type, string text)
+    {
+        Reply(context, status, type + "; charset=utf-8", Encoding.UTF8.GetBytes(text));
+    }
+
+    private static void Reply(HttpListenerContext context, int status, string type, byte[] data)
+    {
+        context.Response.StatusCode = status;
+        context.Response.ContentType = type;
+        context.Response.AddHeader("Access-Control-Allow-Origin", "*");
+        context.Response.ContentLength64 = data.Length;
+        context.Response.OutputStream.Write(data, 0, data.Length);
+        context.Response.Close();
+    }
+}
