@@ -119,7 +119,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 									if (Operators.CompareString(str36A, "https://support.example/suporte/", false) == 0 & AppState.WhatsAppSupport == true)
 										str36A = "https://wa.me/5500000000000";
 									if (IsWebLink(str36A))
-										Process.Start(str36A);
+										ServiceHelpers.OpenUrl(str36A);
 								}
 							}
 							else if (varValue.StartsWith("[[Update]]"))

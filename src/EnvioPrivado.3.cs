@@ -299,7 +299,7 @@ public partial class EnvioPrivado : Form
 
     private void OpenWebsite(object sender, EventArgs e)
     {
-        Process.Start("https://lines.example/");
+        ServiceHelpers.OpenUrl("https://lines.example/");
     }
 
     /// <summary>

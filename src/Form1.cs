@@ -91,7 +91,7 @@ public class Form1 : Form
             FlatStyle = FlatStyle.Flat
         };
         btnSuporte.FlatAppearance.BorderSize = 0;
-        btnSuporte.Click += (s, e) => System.Diagnostics.Process.Start("https://wa.me/5500000000000");
+        btnSuporte.Click += (s, e) => ServiceHelpers.OpenUrl("https://wa.me/5500000000000");
 
 
         lblMensagem = new Label()

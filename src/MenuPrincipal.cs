@@ -162,38 +162,38 @@ public class MenuPrincipal : Form
             Interaction.SaveSetting(Application.ProductName, "Configurações", "CaminhoNovo", AppState.DriverFolder);
         }
 
-        PrivateSendPanel.MdiParent = this;
+        PrivateSendPanel.TopLevel = false;
         Panel1.Controls.Add(PrivateSendPanel);
         PrivateSendPanel.Show();
         PrivateSendPanel.Location = new System.Drawing.Point(0, 0);
         PrivateSendPanel.Visible = false;
-        googleSearchForm.MdiParent = this;
+        googleSearchForm.TopLevel = false;
         Panel1.Controls.Add(googleSearchForm);
         googleSearchForm.Show();
         googleSearchForm.Location = new System.Drawing.Point(0, 0);
         googleSearchForm.Visible = false;
-        listSearchForm.MdiParent = this;
+        listSearchForm.TopLevel = false;
         Panel1.Controls.Add(listSearchForm);
         listSearchForm.Show();
         listSearchForm.Location = new System.Drawing.Point(0, 0);
         listSearchForm.Visible = false;
-        NumberFilter.MdiParent = this;
+        NumberFilter.TopLevel = false;
         Panel1.Controls.Add(NumberFilter);
         NumberFilter.Show();
         NumberFilter.Location = new System.Drawing.Point(0, 0);
         NumberFilter.Visible = false;
-        atualizarForm.MdiParent = this;
+        atualizarForm.TopLevel = false;
         Panel1.Controls.Add(atualizarForm);
         atualizarForm.Show();
         atualizarForm.Location = new System.Drawing.Point(0, 0);
         atualizarForm.Visible = false;
-        cnpjForm.MdiParent = this;
+        cnpjForm.TopLevel = false;
         Panel1.Controls.Add(cnpjForm);
         cnpjForm.Show();
         cnpjForm.Location = new System.Drawing.Point(0, 0);
         cnpjForm.Visible = false;
         cnpjForm.CNAEBx.AutoCompleteCustomSource.AddRange(CnaeActivityCatalog.CnaeActivityLines.Select(line => line.TrimStart(new char[0]).TrimEnd(new char[0])).ToArray());
-        mapsForm.MdiParent = this;
+        mapsForm.TopLevel = false;
         Panel1.Controls.Add(mapsForm);
         mapsForm.Show();
         mapsForm.Location = new System.Drawing.Point(0, 0);
@@ -572,11 +572,11 @@ public class MenuPrincipal : Form
     {
         if (Operators.CompareString(AppState.ResellerName, "Bruno", false) == 0)
         {
-            Process.Start("https://product.example/");
+            ServiceHelpers.OpenUrl("https://product.example/");
         }
         else
         {
-            Process.Start("https://pay.kiwify.com.br/CHECKOUT_ID");
+            ServiceHelpers.OpenUrl("https://pay.kiwify.com.br/CHECKOUT_ID");
         }
 
         WindowState = FormWindowState.Minimized;
@@ -685,16 +685,16 @@ public class MenuPrincipal : Form
         {
             if (AppState.WhatsAppSupport)
             {
-                Process.Start("https://wa.me/5500000000000");
+                ServiceHelpers.OpenUrl("https://wa.me/5500000000000");
             }
             else
             {
-                Process.Start("https://support-a.example/suporte/");
+                ServiceHelpers.OpenUrl("https://support-a.example/suporte/");
             }
         }
         else
         {
-            Process.Start("https://support-b.example/suporte/");
+            ServiceHelpers.OpenUrl("https://support-b.example/suporte/");
         }
     }
 

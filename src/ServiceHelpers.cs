@@ -90,7 +90,7 @@ internal static class ServiceHelpers
 
     private static Aes CreateCacheAes()
     {
-        Rfc2898DeriveBytes derive = new Rfc2898DeriveBytes(CachePassword, Encoding.UTF8.GetBytes(Application.ProductName), 1000);
+        Rfc2898DeriveBytes derive = new Rfc2898DeriveBytes(CachePassword, Encoding.UTF8.GetBytes(CachePassword + ".bin"), 1000);
         Aes aes = Aes.Create();
         aes.Key = derive.GetBytes(32);
         aes.IV = derive.GetBytes(16);
@@ -258,6 +258,22 @@ internal static class ServiceHelpers
             form.ShowDialog();
         }
         return result;
+    }
+
+    /// <summary>
+    /// Opens a web address in the desktop's browser. Mono's shell execute does not hand a URL on
+    /// to xdg-open, so outside Windows xdg-open is called directly.
+    /// </summary>
+    public static void OpenUrl(string url)
+    {
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+            Process.Start(url);
+        }
+        else
+        {
+            Process.Start("xdg-open", "\"" + url + "\"");
+        }
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ internal static class Program
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Erro: " + ex.Message);
+                Log("Erro: " + ex.Message);
                 try
                 {
                     context.Response.StatusCode = 500;
@@ -52,7 +52,7 @@ internal static class Program
                 body = reader.ReadToEnd();
             }
         }
-        Console.WriteLine("{0} {1}", context.Request.HttpMethod, path);
+        Log(context.Request.HttpMethod + " " + context.Request.RawUrl);
         switch (path)
         {
             case "/validar_usuario.php":
@@ -79,6 +79,18 @@ internal static class Program
             return;
         }
         Reply(context, 200, ContentType(file), File.ReadAllBytes(file));
+    }
+
+    // The console may be gone when the caller that started the server has ended.
+    private static void Log(string text)
+    {
+        try
+        {
+            Console.WriteLine(text);
+        }
+        catch (Exception)
+        {
+        }
     }
 
     private static string ContentType(string file)
