@@ -114,7 +114,7 @@ public sealed class ModuleIntegrityChecker
 	private static IntPtr ReadPointer(IntPtr baseAddress, long offset)
 	{
 		long value = (is64Bit ? baseAddress.ToInt64() : baseAddress.ToInt32()) + offset;
-		return Marshal.ReadIntPtr((object)value, 0);
+		return new IntPtr(value);
 	}
 
 	private static bool is64Bit = (IntPtr.Size == 8);

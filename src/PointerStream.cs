@@ -142,6 +142,6 @@ public sealed class PointerStream : Stream, IDisposable
 	{
 		this.position += count;
 		long value = ((this.is64Bit ? pointer.ToInt64() : pointer.ToInt32()) + (long)count);
-		this.pointer = Marshal.ReadIntPtr((object)value, 0);
+		this.pointer = new IntPtr(value);
 	}
 }
