@@ -21,4 +21,4 @@ export MONO_IOMAP=all BROWSER="$PWD/stubs/browser" BROWSER_LOG="$PWD/$out/browse
 export XDG_DATA_HOME="$PWD/stubs" XDG_DATA_DIRS="$PWD/stubs"
 export HOME="$(mktemp -d)"
 cd "$out"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe TormeZa.Tests.dll -noappdomain -parallel none
+xvfb-run -a -s "-screen 0 1280x1024x24" mono TormeZa.Tests.exe TormeZa.Tests.exe -noappdomain -parallel none

@@ -238,6 +238,7 @@ public class Form1 : Form
                 {
                     lblMensagem.Text = "✅ Login realizado com sucesso!";
                     lblMensagem.ForeColor = Color.LightGreen;
+                    AppState.string_4 = email;
 
                     File.WriteAllText(credPath, email + "\n" + senha);
 
@@ -247,6 +248,7 @@ public class Form1 : Form
 
                     if (DateTime.TryParse(resposta.Substring(validadeIndex, validadeFim - validadeIndex), out validade))
                     {
+                        AppState.ExpirationDate = validade.ToShortDateString();
                         int diasRestantes = (validade - DateTime.Now).Days;
 
                         if (diasRestantes >= 0)

@@ -57,8 +57,10 @@ internal static class Program
         {
             case "/validar_usuario.php":
             case "/validar_hwid.php":
-            case "/api/resethw.php":
                 Reply(context, 200, "application/json", "{\"status\":\"error\",\"mensagem\":\"Licença não encontrada para este e-mail.\"}");
+                return;
+            case "/api/resethw.php":
+                Reply(context, 200, "application/json", "{\"resposta\":{\"dados\":{\"status\":\"error\",\"mensagem\":\"Troca de máquina recusada: licença não encontrada.\"}}}");
                 return;
             case "/WhatsappAPI/getLastModification.php":
                 Reply(context, 200, "text/plain", File.GetLastWriteTimeUtc(Path.Combine(root, "WhatsappAPI", "wppconnect-wa.js")).ToString("yyyy-MM-dd HH:mm:ss"));

@@ -132,16 +132,25 @@ public static class Harness
         return result;
     }
 
-    /// <summary>Creates the main menu and runs its Load, as the login's success does.</summary>
+    private static MenuPrincipal lastMenu;
+
+    /// <summary>
+    /// Creates the main menu and runs its Load, as the login's success does. The previous one is
+    /// disposed (closing it would end the program), so one menu's timers run at a time.
+    /// </summary>
     public static MenuPrincipal NewMenu()
     {
         StartServer();
         Start();
         return Ui(() =>
         {
-            MenuPrincipal menu = new MenuPrincipal();
-            menu.Show();
-            return menu;
+            if (lastMenu != null)
+            {
+                lastMenu.Dispose();
+            }
+            lastMenu = new MenuPrincipal();
+            lastMenu.Show();
+            return lastMenu;
         });
     }
 

@@ -30,7 +30,7 @@ public class HelperTests
         Interaction.SaveSetting(Application.ProductName, "Savestate", "Erro", "");
         string path = Path.Combine(Path.GetTempPath(), "estado-corrompido.xml");
         File.WriteAllText(path, "<Envio><Controle Nome=");
-        Harness.Ui(() => ServiceHelpers.LoadFormState(new EnvioPrivado(), path));
+        Harness.Ui(() => ServiceHelpers.LoadFormState(new Form(), path));
         Assert.StartsWith("estado-corrompido.xml:", Interaction.GetSetting(Application.ProductName, "Savestate", "Erro", ""));
         Interaction.SaveSetting(Application.ProductName, "Savestate", "Erro", "");
     }
