@@ -137,7 +137,6 @@ public partial class EnvioPrivado : Form
 				// Reads the DDI from the product's "Configurações" settings and falls back to the
 				// DDI config value.
 				item.SubItems[2].Text = string.Format("{0}", Interaction.GetSetting(Application.ProductName, "Configurações", "DDI", ServiceHelpers.GetConfigValue("DDI"))) + item.SubItems[2].Text;
-				AEnviarLst.Items[index] = item;
 			}
 			index += 1;
 		}

@@ -934,7 +934,6 @@ public partial class EnvioPrivado : Form
 		// 
 		// AttachmentsComboBox
 		// 
-		AttachmentsComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 		AttachmentsComboBox.FormattingEnabled = true;
 		AttachmentsComboBox.Location = new Point(448, 218);
 		AttachmentsComboBox.Name = "AttachmentsComboBox";

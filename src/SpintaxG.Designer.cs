@@ -197,7 +197,7 @@ public class SpintaxG : Form
 			text += "}}";
 			AppState.string_18 = text;
 		}
-		base.Dispose();
+		base.Close();
 	}
 
 	private void TextoBx_KeyDown(object sender, KeyEventArgs e)

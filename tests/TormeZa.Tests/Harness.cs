@@ -21,6 +21,11 @@ public static class Harness
 
     public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
+    // Answers for the input boxes and the file dialogs, in order; none left cancels.
+    public static readonly Queue<string> Inputs = new Queue<string>();
+
+    public static readonly Queue<string> Files = new Queue<string>();
+
     // Answers any other modal form (input boxes, the program's own dialogs); true when handled.
     public static Func<Form, bool> OtherForms = form => false;
 
@@ -88,6 +93,20 @@ public static class Harness
         throw new MissingMemberException(owner.GetType().Name, name);
     }
 
+    private static T Private<T>(object owner, string name)
+    {
+        return (T)owner.GetType().BaseType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    /// <summary>Pumps the UI thread until the condition holds, for up to ten seconds.</summary>
+    public static void WaitFor(Func<bool> condition)
+    {
+        for (int i = 0; i < 200 && !Ui(condition); i++)
+        {
+            Pump(50);
+        }
+    }
+
     /// <summary>Calls a private method of the program's object, as its event would.</summary>
     public static object Call(object owner, string name, params object[] args)
     {
@@ -142,6 +161,10 @@ public static class Harness
     {
         StartServer();
         Start();
+        Answers.Clear();
+        Inputs.Clear();
+        Files.Clear();
+        OtherForms = form => false;
         return Ui(() =>
         {
             if (lastMenu != null)
@@ -231,27 +254,64 @@ public static class Harness
         ready.WaitOne();
     }
 
+    private static readonly HashSet<Form> handled = new HashSet<Form>();
+
+    // Each dialog is answered once, after the watcher's tick has returned, so that an answer may
+    // open a dialog of its own and have it answered too.
     private static void AnswerDialogs()
     {
         foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
         {
-            if (!form.Visible)
+            if (form.Visible && form.Modal && handled.Add(form))
             {
-                continue;
+                // Hiding ends this showing, so the same form shown again is answered again.
+                form.VisibleChanged += (sender, e) => handled.Remove(form);
+                form.BeginInvoke(new Action(() => Answer(form)));
             }
-            if (form.GetType().Name == "MessageBoxForm")
+        }
+    }
+
+    private static void Answer(Form form)
+    {
+        if (form.GetType().Name == "MessageBoxForm")
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
+            Messages.Add((string)text.GetValue(form));
+            MessageBoxButtons kind = (MessageBoxButtons)buttons.GetValue(form);
+            form.DialogResult = kind == MessageBoxButtons.OK ? DialogResult.OK : (Answers.Count > 0 ? Answers.Dequeue() : DialogResult.No);
+            form.Close();
+        }
+        else if (form.GetType().Name == "DialogForm")
+        {
+            FileDialog dialog = (FileDialog)form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            string file = Files.Count > 0 ? Files.Dequeue() : "";
+            if (file == "")
             {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                FieldInfo buttons = form.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance);
-                Messages.Add((string)text.GetValue(form));
-                MessageBoxButtons kind = (MessageBoxButtons)buttons.GetValue(form);
-                DialogResult answer = kind == MessageBoxButtons.OK ? DialogResult.OK : (Answers.Count > 0 ? Answers.Dequeue() : DialogResult.No);
-                form.DialogResult = answer;
-                form.Close();
+                Private<Button>(dialog, "cancelButton").PerformClick();
             }
-            else if (form.Modal)
+            else
+            {
+                Private<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Private<Button>(dialog, "openSaveButton").PerformClick();
+            }
+        }
+        else if (form.GetType() == typeof(Form) && form.Controls.OfType<TextBox>().Count() == 1 && form.Controls.OfType<Button>().Any(button => button.Text == "OK"))
+        {
+            string input = Inputs.Count > 0 ? Inputs.Dequeue() : null;
+            form.Controls.OfType<TextBox>().Single().Text = input ?? "";
+            form.Controls.OfType<Button>().Single(button => button.Text == (input == null ? "Cancel" : "OK")).PerformClick();
+        }
+        else
+        {
+            try
             {
                 OtherForms(form);
+            }
+            catch (Exception ex)
+            {
+                Messages.Add("ERRO NO TESTE: " + ex.Message);
+                form.Close();
             }
         }
     }
