@@ -44,14 +44,6 @@ internal static class Program
     private static void Handle(HttpListenerContext context)
     {
         string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
-        string body = "";
-        if (context.Request.HasEntityBody)
-        {
-            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-            {
-                body = reader.ReadToEnd();
-            }
-        }
         Log(context.Request.HttpMethod + " " + context.Request.RawUrl);
         switch (path)
         {
@@ -64,10 +56,6 @@ internal static class Program
                 return;
             case "/WhatsappAPI/getLastModification.php":
                 Reply(context, 200, "text/plain", File.GetLastWriteTimeUtc(Path.Combine(root, "WhatsappAPI", "wppconnect-wa.js")).ToString("yyyy-MM-dd HH:mm:ss"));
-                return;
-            case "/whatsapp/log":
-                File.AppendAllText(Path.Combine(root, "whatsapp", "envios.log"), body.Replace("\r", " ").Replace("\n", " ") + Environment.NewLine, Encoding.UTF8);
-                Reply(context, 200, "text/plain", "ok");
                 return;
         }
         string file = Path.GetFullPath(Path.Combine(root, path.TrimStart('/')));
