@@ -58,6 +58,6 @@ public static class AppState
     // Browser of the driven sessions: "Chrome" or "Edge".
     public static string string_26 = "Chrome";
 
-    // HTML template of the campaign report.
-    public static string string_28 = "";
+    // HTML template of the campaign report, shipped inside the program (Resources\Relatorio.html).
+    public static string string_28 = new System.IO.StreamReader(typeof(AppState).Assembly.GetManifestResourceStream("TormeZa.Relatorio.html")).ReadToEnd();
 }

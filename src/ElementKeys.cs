@@ -132,6 +132,11 @@ internal static class ElementKeys
         get { return Read("SelectCity"); }
     }
 
+    public static string WhatsAppLoggedPane
+    {
+        get { return Read("WhatsAppLoggedPane"); }
+    }
+
     private static string Read(string key)
     {
         foreach (DataTable table in AppState.SelectorsData.Tables)

@@ -737,8 +737,8 @@ public partial class EnvioPrivado : Form
                 string text = AppState.string_28;
                 text = text.Replace("{{DATE}}", Conversions.ToString(this.LastSendTime));
                 text = text.Replace("{{TOTAL}}", Conversions.ToString(this.SentCount));
-                text = text.Replace("{{SUCCESS}}", Conversions.ToString(this.FailedCount));
-                text = text.Replace("{{FAILED}}", Conversions.ToString(this.FailedCount2));
+                text = text.Replace("{{SUCCESS}}", Conversions.ToString(this.SuccessCount));
+                text = text.Replace("{{FAILED}}", Conversions.ToString(this.FailedCount));
                 string text2 = "";
                 IEnumerator enumerator = null;
                 try

@@ -262,7 +262,7 @@ internal static class ServiceHelpers
 
     /// <summary>
     /// Opens a web address in the desktop's browser. Mono's shell execute does not hand a URL on
-    /// to xdg-open, so outside Windows xdg-open is called directly.
+    /// to xdg-open, so outside Windows xdg-open is called directly, with a file's "\\" as "/".
     /// </summary>
     public static void OpenUrl(string url)
     {
@@ -272,7 +272,7 @@ internal static class ServiceHelpers
         }
         else
         {
-            Process.Start("xdg-open", "\"" + url + "\"");
+            Process.Start("xdg-open", "\"" + url.Replace("\\", "/") + "\"");
         }
     }
 
@@ -286,7 +286,7 @@ internal static class ServiceHelpers
         if (Operators.CompareString(AppState.string_26, "Edge", false) == 0)
         {
             result.Message = LookupText("Mensagens", "NAVEGADOR_EDGE_INDISPONIVEL");
-            Interaction.MsgBox(result.Message, MsgBoxStyle.Exclamation, null);
+            ShowMessage(result.Message, MsgBoxStyle.Exclamation);
             return result;
         }
         try
@@ -323,9 +323,22 @@ internal static class ServiceHelpers
         catch (Exception ex)
         {
             result.Message = ex.Message;
-            Interaction.MsgBox(string.Format("{0} {1}", LookupText("Mensagens", "ERRO_AO_ABRIR_NAVEGADOR"), ex.Message), MsgBoxStyle.Critical, null);
+            ShowMessage(string.Format("{0} {1}", LookupText("Mensagens", "ERRO_AO_ABRIR_NAVEGADOR"), ex.Message), MsgBoxStyle.Critical);
         }
         return result;
+    }
+
+    // The send thread starts the browser; Mono draws safely only on the main menu's thread.
+    private static void ShowMessage(string text, MsgBoxStyle style)
+    {
+        if (AppState.MainMenu != null && AppState.MainMenu.InvokeRequired)
+        {
+            AppState.MainMenu.Invoke((MethodInvoker)(() => Interaction.MsgBox(text, style, null)));
+        }
+        else
+        {
+            Interaction.MsgBox(text, style, null);
+        }
     }
 
     /// <summary>Closes what StartDriver opened.</summary>

@@ -1,11 +1,15 @@
 // Stand-in for the program's servers (translation, configuration, WhatsApp script, announcements,
 // updates, licence, WhatsApp Web and Google Maps): a small HttpListener on 127.0.0.1:8085 that
 // serves the files of the www folder beside it and answers the endpoints the program calls.
-// The licence endpoints always refuse.
+// The licence endpoints always refuse. WhatsApp Web's sends are appended to envios.log beside
+// the server; a number that www/whatsapp/numeros.txt does not list is refused as not found.
 using System;
+using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
+using System.Web;
 
 internal static class Program
 {
@@ -57,6 +61,9 @@ internal static class Program
             case "/WhatsappAPI/getLastModification.php":
                 Reply(context, 200, "text/plain", File.GetLastWriteTimeUtc(Path.Combine(root, "WhatsappAPI", "wppconnect-wa.js")).ToString("yyyy-MM-dd HH:mm:ss"));
                 return;
+            case "/whatsapp/envio":
+                Send(context);
+                return;
         }
         string file = Path.GetFullPath(Path.Combine(root, path.TrimStart('/')));
         if (Directory.Exists(file))
@@ -69,6 +76,30 @@ internal static class Program
             return;
         }
         Reply(context, 200, ContentType(file), File.ReadAllBytes(file));
+    }
+
+    // One send from the WhatsApp Web stand-in: who, what kind, the text or file name, the caption
+    // and, for a file, the size of the data it carried.
+    private static void Send(HttpListenerContext context)
+    {
+        NameValueCollection form;
+        using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+        {
+            form = HttpUtility.ParseQueryString(reader.ReadToEnd());
+        }
+        string to = (form["para"] ?? "").Split('@')[0];
+        if (!File.ReadAllLines(Path.Combine(root, "whatsapp", "numeros.txt")).Any(line => line.Trim() == to))
+        {
+            Reply(context, 404, "text/plain", "não encontrado");
+            return;
+        }
+        string data = form["dados"] ?? "";
+        int comma = data.IndexOf(',');
+        string size = comma < 0 ? "" : Convert.FromBase64String(data.Substring(comma + 1)).Length + " bytes";
+        string entry = string.Join("\t", new[] { to, form["tipo"], form["texto"], form["legenda"], size }.Select(value => (value ?? "").Replace("\r", "").Replace("\n", "\\n").Replace("\t", " ")));
+        File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "envios.log"), entry + "\n", new UTF8Encoding(false));
+        Log("Envio: " + entry);
+        Reply(context, 200, "application/json", "{\"ack\":1}");
     }
 
     // The console may be gone when the caller that started the server has ended.

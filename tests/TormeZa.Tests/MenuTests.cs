@@ -51,6 +51,7 @@ public class MenuTests
         File.WriteAllText(cache, ServiceHelpers.EncryptWithPassword("// script em cache"));
         Harness.NewMenu();
         Assert.Equal("// script em cache", AppState.WhatsAppScript);
+        File.Delete(cache);
     }
 
     [Fact]
