@@ -53,7 +53,7 @@ public class MenuPrincipal : Form
         Load += MenuPrincipal_Load;
         Closing += MenuPrincipal_Closing;
         PrivateSendPanel = new EnvioPrivado();
-        googleSearchForm = new GoogleSearchForm();
+        googleSearchForm = AppContainer.Forms.GForm1;
         listSearchForm = new ListSearchForm();
         NumberFilter = new FiltroNumeros();
         mapsForm = new Maps();
