@@ -294,7 +294,7 @@ public partial class Maps
 
                 driver.Navigate().GoToUrl(TormeZa.My.MySettings.Default.GoogleMaps);
                 driver.Manage().Window.Position = new Point(0, 0);
-                await Task.Delay(10000).ConfigureAwait(false);
+                await Task.Delay(10000);
                 if (stopRequested)
                 {
                     StopScraping(windowHandles);

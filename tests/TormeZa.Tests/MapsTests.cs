@@ -94,6 +94,7 @@ public class MapsTests
             maps.iniciarbt.PerformClick();
         });
         Harness.WaitFor(() => maps.iniciarbt.Text == "Parando..");
+        Harness.Ui(() => Assert.StartsWith("Parando.", maps.iniciarbt.Text));
         for (int i = 0; i < 300 && Harness.Ui(() => Harness.Get<bool>(maps, "isRunning")); i++)
         {
             Harness.Pump(100);

@@ -16,6 +16,7 @@ public class SendTests
 
     private static EnvioPrivado OpenPanel(params string[] rows)
     {
+        File.Delete(Path.Combine(Application.StartupPath, "Savestate", "Envio.xml"));
         MenuPrincipal menu = Harness.NewMenu();
         EnvioPrivado panel = menu.PrivateSendPanel;
         Harness.Ui(() =>
