@@ -220,22 +220,11 @@ public partial class EnvioPrivado : Form
 			for (int i = 0; i < AttachmentsComboBox.Items.Count; i = checked(i + 1))
 			{
 				string file = Conversions.ToString(AttachmentsComboBox.Items[i]);
-				string extension = Path.GetExtension(file).TrimStart('.').ToLower();
-				string type = "document";
-				if (extension == "mp3" || extension == "wav" || extension == "ogg")
-				{
-					type = "audio";
-				}
-				else if (extension == "jpg" || extension == "jpeg" || extension == "png" || extension == "gif")
-				{
-					type = "image";
-				}
-				else if (extension == "mp4" || extension == "mp4v")
-				{
-					type = "video";
-				}
+				string dataUri = ConvertFileToDataUri(file, Path.GetExtension(file).TrimStart('.').ToLower());
+				// The data URI's media type ("data:image/png;…") gives the kind of message.
+				string type = dataUri.StartsWith("data:audio/") ? "audio" : (dataUri.StartsWith("data:image/") ? "image" : (dataUri.StartsWith("data:video/") ? "video" : "document"));
 				string caption = ServiceHelpers.ReplaceMediaPlaceholders(AttachmentPaths[i], file, Cell(row, 1), Cell(row, 3), Cell(row, 4), Cell(row, 5), Cell(row, 6), Cell(row, 7), Cell(row, 8), Cell(row, 9));
-				RunWpp("WPP.chat.sendFileMessage(arguments[0], arguments[1], { type: arguments[2], isPtt: arguments[2] === 'audio', caption: arguments[3], filename: arguments[4] })", chatId, ConvertFileToDataUri(file, extension), type, caption, Path.GetFileName(file));
+				RunWpp("WPP.chat.sendFileMessage(arguments[0], arguments[1], { type: arguments[2], isPtt: arguments[2] === 'audio', caption: arguments[3], filename: arguments[4] })", chatId, dataUri, type, caption, Path.GetFileName(file));
 			}
 			if (Operators.CompareString(ContatoBx.Text, "", false) != 0)
 			{

@@ -87,7 +87,7 @@ internal static class Program
         {
             form = HttpUtility.ParseQueryString(reader.ReadToEnd());
         }
-        string to = (form["para"] ?? "").Split('@')[0];
+        string to = form["para"] ?? "";
         if (!File.ReadAllLines(Path.Combine(root, "whatsapp", "numeros.txt")).Any(line => line.Trim() == to))
         {
             Reply(context, 404, "text/plain", "não encontrado");
