@@ -600,9 +600,9 @@ public class AdcManual : Form
 
     private void OkButton_Click(object sender, EventArgs e)
     {
-        // Hides instead of closing so the list stays readable by the owner; closing disposes the
-        // form, and a disposed form cannot be shown again.
-        Hide();
+        // Ends the dialog through its result, which re-enables the other forms; the owner reads
+        // the list after ShowDialog returns.
+        DialogResult = DialogResult.OK;
     }
 
     private void NomeBx_KeyDown(object sender, KeyEventArgs e)

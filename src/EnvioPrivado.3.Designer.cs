@@ -171,6 +171,8 @@ public partial class EnvioPrivado : Form
         Delay1Bx.Value = Conversions.ToDecimal(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay1", ServiceHelpers.GetConfigValue("Delay1")));
         Delay2Bx.Value = Conversions.ToDecimal(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay2", ServiceHelpers.GetConfigValue("Delay2")));
         IsFiltered = true;
+        // The status timer reads the configs, so it starts once they are loaded.
+        SendTimer.Enabled = true;
     }
 
     private void ShowImportMenu(object sender, EventArgs e)
@@ -286,6 +288,11 @@ public partial class EnvioPrivado : Form
         else
         {
             LegendaBx.Visible = true;
+        }
+        // Mono raises this with no selection while an attachment is removed; the captions stay.
+        if (AttachmentsComboBox.SelectedIndex == -1)
+        {
+            return;
         }
         try
         {
@@ -433,7 +440,7 @@ public partial class EnvioPrivado : Form
         {
             GravarReproduzir.Text = string.Format("{0}", LastAttemptTime.Subtract(DateAndTime.Now).ToString("m\\:ss"));
         }
-        if (!LegendaBx.Enabled)
+        if (Operators.CompareString(AttachmentsComboBox.Text, "", TextCompare: false) == 0)
         {
             LegendaBx.Text = "";
         }

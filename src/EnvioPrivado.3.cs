@@ -116,8 +116,9 @@ public partial class EnvioPrivado : Form
                     (enumerator3 as IDisposable).Dispose();
                 }
             }
-            // Hiding the list while rows are removed avoids a repaint after each removal.
-            AEnviarLst.Visible = false;
+            // Hiding the list while rows are removed avoids a repaint after each removal. The list
+            // is changed on the UI thread only.
+            Invoke((MethodInvoker)delegate { AEnviarLst.Visible = false; });
             try
             {
                 enumerator = listView.Items.GetEnumerator();
@@ -161,7 +162,7 @@ public partial class EnvioPrivado : Form
                         // row narrow the list further.
                         if (!flag)
                         {
-                            AEnviarLst.Items[num].Remove();
+                            Invoke((MethodInvoker)delegate { AEnviarLst.Items[num].Remove(); });
                         }
                     }
                     catch (Exception ex)
@@ -181,7 +182,7 @@ public partial class EnvioPrivado : Form
                     (enumerator as IDisposable).Dispose();
                 }
             }
-            AEnviarLst.Visible = true;
+            Invoke((MethodInvoker)delegate { AEnviarLst.Visible = true; });
         }
     }
 
@@ -229,6 +230,7 @@ public partial class EnvioPrivado : Form
                 }
             }
             AEnviarLst.Visible = true;
+            NumericUpDown1.Value = new decimal(AEnviarLst.Items.Count);
             // After loading, the main menu's send button is clicked.
             AppState.MainMenu.EnvioBt.PerformClick();
         }

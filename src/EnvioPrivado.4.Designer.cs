@@ -1352,7 +1352,6 @@ public partial class EnvioPrivado : Form
 		// 
 		// SendTimer
 		// 
-		SendTimer.Enabled = true;
 		SendTimer.Interval = 500;
 		// 
 		// RetryTimer

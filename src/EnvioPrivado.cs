@@ -135,12 +135,13 @@ public partial class EnvioPrivado : Form
                 string[] array;
                 try
                 {
-                    array = HighbornBD.Miscelaneas.ImportarArquivos("CSV, TXT ou XLSX|*.csv;*.txt;*.xlsx", false);
+                    // The dialog is shown by the UI thread; its error comes back wrapped by Invoke.
+                    array = (string[])this.Invoke(new Func<string[]>(() => HighbornBD.Miscelaneas.ImportarArquivos("CSV, TXT ou XLSX|*.csv;*.txt;*.xlsx", false)));
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    string message = string.Format("Erro ao abrir o arquivo: {0}", ex.Message);
+                    string message = string.Format("Erro ao abrir o arquivo: {0}", (ex.InnerException ?? ex).Message);
                     Interaction.MsgBox(message, MsgBoxStyle.OkOnly, null);
                     ProjectData.ClearProjectError();
                     // Returning here still runs the outer finally, so the counter, progress bar
@@ -148,10 +149,13 @@ public partial class EnvioPrivado : Form
                     return;
                 }
                 // The list is hidden while rows are added. The outer finally shows it again even
-                // if the import throws.
-                this.AEnviarLst.Visible = false;
+                // if the import throws. The controls are changed on the UI thread only.
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.AEnviarLst.Visible = false;
+                    this.ImportBr.Visible = true;
+                });
                 int num = 0;
-                this.ImportBr.Visible = true;
                 string[] array2 = array;
                 for (int i = 0; i < array2.Length; i++)
                 {
@@ -164,7 +168,7 @@ public partial class EnvioPrivado : Form
                         num++;
                         if (num % 100 == 0)
                         {
-                            this.ImportBr.Value = (int)Math.Round(100.0 * (double)num / unchecked((double)array.Length));
+                            this.Invoke((MethodInvoker)delegate { this.ImportBr.Value = (int)Math.Round(100.0 * (double)num / unchecked((double)array.Length)); });
                         }
                         try
                         {
@@ -300,7 +304,7 @@ public partial class EnvioPrivado : Form
                                     }
                                     if (!isDuplicate)
                                     {
-                                        this.AEnviarLst.Items.Add(listViewItem);
+                                        this.Invoke((MethodInvoker)delegate { this.AEnviarLst.Items.Add(listViewItem); });
                                     }
                                 }
                                 catch (Exception ex3)
@@ -331,9 +335,12 @@ public partial class EnvioPrivado : Form
                 GC.Collect();
                 // The counter is set to the full list count, including rows that were there before
                 // this import.
-                this.NumericUpDown1.Value = new decimal(this.AEnviarLst.Items.Count);
-                this.ImportBr.Visible = false;
-                this.AEnviarLst.Visible = true;
+                this.Invoke((MethodInvoker)delegate
+                {
+                    this.NumericUpDown1.Value = new decimal(this.AEnviarLst.Items.Count);
+                    this.ImportBr.Visible = false;
+                    this.AEnviarLst.Visible = true;
+                });
             }
         }
     }

@@ -107,7 +107,8 @@ public class CampaignTests
     [Fact]
     public void E2_ManualEntryAsksTheDddAddsTheDdiAndCopiesTheRows()
     {
-        EnvioPrivado panel = OpenPanel();
+        MenuPrincipal menu;
+        EnvioPrivado panel = OpenPanel(out menu);
         Harness.OtherForms = form =>
         {
             AdcManual manual = form as AdcManual;
@@ -142,6 +143,7 @@ public class CampaignTests
         }
         Assert.Equal(new[] { "Aguardando|Ana|5511987654321", "Aguardando||5521912345678", "Aguardando|Carla|" }, Rows(panel).Select(row => string.Join("|", row)));
         Assert.Equal(3, Harness.Ui(() => (int)panel.NumericUpDown1.Value));
+        Assert.True(Harness.Ui(() => menu.Enabled));
     }
 
     [Fact]
@@ -323,25 +325,45 @@ public class CampaignTests
             stream.SetLength(81L * 1024 * 1024);
         }
         string photo = TempFile("foto.png", "png");
+        string second = TempFile("segunda.png", "png");
         string voice = TempFile("voz.wav", "wav");
         Harness.Files.Enqueue(big);
         Harness.Files.Enqueue(photo);
+        Harness.Files.Enqueue(second);
         Harness.Files.Enqueue(voice);
-        Harness.Ui(() =>
+        // A dialog left open past the panel's 500 ms timer, as a user takes it.
+        Harness.OtherForms = form =>
         {
-            panel.ImportArqBt.PerformClick();
-            Assert.Equal(0, panel.AttachmentsComboBox.Items.Count);
-            panel.ImportArqBt.PerformClick();
-            Assert.True(panel.LegendaBx.Visible && panel.LegendaBx.Enabled);
-            panel.LegendaBx.Text = "Oferta para [[nome]]";
-            panel.ImportArqBt.PerformClick();
-            Assert.False(panel.LegendaBx.Visible);
-            panel.AttachmentsComboBox.SelectedIndex = 0;
-            Assert.Equal("Oferta para [[nome]]", panel.LegendaBx.Text);
-            panel.AttachmentsComboBox.SelectedIndex = 1;
-            panel.LimparArqBt.PerformClick();
-            Assert.Equal(new object[] { photo }, panel.AttachmentsComboBox.Items.Cast<object>());
-        });
+            ServiceHelpers.WaitWithEvents(1200);
+            form.Close();
+            return true;
+        };
+        try
+        {
+            Harness.Ui(() =>
+            {
+                panel.ImportArqBt.PerformClick();
+                Assert.Equal(0, panel.AttachmentsComboBox.Items.Count);
+                panel.ImportArqBt.PerformClick();
+                Assert.True(panel.LegendaBx.Visible && panel.LegendaBx.Enabled);
+                panel.LegendaBx.Text = "Oferta para [[nome]]";
+                panel.ImportArqBt.PerformClick();
+                panel.LegendaBx.Text = "Segunda";
+                panel.EnqueteBt.PerformClick();
+                panel.ImportArqBt.PerformClick();
+                Assert.False(panel.LegendaBx.Visible);
+                panel.AttachmentsComboBox.SelectedIndex = 0;
+                Assert.Equal("Oferta para [[nome]]", panel.LegendaBx.Text);
+                panel.LimparArqBt.PerformClick();
+                Assert.Equal(new object[] { second, voice }, panel.AttachmentsComboBox.Items.Cast<object>());
+                panel.AttachmentsComboBox.SelectedIndex = 0;
+                Assert.Equal("Segunda", panel.LegendaBx.Text);
+            });
+        }
+        finally
+        {
+            Harness.OtherForms = form => false;
+        }
         Assert.Contains("O tamanho do arquivo não pode ser maior que 80 MB.", Harness.Messages);
         File.Delete(big);
     }
@@ -444,5 +466,7 @@ public class CampaignTests
             menu.PrivateSendPanel.LoadFromListView(one);
         });
         Assert.Equal(new[] { "Aguardando|Padaria Sol|11987654321", "Aguardando||5521912345678" }, Rows(menu.PrivateSendPanel).Select(row => string.Join("|", row)));
+        // The send limit covers the rows handed on, so Iniciar sends them all.
+        Assert.Equal(2, Harness.Ui(() => (int)menu.PrivateSendPanel.NumericUpDown1.Value));
     }
 }

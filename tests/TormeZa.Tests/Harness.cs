@@ -245,9 +245,6 @@ public static class Harness
             System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 50 };
             watcher.Tick += (sender, e) => AnswerDialogs();
             watcher.Start();
-            // Mono's list painting can race the program's import and filter threads; without a
-            // handler Mono ends this thread's message loop on the painting error.
-            Application.ThreadException += (sender, e) => Console.WriteLine("Erro na interface: " + e.Exception.Message);
             ready.Set();
             Application.Run();
         });
