@@ -691,8 +691,9 @@ public partial class Maps
                                         // Rows with a blank name are never added.
                                         if (currentItem.Text.Trim().Length > 0)
                                         {
-                                            // A copy is added here, not currentItem itself.
-                                            ListaPrincipalLst.Items.Add((ListViewItem)currentItem.Clone());
+                                            // A copy is added here, not currentItem itself, made from
+                                            // its cells: Mono draws no subitems of a Clone().
+                                            ListaPrincipalLst.Items.Add(new ListViewItem(currentItem.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text).ToArray()));
                                         }
 
                                         try
@@ -777,7 +778,9 @@ public partial class Maps
                         }
                     }
 
-                    if (CountElements(ElementKeys.EndOfListReached) > 0)
+                    // The end-of-list marker ends the run once no card beyond the last one read
+                    // remains; opening a card can load more while a pass reads.
+                    if (CountElements(ElementKeys.EndOfListReached) > 0 && CountElements(ElementKeys.MapsResults) <= resultIndex + 1)
                     {
                         break;
                     }

@@ -49,7 +49,10 @@ namespace HighbornBD
             return File.ReadAllLines(arquivo, Encoding.UTF8).Where(linha => linha.Trim() != "");
         }
 
-        /// <summary>Writes the headers (unless semCabecalho) and the rows; appends with acrescentar.</summary>
+        /// <summary>
+        /// Writes the headers (unless semCabecalho or the list has no columns) and the rows;
+        /// appends with acrescentar.
+        /// </summary>
         public static bool SalvarCSV(ListView lista, bool semCabecalho, bool acrescentar, string caminho)
         {
             caminho = EscolherCaminho(caminho, "CSV|*.csv");
@@ -58,7 +61,7 @@ namespace HighbornBD
                 return false;
             }
             StringBuilder texto = new StringBuilder();
-            if (!semCabecalho)
+            if (!semCabecalho && lista.Columns.Count > 0)
             {
                 texto.AppendLine(string.Join(";", lista.Columns.Cast<ColumnHeader>().Select(coluna => Campo(coluna.Text))));
             }
@@ -77,7 +80,10 @@ namespace HighbornBD
             return true;
         }
 
-        /// <summary>Writes the headers (unless semCabecalho) and the rows as an .xlsx workbook.</summary>
+        /// <summary>
+        /// Writes the headers (unless semCabecalho or the list has no columns) and the rows as an
+        /// .xlsx workbook.
+        /// </summary>
         public static bool SalvarEx(ListView lista, bool semCabecalho, string caminho)
         {
             caminho = EscolherCaminho(caminho, "Excel|*.xlsx");
@@ -89,7 +95,7 @@ namespace HighbornBD
             {
                 IXLWorksheet planilha = workbook.Worksheets.Add("Lista");
                 int linha = 1;
-                if (!semCabecalho)
+                if (!semCabecalho && lista.Columns.Count > 0)
                 {
                     for (int i = 0; i < lista.Columns.Count; i++)
                     {

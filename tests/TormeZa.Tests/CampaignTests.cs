@@ -250,6 +250,8 @@ public class CampaignTests
             Harness.Files.Enqueue(path);
             Harness.Ui(() => export.Value.PerformClick());
             written[export.Key] = File.ReadAllLines(path).Skip(1).ToArray();
+            // Each of these lists has columns, so each file starts with its header line.
+            Assert.StartsWith(Harness.Ui(() => panel.AEnviarLst.Columns[1].Text) + ";", File.ReadAllLines(path)[0]);
         }
         Assert.Equal(new[] { "Ana;5511987654321;SP", "Bia;5511911112222;RJ", "Caio;5511933334444;MG" }, written["tudo"]);
         Assert.Equal(new[] { "Bia;5511911112222" }, written["falha"]);

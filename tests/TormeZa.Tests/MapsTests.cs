@@ -67,17 +67,37 @@ public class MapsTests
     }
 
     [Fact]
-    public void P1_WithoutACityTheCategoryIsReadToTheEndOfTheList()
+    public void P1_WithoutACityEveryMatchIsReadToTheEndOfTheListAndEachRowDrawsItsCells()
     {
         MenuPrincipal menu;
         Maps maps = OpenMaps(out menu);
-        Search(maps, "Pizzaria", "", 500);
+        Search(maps, "Padaria", "", 500);
         Assert.Equal(new[]
         {
-            "Pizzaria Bella|(11) 4444-3001|4,5(320)|Pizzaria|R$ 40–60|Rua da Mooca, 15",
-            "Forno a Lenha|(11) 4444-3002|4,3(75)|Pizzaria|$$$|Rua Bresser, 200",
-            "Pizzaria Carioca|(21) 2555-4001|4,0(51)|Pizzaria||Rua Voluntários da Pátria, 400",
+            "Padaria Sol|(11) 3333-1001|4,6(210)|Padaria|R$ 10–20|Rua Augusta, 100",
+            "Padaria Lua|(11) 3333-1002|4,2(85)|Padaria||Av. Paulista, 900",
+            "Pão Quente|(11) 3333-1003|4,8(1.204)|Padaria|$$|Rua Oscar Freire, 12",
+            "Padaria Estrela|(11) 3333-1005|4,0(12)|Padaria||Rua da Consolação, 45",
+            "Padaria Sol|(11) 3333-1006|4,3(97)|Padaria|R$ 10–20|Rua Vergueiro, 300",
+            "Casa do Pão||3,9(40)|Confeitaria|R$ 1–10|Rua Teodoro Sampaio, 77",
+            "Padaria Aurora|(11) 3333-1008|4,4(66)|Padaria|$|Rua Bela Cintra, 210",
+            "Padaria Nova Era|(11) 3333-1009|4,1(30)|Padaria||Rua Haddock Lobo, 5",
+            "Padaria Bom Dia|(11) 3333-1015|4,2(19)|Padaria|R$ 5–15|Rua Pamplona, 80",
+            "Padaria Real|(11) 3333-1016|4,6(402)|Padaria|$$|Alameda Santos, 1500",
+            "Panificadora Vila|(11) 3333-1017|3,8(27)|Padaria||Rua Harmonia, 33",
+            "Padaria Jardim|(11) 3333-1018|4,9(58)|Padaria|$|Rua Oscar Freire, 900",
+            "Padaria do Largo|(11) 3333-1019|4,0(14)|Padaria||Largo do Arouche, 20",
+            "Padaria Central|(19) 3222-2001|4,5(150)|Padaria|$$|Rua Barão de Jaguara, 1000",
+            "Padaria Cambuí|(19) 3222-2002|4,7(88)|Padaria||Rua Coronel Quirino, 50",
         }, Rows(maps));
+        // A cell is drawn in its own row only when it belongs to that row.
+        Harness.Ui(() =>
+        {
+            foreach (ListViewItem item in maps.ListaPrincipalLst.Items)
+            {
+                Assert.Equal(item.Bounds.Top, item.SubItems[5].Bounds.Top);
+            }
+        });
     }
 
     [Fact]
@@ -161,13 +181,14 @@ public class MapsTests
         {
             Harness.OtherForms = form => false;
         }
-        Assert.Equal(new[] { "Padaria Sol;(11) 3333-1001;Rua Augusta, 100", "Casa do Pão;;Rua Teodoro Sampaio, 77" }, File.ReadAllLines(csv).Skip(1));
+        Assert.Equal(new[] { "Padaria Sol;(11) 3333-1001;Rua Augusta, 100", "Casa do Pão;;Rua Teodoro Sampaio, 77" }, File.ReadAllLines(csv));
         using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(xlsx))
         {
             var sheet = book.Worksheets.First();
-            Assert.Equal("Casa do Pão", sheet.Cell(3, 1).GetString());
-            Assert.Equal("Rua Teodoro Sampaio, 77", sheet.Cell(3, 3).GetString());
-            Assert.Equal("", sheet.Cell(3, 4).GetString());
+            Assert.Equal("Padaria Sol", sheet.Cell(1, 1).GetString());
+            Assert.Equal("Casa do Pão", sheet.Cell(2, 1).GetString());
+            Assert.Equal("Rua Teodoro Sampaio, 77", sheet.Cell(2, 3).GetString());
+            Assert.Equal("", sheet.Cell(2, 4).GetString());
         }
     }
 
