@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 missing=""
-for package in mono-complete xvfb xauth xdg-utils chromium chromium-driver; do
+for package in mono-complete xvfb xauth xdg-utils chromium chromium-driver fonts-font-awesome fonts-symbola; do
     dpkg -s "$package" >/dev/null 2>&1 || missing="$missing $package"
 done
 if [ -n "$missing" ]; then

@@ -571,11 +571,13 @@ public partial class EnvioPrivado : Form
 		FiltroBt.IconColor = Color.White;
 		FiltroBt.IconFont = IconFont.Auto;
 		FiltroBt.IconSize = 20;
+		FiltroBt.ImageAlign = ContentAlignment.MiddleLeft;
 		FiltroBt.Location = new Point(60, 316);
 		FiltroBt.Name = "FiltroBt";
 		FiltroBt.Size = new Size(90, 28);
 		FiltroBt.TabIndex = 9;
 		FiltroBt.Text = "Número";
+		FiltroBt.TextImageRelation = TextImageRelation.ImageBeforeText;
 		FiltroBt.UseVisualStyleBackColor = false;
 		// 
 		// NomeBt
@@ -588,11 +590,13 @@ public partial class EnvioPrivado : Form
 		NomeBt.IconColor = Color.White;
 		NomeBt.IconFont = IconFont.Auto;
 		NomeBt.IconSize = 20;
+		NomeBt.ImageAlign = ContentAlignment.MiddleLeft;
 		NomeBt.Location = new Point(154, 316);
 		NomeBt.Name = "NomeBt";
 		NomeBt.Size = new Size(90, 28);
 		NomeBt.TabIndex = 10;
 		NomeBt.Text = "Nome";
+		NomeBt.TextImageRelation = TextImageRelation.ImageBeforeText;
 		NomeBt.UseVisualStyleBackColor = false;
 		// 
 		// VariavelBt
@@ -605,11 +609,13 @@ public partial class EnvioPrivado : Form
 		VariavelBt.IconColor = Color.White;
 		VariavelBt.IconFont = IconFont.Auto;
 		VariavelBt.IconSize = 20;
+		VariavelBt.ImageAlign = ContentAlignment.MiddleLeft;
 		VariavelBt.Location = new Point(248, 316);
 		VariavelBt.Name = "VariavelBt";
 		VariavelBt.Size = new Size(90, 28);
 		VariavelBt.TabIndex = 11;
 		VariavelBt.Text = "Variável";
+		VariavelBt.TextImageRelation = TextImageRelation.ImageBeforeText;
 		VariavelBt.UseVisualStyleBackColor = false;
 		// 
 		// RmvFalhasBt
@@ -1139,11 +1145,13 @@ public partial class EnvioPrivado : Form
 		AulasBt.IconColor = Color.White;
 		AulasBt.IconFont = IconFont.Auto;
 		AulasBt.IconSize = 20;
+		AulasBt.ImageAlign = ContentAlignment.MiddleLeft;
 		AulasBt.Location = new Point(574, 486);
 		AulasBt.Name = "AulasBt";
 		AulasBt.Size = new Size(140, 36);
 		AulasBt.TabIndex = 56;
 		AulasBt.Text = "Aulas";
+		AulasBt.TextImageRelation = TextImageRelation.ImageBeforeText;
 		AulasBt.UseVisualStyleBackColor = false;
 		// 
 		// TabPage1
