@@ -35,6 +35,22 @@ public class MapsTests
         }
     }
 
+    // The São Paulo bakeries that the stand-in's first pass of cards holds, de-duplicated.
+    private static readonly string[] FirstPass =
+    {
+        "Padaria Sol|(11) 3333-1001|4,6(210)|Padaria|R$ 10–20|Rua Augusta, 100",
+        "Padaria Lua|(11) 3333-1002|4,2(85)|Padaria||Av. Paulista, 900",
+        "Pão Quente|(11) 3333-1003|4,8(1.204)|Padaria|$$|Rua Oscar Freire, 12",
+        "Padaria Estrela|(11) 3333-1005|4,0(12)|Padaria||Rua da Consolação, 45",
+        "Padaria Sol|(11) 3333-1006|4,3(97)|Padaria|R$ 10–20|Rua Vergueiro, 300",
+        "Casa do Pão||3,9(40)|Confeitaria|R$ 1–10|Rua Teodoro Sampaio, 77",
+        "Padaria Aurora|(11) 3333-1008|4,4(66)|Padaria|$|Rua Bela Cintra, 210",
+        "Padaria Nova Era|(11) 3333-1009|4,1(30)|Padaria||Rua Haddock Lobo, 5",
+        "Padaria Bom Dia|(11) 3333-1015|4,2(19)|Padaria|R$ 5–15|Rua Pamplona, 80",
+        "Padaria Real|(11) 3333-1016|4,6(402)|Padaria|$$|Alameda Santos, 1500",
+        "Panificadora Vila|(11) 3333-1017|3,8(27)|Padaria||Rua Harmonia, 33",
+    };
+
     [Fact]
     public void P1_SearchReadsTheCityCategoryCardsWithPhonesFromDetailsNoDuplicatesUpToTheLimit()
     {
@@ -42,20 +58,7 @@ public class MapsTests
         Maps maps = OpenMaps(out menu);
         int messages = Harness.Messages.Count;
         Search(maps, "padaria", "São Paulo", 5);
-        Assert.Equal(new[]
-        {
-            "Padaria Sol|(11) 3333-1001|4,6(210)|Padaria|R$ 10–20|Rua Augusta, 100",
-            "Padaria Lua|(11) 3333-1002|4,2(85)|Padaria||Av. Paulista, 900",
-            "Pão Quente|(11) 3333-1003|4,8(1.204)|Padaria|$$|Rua Oscar Freire, 12",
-            "Padaria Estrela|(11) 3333-1005|4,0(12)|Padaria||Rua da Consolação, 45",
-            "Padaria Sol|(11) 3333-1006|4,3(97)|Padaria|R$ 10–20|Rua Vergueiro, 300",
-            "Casa do Pão||3,9(40)|Confeitaria|R$ 1–10|Rua Teodoro Sampaio, 77",
-            "Padaria Aurora|(11) 3333-1008|4,4(66)|Padaria|$|Rua Bela Cintra, 210",
-            "Padaria Nova Era|(11) 3333-1009|4,1(30)|Padaria||Rua Haddock Lobo, 5",
-            "Padaria Bom Dia|(11) 3333-1015|4,2(19)|Padaria|R$ 5–15|Rua Pamplona, 80",
-            "Padaria Real|(11) 3333-1016|4,6(402)|Padaria|$$|Alameda Santos, 1500",
-            "Panificadora Vila|(11) 3333-1017|3,8(27)|Padaria||Rua Harmonia, 33",
-        }, Rows(maps));
+        Assert.Equal(FirstPass, Rows(maps));
         Assert.Equal(new[] { "FIM!" }, Harness.Messages.Skip(messages));
         Harness.Pump(300);
         Harness.Ui(() =>
@@ -72,24 +75,13 @@ public class MapsTests
         MenuPrincipal menu;
         Maps maps = OpenMaps(out menu);
         Search(maps, "Padaria", "", 500);
-        Assert.Equal(new[]
+        Assert.Equal(FirstPass.Concat(new[]
         {
-            "Padaria Sol|(11) 3333-1001|4,6(210)|Padaria|R$ 10–20|Rua Augusta, 100",
-            "Padaria Lua|(11) 3333-1002|4,2(85)|Padaria||Av. Paulista, 900",
-            "Pão Quente|(11) 3333-1003|4,8(1.204)|Padaria|$$|Rua Oscar Freire, 12",
-            "Padaria Estrela|(11) 3333-1005|4,0(12)|Padaria||Rua da Consolação, 45",
-            "Padaria Sol|(11) 3333-1006|4,3(97)|Padaria|R$ 10–20|Rua Vergueiro, 300",
-            "Casa do Pão||3,9(40)|Confeitaria|R$ 1–10|Rua Teodoro Sampaio, 77",
-            "Padaria Aurora|(11) 3333-1008|4,4(66)|Padaria|$|Rua Bela Cintra, 210",
-            "Padaria Nova Era|(11) 3333-1009|4,1(30)|Padaria||Rua Haddock Lobo, 5",
-            "Padaria Bom Dia|(11) 3333-1015|4,2(19)|Padaria|R$ 5–15|Rua Pamplona, 80",
-            "Padaria Real|(11) 3333-1016|4,6(402)|Padaria|$$|Alameda Santos, 1500",
-            "Panificadora Vila|(11) 3333-1017|3,8(27)|Padaria||Rua Harmonia, 33",
             "Padaria Jardim|(11) 3333-1018|4,9(58)|Padaria|$|Rua Oscar Freire, 900",
             "Padaria do Largo|(11) 3333-1019|4,0(14)|Padaria||Largo do Arouche, 20",
             "Padaria Central|(19) 3222-2001|4,5(150)|Padaria|$$|Rua Barão de Jaguara, 1000",
             "Padaria Cambuí|(19) 3222-2002|4,7(88)|Padaria||Rua Coronel Quirino, 50",
-        }, Rows(maps));
+        }), Rows(maps));
         // A cell is drawn in its own row only when it belongs to that row.
         Harness.Ui(() =>
         {
