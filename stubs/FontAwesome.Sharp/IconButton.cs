@@ -3,7 +3,6 @@
 // family "FontAwesome"), IconSize pixels high, in IconColor, as its Image, so ImageAlign and
 // TextImageRelation place it. Each IconChar member is its FontAwesome 4.7 code point; a member
 // newer than 4.7 takes the nearest 4.7 icon.
-using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
@@ -83,7 +82,7 @@ namespace FontAwesome.Sharp
         }
 
         /// <summary>The glyph of icon, size pixels square, centred, in color.</summary>
-        public static Bitmap ToBitmap(IconChar icon, int size, Color color)
+        private static Bitmap ToBitmap(IconChar icon, int size, Color color)
         {
             Bitmap bitmap = new Bitmap(size, size);
             using (Graphics graphics = Graphics.FromImage(bitmap))
