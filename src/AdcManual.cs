@@ -456,12 +456,12 @@ public class AdcManual : Form
                         if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(numberSplit[0])))
                         {
                             number = ServiceHelpers.CleanPhoneNumber(numberSplit[0]);
-                            nome = numberSplit[1];
+                            nome = ServiceHelpers.CleanPhoneNumber(numberSplit[1]);
                         }
                         else
                         {
                             number = ServiceHelpers.CleanPhoneNumber(numberSplit[1]);
-                            nome = numberSplit[0];
+                            nome = ServiceHelpers.CleanPhoneNumber(numberSplit[0]);
                         }
 
                         if (!Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(number)))

@@ -62,10 +62,18 @@ internal static class ServiceHelpers
         }
     }
 
-    /// <summary>Keeps the digits of a phone: "+55 (11) 9876-5432" gives "551198765432".</summary>
+    /// <summary>
+    /// Keeps the digits of a written phone: "+55 (11) 9876-5432" gives "551198765432". Any other
+    /// text, such as a name ("Loja 2"), comes back unchanged.
+    /// </summary>
     public static string CleanPhoneNumber(string text)
     {
-        return new string((text ?? "").Where(char.IsDigit).ToArray());
+        text = text ?? "";
+        if (!text.All(c => char.IsDigit(c) || char.IsWhiteSpace(c) || "+-().".IndexOf(c) >= 0))
+        {
+            return text;
+        }
+        return new string(text.Where(char.IsDigit).ToArray());
     }
 
     public static string EncryptWithPassword(string text)

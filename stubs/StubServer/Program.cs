@@ -53,7 +53,7 @@ internal static class Program
         {
             case "/validar_usuario.php":
             case "/validar_hwid.php":
-                Reply(context, 200, "application/json", "{\"status\":\"error\",\"mensagem\":\"Licença não encontrada para este e-mail.\"}");
+                Reply(context, 200, "application/json", "{\"status\":\"error\",\"mensagem\":\"Licença não encontrada.\"}");
                 return;
             case "/api/resethw.php":
                 Reply(context, 200, "application/json", "{\"resposta\":{\"dados\":{\"status\":\"error\",\"mensagem\":\"Troca de máquina recusada: licença não encontrada.\"}}}");

@@ -66,7 +66,7 @@ public class CampaignTests
     {
         EnvioPrivado panel = OpenPanel();
         string csv = TempFile("contatos.csv", "Ana Souza;(11) 98765-4321;São Paulo;Ouro\n" +
-            "Bruno Lima,5521912345678,Rio,Prata,e1,e2,e3,e4,e5,e6\n" +
+            "Padaria 24h,5521912345678,Rio,Prata,e1,e2,e3,e4,e5,e6\n" +
             "Ana Souza;(11) 98765-4321;Campinas\n" +
             "https://chat.whatsapp.com/ABC,Grupo\n" +
             "5511999990000\n" +
@@ -74,7 +74,7 @@ public class CampaignTests
         Assert.Equal(new[]
         {
             "Aguardando|Ana Souza|11987654321|São Paulo|Ouro",
-            "Aguardando|Bruno Lima|5521912345678|Rio|Prata|e1|e2|e3|e4|e5",
+            "Aguardando|Padaria 24h|5521912345678|Rio|Prata|e1|e2|e3|e4|e5",
             "Aguardando||5511999990000",
             "Aguardando|Carla|",
         }, Import(panel, csv));
@@ -117,7 +117,7 @@ public class CampaignTests
                 return false;
             }
             Harness.Inputs.Enqueue("11");
-            manual.NomeBx.Text = "Ana";
+            manual.NomeBx.Text = "Loja 2";
             manual.PhoneBox.Text = "987654321";
             manual.AddBt.PerformClick();
             manual.PhoneBox.Text = "5521912345678";
@@ -141,7 +141,7 @@ public class CampaignTests
         {
             Harness.OtherForms = form => false;
         }
-        Assert.Equal(new[] { "Aguardando|Ana|5511987654321", "Aguardando||5521912345678", "Aguardando|Carla|" }, Rows(panel).Select(row => string.Join("|", row)));
+        Assert.Equal(new[] { "Aguardando|Loja 2|5511987654321", "Aguardando||5521912345678", "Aguardando|Carla|" }, Rows(panel).Select(row => string.Join("|", row)));
         Assert.Equal(3, Harness.Ui(() => (int)panel.NumericUpDown1.Value));
         Assert.True(Harness.Ui(() => menu.Enabled));
     }

@@ -18,10 +18,10 @@ public class HelperTests
     }
 
     [Fact]
-    public void CleanPhoneNumberKeepsOnlyDigits()
+    public void CleanPhoneNumberKeepsTheDigitsOfAPhoneAndANameAsItIs()
     {
         Assert.Equal("5511987654321", ServiceHelpers.CleanPhoneNumber("+55 (11) 98765-4321"));
-        Assert.Equal("", ServiceHelpers.CleanPhoneNumber("Ana"));
+        Assert.Equal("Loja 2", ServiceHelpers.CleanPhoneNumber("Loja 2"));
     }
 
     [Fact]

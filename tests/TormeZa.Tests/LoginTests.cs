@@ -20,7 +20,7 @@ public class LoginTests
             Harness.Get<TextBox>(login, "txtEmail").Text = "ana@example.com";
             Harness.Get<TextBox>(login, "txtSenha").Text = "segredo";
             entrar.PerformClick();
-            Assert.Equal("❌ Licença não encontrada para este e-mail.", mensagem.Text);
+            Assert.Equal("❌ Licença não encontrada.", mensagem.Text);
             Assert.Equal("", AppState.string_4);
             login.Dispose();
         });
