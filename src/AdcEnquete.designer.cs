@@ -288,7 +288,8 @@ public class AdcEnquete : Form
 			}
 			trimming = false;
 		}
-		QuantBx.Maximum = new decimal(OptionsBox.Lines.Length);
+		// At least 1, so an emptied box does not pull Minimum down to 0.
+		QuantBx.Maximum = new decimal(Math.Max(1, OptionsBox.Lines.Length));
 	}
 
 	private void OkButton_Click(object sender, System.EventArgs e)

@@ -418,9 +418,8 @@ public class AdcManual : Form
         // Captured before any validation, so Up recalls the last attempted name even when that add
         // was rejected.
         _oldNomeBx = NomeBx.Text;
-        // The non-short-circuit ORs mean the entry is rejected only when the name box contains all
-        // three of "{{", "}}" and "|"; any one or two of them alone still passes.
-        if (!NomeBx.Text.Contains("{{") | !NomeBx.Text.Contains("}}") | !NomeBx.Text.Contains("|"))
+        // The entry is rejected when the name box contains any of "{{", "}}" and "|".
+        if (!NomeBx.Text.Contains("{{") & !NomeBx.Text.Contains("}}") & !NomeBx.Text.Contains("|"))
         {
             if (Operators.CompareString(NomeBx.Text, "", false) != 0 | Operators.CompareString(PhoneBox.Text, "", false) != 0)
             {
@@ -525,7 +524,7 @@ public class AdcManual : Form
                     }
                 }
 
-                number = num;
+                number = ServiceHelpers.CleanPhoneNumber(num);
                 string name = NomeBx.Text;
                 // Number checks run only when the name is blank, so a lone name is added without
                 // any validation.

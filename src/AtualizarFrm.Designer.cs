@@ -575,6 +575,7 @@ public partial class AtualizarFrm : Form
 						if (IsWebLink(str36A))
 							ServiceHelpers.OpenUrl(str36A);
 					}
+					Interaction.SaveSetting(Application.ProductName, "Configurações", "Boas-Vindas", stringBV + Application.ProductVersion);
 				}
 				else if (stringBV.StartsWith("[[Update]]"))
 				{
@@ -594,6 +595,7 @@ public partial class AtualizarFrm : Form
 		}
 		catch (Exception ex)
 		{
+			Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
 		}
 	}
 	private void MsgInicialBt_MouseLeave(object sender, EventArgs e)

@@ -52,10 +52,13 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 					Debug.WriteLine(string.Format("Processador foi: {0}", intSpeedProcessor));
 				}
+				collection.Dispose();
+				searcher.Dispose();
 				var searcher2 = new ManagementObjectSearcher("Select * from Win32_OperatingSystem");
+				var collection2 = searcher2.Get();
 				string memoryText = "";
 				var memoryGb = 0;
-				foreach (var valuesaass in searcher2.Get())
+				foreach (var valuesaass in collection2)
 				{
 					memoryText = (Conversions.ToInteger(valuesaass["TotalVisibleMemorySize"].ToString()) / 1048576.0).ToString("n2") + " Gb";
 
@@ -63,6 +66,8 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 					Debug.WriteLine("Memória foi");
 				}
+				collection2.Dispose();
+				searcher2.Dispose();
 
 
 				Debug.WriteLine(processorApiadsada);
@@ -121,6 +126,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 									if (IsWebLink(str36A))
 										ServiceHelpers.OpenUrl(str36A);
 								}
+								Interaction.SaveSetting(Application.ProductName, "Configurações", "Boas-Vindas", varValue + Application.ProductVersion);
 							}
 							else if (varValue.StartsWith("[[Update]]"))
 							{
@@ -157,8 +163,8 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 						}
 					}
 
-					int intg10 = Conversions.ToInteger(stringg10.Trim().Replace(".", ""));
-					int int2g10 = Conversions.ToInteger(Application.ProductVersion.Trim().Replace(".", ""));
+					Version intg10 = ParseVersion(stringg10);
+					Version int2g10 = ParseVersion(Application.ProductVersion);
 
 					if (intg10 > int2g10)
 					{
@@ -205,8 +211,8 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 				}
 			}
 
-			int intg11 = Conversions.ToInteger(stringg11.Trim().Replace(".", ""));
-			int int2g11 = Conversions.ToInteger(Application.ProductVersion.Trim().Replace(".", ""));
+			Version intg11 = ParseVersion(stringg11);
+			Version int2g11 = ParseVersion(Application.ProductVersion);
 
 			if (intg11 > int2g11)
 			{
@@ -223,6 +229,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 		}
 		catch (Exception ex)
 		{
+			Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
 		}
 	}
 
@@ -230,6 +237,14 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 	{
 		AppState.bool_10 = true;
 		AppContainer.Forms.FrmLogin.ShowDialog();
+	}
+
+	// Compares part by part, a missing part counting as 0: "1.0.10" is newer than "1.0.9", and
+	// "1.2" equals "1.2.0".
+	private static Version ParseVersion(string text)
+	{
+		int[] parts = text.Trim().Split('.').Select(part => Conversions.ToInteger(part)).Concat(new int[3]).ToArray();
+		return new Version(parts[0], parts[1], parts[2], parts[3]);
 	}
 
 	private static bool IsWebLink(string link)

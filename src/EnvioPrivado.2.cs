@@ -27,6 +27,9 @@ public partial class EnvioPrivado : Form
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
+					// A row without a number cell counts as blank, so the snapshot stays paired with
+					// the rows.
+					arrayc.Add("");
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -117,6 +120,8 @@ public partial class EnvioPrivado : Form
 				}
 				CurrentNumber = "";
 			}
+			// A recording stopped without saving wrote no file, so there is no duration to read.
+			if (saveFile == true)
 			using (var reader = new MediaFoundationReader(WavFileName))
 			{
 				// Duration in whole milliseconds, rounded. For example, 2.5 s gives 2500.
@@ -195,6 +200,7 @@ public partial class EnvioPrivado : Form
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
+					arrayc.Add("");
 					ProjectData.ClearProjectError();
 				}
 			}

@@ -238,8 +238,8 @@ public partial class EnvioPrivado : Form
                 try
                 {
                     string text2 = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", DateAndTime.Now.ToString("ddMMyyyyHHmmss"));
-                    Mp3FileReader waveProvider = new Mp3FileReader(text);
-                    WaveFileWriter.CreateWaveFile(text2, waveProvider);
+                    using (Mp3FileReader waveProvider = new Mp3FileReader(text))
+                        WaveFileWriter.CreateWaveFile(text2, waveProvider);
                     text = text2;
                 }
                 catch (Exception projectError)
@@ -473,8 +473,8 @@ public partial class EnvioPrivado : Form
                     {
                         try
                         {
-                            WaveStream waveStream = new MediaFoundationReader(WavFileName);
-                            PageIndex = (int)Math.Round(waveStream.TotalTime.TotalMilliseconds);
+                            using (WaveStream waveStream = new MediaFoundationReader(WavFileName))
+                                PageIndex = (int)Math.Round(waveStream.TotalTime.TotalMilliseconds);
                         }
                         catch (Exception projectError)
                         {

@@ -127,13 +127,15 @@ public partial class Maps
     }
 
     /// <summary>
-    /// The first call whose Text is still empty fills Text. Later calls append cells.
+    /// The first call fills Text and marks the item in its Tag. Later calls append cells, so an
+    /// empty first cell keeps its column.
     /// </summary>
     private static void AddCell(ListViewItem item, string text)
     {
-        if (item.Text == "")
+        if (item.Tag == null)
         {
             item.Text = text;
+            item.Tag = true;
         }
         else
         {
@@ -434,12 +436,11 @@ public partial class Maps
                         try
                         {
                             Debug.WriteLine("Tentando extrair mais resultados!");
-                            // Each pass adds the list size divided by 5, rounded with Math.Round's
-                            // default banker's rounding. For example, with 20 rows it adds 4 per
-                            // pass, so the 3 * 20 = 60 threshold below is passed after 16 passes.
-                            // With 0 rows it adds 0 and the threshold is 0, so this timeout never
-                            // fires on an empty list.
-                            stalledTicks = checked((int)Math.Round(stalledTicks + ListaPrincipalLst.Items.Count / 5d));
+                            // Each pass adds the list size divided by 5, rounded up. For example,
+                            // with 20 rows it adds 4 per pass, so the 3 * 20 = 60 threshold below is
+                            // passed after 16 passes, and with 1 row it adds 1. With 0 rows it adds
+                            // 0 and the threshold is 0, so this timeout never fires on an empty list.
+                            stalledTicks = checked((int)Math.Ceiling(stalledTicks + ListaPrincipalLst.Items.Count / 5d));
                             if (CountElements(ElementKeys.EndOfListReached) > 0)
                             {
                                 break;
@@ -513,6 +514,9 @@ public partial class Maps
                         initialCount = CountElements(ElementKeys.MapsResults);
                     }
 
+                    // Snapshot of the row count before this pass and the restarts it makes. It
+                    // is compared after them to count idle passes.
+                    lastCount = ListaPrincipalLst.Items.Count;
                     while (true)
                     {
                         if (stopRequested)
@@ -521,9 +525,6 @@ public partial class Maps
                             return;
                         }
 
-                        // Snapshot of the row count before this pass. It is compared after the
-                        // pass to count idle passes.
-                        lastCount = ListaPrincipalLst.Items.Count;
                         // If the results container is missing, this re-checks right away with no
                         // wait. It only leaves this when the container appears or a stop is
                         // requested.
@@ -716,7 +717,7 @@ public partial class Maps
                                     {
                                         try
                                         {
-                                            if (ListaPrincipalLst.Items.Count > 0 && currentItem.SubItems[1].Text == ListaPrincipalLst.Items[ListaPrincipalLst.Items.Count - 1].Text)
+                                            if (ListaPrincipalLst.Items.Count > 0 && currentItem.SubItems[1].Text == ListaPrincipalLst.Items[ListaPrincipalLst.Items.Count - 1].SubItems[1].Text)
                                             {
                                                 currentItem.SubItems[1].Text = "";
                                             }

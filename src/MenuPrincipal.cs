@@ -293,7 +293,7 @@ public class MenuPrincipal : Form
             Panel1.Visible = false;
             googleSearchForm.Visible = false;
             listSearchForm.Visible = false;
-            mapsForm.Visible = true;
+            mapsForm.Visible = false;
             cnpjForm.Visible = false;
         }
     }

@@ -91,7 +91,7 @@ namespace System.Management
         public string ClassName { get; private set; }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly SelectQuery query;
 
@@ -107,6 +107,10 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             return new ManagementObjectCollection(query.ClassName);
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -130,6 +130,9 @@ public class CampaignTests
             Assert.Equal("apagar", manual.NomeBx.Text);
             manual.ContatosLst.FocusedItem = manual.ContatosLst.Items[3];
             Harness.Call(manual, "ContatosLst_KeyDown", manual.ContatosLst, new KeyEventArgs(Keys.Delete));
+            manual.NomeBx.Text = "";
+            manual.PhoneBox.Text = "(11) 98765-4321";
+            manual.AddBt.PerformClick();
             manual.OkButton.PerformClick();
             return true;
         };
@@ -141,8 +144,8 @@ public class CampaignTests
         {
             Harness.OtherForms = form => false;
         }
-        Assert.Equal(new[] { "Aguardando|Loja 2|5511987654321", "Aguardando||5521912345678", "Aguardando|Carla|" }, Rows(panel).Select(row => string.Join("|", row)));
-        Assert.Equal(3, Harness.Ui(() => (int)panel.NumericUpDown1.Value));
+        Assert.Equal(new[] { "Aguardando|Loja 2|5511987654321", "Aguardando||5521912345678", "Aguardando|Carla|", "Aguardando||5511987654321" }, Rows(panel).Select(row => string.Join("|", row)));
+        Assert.Equal(4, Harness.Ui(() => (int)panel.NumericUpDown1.Value));
         Assert.True(Harness.Ui(() => menu.Enabled));
     }
 

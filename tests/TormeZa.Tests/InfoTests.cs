@@ -61,9 +61,13 @@ public class InfoTests
                 Assert.Equal("Validade:\r\n31/12/2027", panel.ValLb.Text);
                 Assert.False(panel.UpdateTimer.Enabled);
                 Assert.Equal(0, panel.ComboBox1.SelectedIndex);
-                panel.UpdateTimer.Enabled = true;
             });
-            Harness.Pump(1500);
+            // A part of two digits is still one part: 0.10.1 is older than 1.0.0.
+            WithServedFile("atualizador/glead/updatesFile.txt", "ProductVersion = 0.10.1\r\n", () =>
+            {
+                Harness.Ui(() => panel.UpdateTimer.Enabled = true);
+                Harness.Pump(1500);
+            });
             List<string> shown = NewMessages(start);
             Assert.Single(shown, text => text.StartsWith("A memória deste computador"));
             Assert.Single(shown, text => text == "Erro ao carregar o savestate: Envio.xml: falhou");
@@ -88,7 +92,8 @@ public class InfoTests
             Harness.Answers.Enqueue(DialogResult.No);
             Harness.Ui(() => Panel(menu).AtualizarBt.PerformClick());
         });
-        Assert.Equal(new[] { "Nenhuma atualização disponível.", "Há uma atualização disponível. Deseja baixar agora?" }, NewMessages(start));
+        WithServedFile("atualizador/glead/updatesFile.txt", "ProductVersion = 0.10.1\r\n", () => Harness.Ui(() => Panel(menu).AtualizarBt.PerformClick()));
+        Assert.Equal(new[] { "Nenhuma atualização disponível.", "Há uma atualização disponível. Deseja baixar agora?", "Nenhuma atualização disponível." }, NewMessages(start));
     }
 
     [Fact]

@@ -149,11 +149,12 @@ public class MapsTests
         Harness.Ui(() => maps.SalvarCSVBt.PerformClick());
         Assert.Equal(new[] { "A lista está vazia." }, Harness.Messages.Skip(messages));
         AddRows(maps);
+        int[] columns = { 0, 1, 5 };
         Harness.OtherForms = form =>
         {
             Seletor seletor = (Seletor)form;
             seletor.DesmarcarTodosBt.PerformClick();
-            foreach (int column in new[] { 0, 1, 5 })
+            foreach (int column in columns)
             {
                 seletor.CheckedListBox1.SetItemChecked(column, true);
             }
@@ -162,18 +163,24 @@ public class MapsTests
         };
         string csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
         string xlsx = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+        // Without the name, an empty phone keeps its column.
+        string phonesCsv = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
         try
         {
             Harness.Files.Enqueue(csv);
             Harness.Ui(() => maps.SalvarCSVBt.PerformClick());
             Harness.Files.Enqueue(xlsx);
             Harness.Ui(() => maps.SalvarExcelBt.PerformClick());
+            columns = new[] { 1, 5 };
+            Harness.Files.Enqueue(phonesCsv);
+            Harness.Ui(() => maps.SalvarCSVBt.PerformClick());
         }
         finally
         {
             Harness.OtherForms = form => false;
         }
         Assert.Equal(new[] { "Padaria Sol;(11) 3333-1001;Rua Augusta, 100", "Casa do Pão;;Rua Teodoro Sampaio, 77" }, File.ReadAllLines(csv));
+        Assert.Equal(new[] { "(11) 3333-1001;Rua Augusta, 100", ";Rua Teodoro Sampaio, 77" }, File.ReadAllLines(phonesCsv));
         using (ClosedXML.Excel.XLWorkbook book = new ClosedXML.Excel.XLWorkbook(xlsx))
         {
             var sheet = book.Worksheets.First();
