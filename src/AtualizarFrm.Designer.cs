@@ -595,7 +595,7 @@ public partial class AtualizarFrm : Form
 		}
 		catch (Exception ex)
 		{
-			Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
+			Interaction.MsgBox(string.Format("Erro ao baixar aviso: {0}", ex.Message), MsgBoxStyle.OkOnly, null);
 		}
 	}
 	private void MsgInicialBt_MouseLeave(object sender, EventArgs e)

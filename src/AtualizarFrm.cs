@@ -229,7 +229,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 		}
 		catch (Exception ex)
 		{
-			Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical);
+			Interaction.MsgBox(string.Format("Erro ao buscar atualização: {0}", ex.Message), MsgBoxStyle.OkOnly, null);
 		}
 	}
 

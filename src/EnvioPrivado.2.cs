@@ -122,10 +122,12 @@ public partial class EnvioPrivado : Form
 			}
 			// A recording stopped without saving wrote no file, so there is no duration to read.
 			if (saveFile == true)
-			using (var reader = new MediaFoundationReader(WavFileName))
 			{
-				// Duration in whole milliseconds, rounded. For example, 2.5 s gives 2500.
-				PageIndex = (int)Math.Round(reader.TotalTime.TotalMilliseconds);
+				using (var reader = new MediaFoundationReader(WavFileName))
+				{
+					// Duration in whole milliseconds, rounded. For example, 2.5 s gives 2500.
+					PageIndex = (int)Math.Round(reader.TotalTime.TotalMilliseconds);
+				}
 			}
 		}
 	}
