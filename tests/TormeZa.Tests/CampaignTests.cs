@@ -99,8 +99,10 @@ public class CampaignTests
     {
         EnvioPrivado panel = OpenPanel();
         AddRows(panel, "Aguardando|Ana|5511987654321");
+        Harness.Ui(() => panel.NumericUpDown1.Value = 0);
         Harness.Ui(() => panel.APartirDeUmCSVTXTToolStripMenuItem.PerformClick());
-        Harness.Pump(800);
+        // The import's last step resets the counter; the test waits for it so no thread outlives the panel.
+        Harness.WaitFor(() => panel.NumericUpDown1.Value == 1);
         Assert.Single(Rows(panel));
     }
 
