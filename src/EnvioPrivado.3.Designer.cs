@@ -239,7 +239,9 @@ public partial class EnvioPrivado : Form
                 {
                     string text2 = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", DateAndTime.Now.ToString("ddMMyyyyHHmmss"));
                     using (Mp3FileReader waveProvider = new Mp3FileReader(text))
+                    {
                         WaveFileWriter.CreateWaveFile(text2, waveProvider);
+                    }
                     text = text2;
                 }
                 catch (Exception projectError)
@@ -474,7 +476,9 @@ public partial class EnvioPrivado : Form
                         try
                         {
                             using (WaveStream waveStream = new MediaFoundationReader(WavFileName))
+                            {
                                 PageIndex = (int)Math.Round(waveStream.TotalTime.TotalMilliseconds);
+                            }
                         }
                         catch (Exception projectError)
                         {

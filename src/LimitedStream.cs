@@ -126,7 +126,9 @@ public sealed class LimitedStream : Stream, IDisposable
 			result = this.innerStream.ReadByte();
 			// Only a byte actually read moves the position; the inner stream's end gives -1.
 			if (result != -1)
+			{
 				this.position += 1L;
+			}
 		}
 
 		return result;

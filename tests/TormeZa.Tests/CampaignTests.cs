@@ -101,7 +101,8 @@ public class CampaignTests
         AddRows(panel, "Aguardando|Ana|5511987654321");
         Harness.Ui(() => panel.NumericUpDown1.Value = 0);
         Harness.Ui(() => panel.APartirDeUmCSVTXTToolStripMenuItem.PerformClick());
-        // The import's last step resets the counter; the test waits for it so no thread outlives the panel.
+        // The import's last step resets the counter; the test waits for it, so no import thread
+        // outlives the panel.
         Harness.WaitFor(() => panel.NumericUpDown1.Value == 1);
         Assert.Single(Rows(panel));
     }
