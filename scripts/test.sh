@@ -21,4 +21,9 @@ export MONO_IOMAP=all BROWSER="$PWD/stubs/browser" BROWSER_LOG="$PWD/$out/browse
 export XDG_DATA_HOME="$PWD/stubs" XDG_DATA_DIRS="$PWD/stubs"
 export HOME="$(mktemp -d)"
 cd "$out"
-xvfb-run -a -s "-screen 0 1280x1024x24" mono TormeZa.Tests.exe TormeZa.Tests.exe -noappdomain -parallel none
+rm -f results.xml
+# Mono's libgdiplus may abort in the runtime's teardown after the last test, and its crash
+# reporter may then hang; the results file is written before that, so it decides the run.
+xvfb-run -a -s "-screen 0 1280x1024x24" timeout -k 10 1800 \
+    mono TormeZa.Tests.exe TormeZa.Tests.exe -noappdomain -parallel none -xml results.xml || true
+grep -q '<assembly [^>]* total="[1-9][^>]* failed="0" [^>]* errors="0"' results.xml

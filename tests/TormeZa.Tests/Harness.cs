@@ -252,6 +252,23 @@ public static class Harness
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         ready.WaitOne();
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => Stop(thread);
+    }
+
+    // Ends the UI thread and the stub server before the runtime's teardown, so that no form
+    // paints or ticks while System.Drawing's exit handler runs the finalizers.
+    private static void Stop(Thread thread)
+    {
+        marshal.BeginInvoke(new Action(() =>
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+            Application.ExitThread();
+        }));
+        thread.Join(5000);
+        StopServer();
     }
 
     private static readonly HashSet<Form> handled = new HashSet<Form>();
