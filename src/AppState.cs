@@ -23,7 +23,7 @@ public static class AppState
     public static bool LoginPending;
 
     // Login e-mail and validity that the login form hands on.
-    public static string string_4 = "";
+    public static string LoginEmail = "";
 
     public static string ExpirationDate = "";
 
@@ -32,32 +32,32 @@ public static class AppState
     public static bool WhatsAppSupport;
 
     // Column flags of the export dialog (Seletor).
-    public static bool bool_0;
-    public static bool bool_1;
-    public static bool bool_2;
-    public static bool bool_3;
-    public static bool bool_4;
-    public static bool bool_6;
+    public static bool ExportName;
+    public static bool ExportRating;
+    public static bool ExportType;
+    public static bool ExportPrice;
+    public static bool ExportAddress;
+    public static bool ExportPhone;
 
-    public static bool bool_9;
+    public static bool RequireLogin;
 
     // Re-login requested from the information panel.
-    public static bool bool_10;
+    public static bool ReloginRequested;
 
     // Stop requested while a campaign is being sent.
-    public static bool bool_27;
+    public static bool StopRequested;
 
     // Checkout address of the upgrade dialog.
-    public static string string_6 = "https://pay.kiwify.com.br/CHECKOUT_ID";
+    public static string CheckoutUrl = "https://pay.kiwify.com.br/CHECKOUT_ID";
 
     // Spintax block built by SpintaxG.
-    public static string string_18 = "";
+    public static string SpintaxText = "";
 
     public static string string_25 = "";
 
     // Browser of the driven sessions: "Chrome" or "Edge".
-    public static string string_26 = "Chrome";
+    public static string BrowserName = "Chrome";
 
     // HTML template of the campaign report, shipped inside the program (Resources\Relatorio.html).
-    public static string string_28 = new System.IO.StreamReader(typeof(AppState).Assembly.GetManifestResourceStream("TormeZa.Relatorio.html")).ReadToEnd();
+    public static string ReportTemplate = new System.IO.StreamReader(typeof(AppState).Assembly.GetManifestResourceStream("TormeZa.Relatorio.html")).ReadToEnd();
 }

@@ -667,12 +667,12 @@ public partial class AtualizarFrm : Form
 			{
 				case 1:
 					{
-						AppState.string_26 = "Edge";
+						AppState.BrowserName = "Edge";
 						break;
 					}
 				case 0:
 					{
-						AppState.string_26 = "Chrome";
+						AppState.BrowserName = "Chrome";
 						break;
 					}
 			}
@@ -693,7 +693,7 @@ public partial class AtualizarFrm : Form
 				WebRequest httpWebRequest = WebRequest.Create(TormeZa.My.MySettings.Default.ServidorTroca + "/api/resethw.php");
 				httpWebRequest.Method = "POST";
 
-				var requestBodyAsString = $"{{\r\n  \"email\": \"{AppState.string_4}\",\r\n  \"software\": \"TormeZa\"\r\n}}";
+				var requestBodyAsString = $"{{\r\n  \"email\": \"{AppState.LoginEmail}\",\r\n  \"software\": \"TormeZa\"\r\n}}";
 
 				byte[] requestBodyAsByte = Encoding.UTF8.GetBytes(requestBodyAsString);
 

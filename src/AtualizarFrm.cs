@@ -21,9 +21,9 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 	{
 		try
 		{
-			if (Operators.CompareString(AppState.string_4, "", false) != 0)
+			if (Operators.CompareString(AppState.LoginEmail, "", false) != 0)
 			{
-				LoginLb.Text = ServiceHelpers.LookupText("Labels", "LOGIN") + "\r\n" + AppState.string_4;
+				LoginLb.Text = ServiceHelpers.LookupText("Labels", "LOGIN") + "\r\n" + AppState.LoginEmail;
 				ValLb.Text = ServiceHelpers.LookupText("Labels", "VALIDADE") + "\r\n" + AppState.ExpirationDate;
 
 				var processorApiadsada = string.Format("{0} - v{1}", AppContainer.Computer.Info.OSFullName, AppContainer.Computer.Info.OSVersion);
@@ -73,7 +73,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 				Debug.WriteLine(processorApiadsada);
 				Debug.WriteLine(valuevaluevalue);
 				Debug.WriteLine(memoryText);
-				Debug.WriteLine(AppState.string_4);
+				Debug.WriteLine(AppState.LoginEmail);
 
 				UpdateTimer.Enabled = false;
 
@@ -191,7 +191,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 			Debug.WriteLine(string.Format("Erro no timer de configurações do atualizar: {0}", ex.Message));
 		}
 
-		if (AppState.bool_9 && (Operators.CompareString(AppState.string_4, null, false) == 0) | (Operators.CompareString(AppState.string_4, "", false) == 0))
+		if (AppState.RequireLogin && (Operators.CompareString(AppState.LoginEmail, null, false) == 0) | (Operators.CompareString(AppState.LoginEmail, "", false) == 0))
 			ProjectData.EndApp();
 	}
 
@@ -235,7 +235,7 @@ public partial class AtualizarFrm : System.Windows.Forms.Form
 
 	private void RefLoginBt_Click(object sender, EventArgs e)
 	{
-		AppState.bool_10 = true;
+		AppState.ReloginRequested = true;
 		AppContainer.Forms.FrmLogin.ShowDialog();
 	}
 

@@ -121,7 +121,7 @@ public partial class EnvioPrivado : Form
 		}
 		IsStopped = false;
 		IsClosing = false;
-		AppState.bool_27 = false;
+		AppState.StopRequested = false;
 		if (started)
 		{
 			string report = BuildHtmlReport();

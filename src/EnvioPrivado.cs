@@ -12,7 +12,7 @@ using System.Windows.Forms;
 public partial class EnvioPrivado : Form
 {
     /// <summary>
-    /// Opens the dialog, then inserts AppState.string_18 at the caret of every control on the
+    /// Opens the dialog, then inserts AppState.SpintaxText at the caret of every control on the
     /// selected message tab. The dialog result is not checked, so the insertion runs whenever the
     /// dialog closes.
     /// </summary>
@@ -37,18 +37,18 @@ public partial class EnvioPrivado : Form
                             // Remembers the caret before Text is reassigned, so the caret can be
                             // placed right after the inserted text.
                             int selectionStart = textBox.SelectionStart;
-                            textBox.Text = textBox.Text.Insert(selectionStart, AppState.string_18);
+                            textBox.Text = textBox.Text.Insert(selectionStart, AppState.SpintaxText);
                             textBox.Select();
-                            textBox.Select(selectionStart + AppState.string_18.Length, 0);
+                            textBox.Select(selectionStart + AppState.SpintaxText.Length, 0);
                         }
                         catch (Exception ex)
                         {
                             ProjectData.SetProjectError(ex);
                             // If inserting at the caret throws, the text is appended to the end of
                             // this box instead.
-                            textBox.Text += AppState.string_18;
+                            textBox.Text += AppState.SpintaxText;
                             textBox.Select();
-                            textBox.Select(AppState.string_18.Length, 0);
+                            textBox.Select(AppState.SpintaxText.Length, 0);
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -74,9 +74,9 @@ public partial class EnvioPrivado : Form
                         while (enumerator.MoveNext())
                         {
                             TextBox textBox = (TextBox)enumerator.Current;
-                            textBox.Text += AppState.string_18;
+                            textBox.Text += AppState.SpintaxText;
                             textBox.Select();
-                            textBox.Select(AppState.string_18.Length, 0);
+                            textBox.Select(AppState.SpintaxText.Length, 0);
                         }
                     }
                     finally
@@ -604,23 +604,23 @@ public partial class EnvioPrivado : Form
                 try
                 {
                     int selectionStart = this.LegendaBx.SelectionStart;
-                    this.LegendaBx.Text = this.LegendaBx.Text.Insert(selectionStart, AppState.string_18);
+                    this.LegendaBx.Text = this.LegendaBx.Text.Insert(selectionStart, AppState.SpintaxText);
                     this.LegendaBx.Select();
-                    this.LegendaBx.Select(selectionStart + AppState.string_18.Length, 0);
+                    this.LegendaBx.Select(selectionStart + AppState.SpintaxText.Length, 0);
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    this.LegendaBx.Text += AppState.string_18;
+                    this.LegendaBx.Text += AppState.SpintaxText;
                     ProjectData.ClearProjectError();
                 }
             }
             catch (Exception ex2)
             {
                 ProjectData.SetProjectError(ex2);
-                this.LegendaBx.Text += AppState.string_18;
+                this.LegendaBx.Text += AppState.SpintaxText;
                 this.LegendaBx.Select();
-                this.LegendaBx.Select(AppState.string_18.Length, 0);
+                this.LegendaBx.Select(AppState.SpintaxText.Length, 0);
                 ProjectData.ClearProjectError();
             }
         }
@@ -713,9 +713,9 @@ public partial class EnvioPrivado : Form
     {
         if (this.IsSendRunning)
         {
-            // AppState.bool_27 is set only while a send is running, while IsClosing is set in
+            // AppState.StopRequested is set only while a send is running, while IsClosing is set in
             // every case.
-            AppState.bool_27 = true;
+            AppState.StopRequested = true;
         }
         this.IsClosing = true;
     }
@@ -741,7 +741,7 @@ public partial class EnvioPrivado : Form
             string result;
             try
             {
-                string text = AppState.string_28;
+                string text = AppState.ReportTemplate;
                 text = text.Replace("{{DATE}}", Conversions.ToString(this.LastSendTime));
                 text = text.Replace("{{TOTAL}}", Conversions.ToString(this.SentCount));
                 text = text.Replace("{{SUCCESS}}", Conversions.ToString(this.SuccessCount));

@@ -238,7 +238,7 @@ public class Form1 : Form
                 {
                     lblMensagem.Text = "✅ Login realizado com sucesso!";
                     lblMensagem.ForeColor = Color.LightGreen;
-                    AppState.string_4 = email;
+                    AppState.LoginEmail = email;
 
                     File.WriteAllText(credPath, email + "\n" + senha);
 

@@ -101,7 +101,7 @@ public partial class Maps
     {
         // These flags are set by the column dialog. Nothing is exported when all of them are
         // false.
-        return AppState.bool_4 | AppState.bool_3 | AppState.bool_2 | AppState.bool_1 | AppState.bool_6 | AppState.bool_0;
+        return AppState.ExportAddress | AppState.ExportPrice | AppState.ExportType | AppState.ExportRating | AppState.ExportPhone | AppState.ExportName;
     }
 
     /// <summary>
@@ -114,12 +114,12 @@ public partial class Maps
         foreach (ListViewItem sourceItem in ListaPrincipalLst.Items)
         {
             var exportItem = new ListViewItem();
-            if (AppState.bool_0) AddCell(exportItem, sourceItem.Text);
-            if (AppState.bool_6) AddCell(exportItem, sourceItem.SubItems[1].Text);
-            if (AppState.bool_1) AddCell(exportItem, sourceItem.SubItems[2].Text);
-            if (AppState.bool_2) AddCell(exportItem, sourceItem.SubItems[3].Text);
-            if (AppState.bool_3) AddCell(exportItem, sourceItem.SubItems[4].Text);
-            if (AppState.bool_4) AddCell(exportItem, sourceItem.SubItems[5].Text);
+            if (AppState.ExportName) AddCell(exportItem, sourceItem.Text);
+            if (AppState.ExportPhone) AddCell(exportItem, sourceItem.SubItems[1].Text);
+            if (AppState.ExportRating) AddCell(exportItem, sourceItem.SubItems[2].Text);
+            if (AppState.ExportType) AddCell(exportItem, sourceItem.SubItems[3].Text);
+            if (AppState.ExportPrice) AddCell(exportItem, sourceItem.SubItems[4].Text);
+            if (AppState.ExportAddress) AddCell(exportItem, sourceItem.SubItems[5].Text);
             exportList.Items.Add(exportItem);
         }
 

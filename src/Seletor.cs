@@ -175,14 +175,14 @@ public class Seletor : Form
 	private void OKBt_Click(System.Object sender, System.EventArgs e)
 	{
 		//Verifica os itens do checked list
-		AppState.bool_0 = CheckedListBox1.GetItemChecked(0);
-		// Index 1 ("Número") feeds bool_6, not bool_1. Reordering the items or flags would
+		AppState.ExportName = CheckedListBox1.GetItemChecked(0);
+		// Index 1 ("Número") feeds ExportPhone. Reordering the items or flags would
 		// silently swap fields.
-		AppState.bool_6 = CheckedListBox1.GetItemChecked(1);
-		AppState.bool_1 = CheckedListBox1.GetItemChecked(2);
-		AppState.bool_2 = CheckedListBox1.GetItemChecked(3);
-		AppState.bool_3 = CheckedListBox1.GetItemChecked(4);
-		AppState.bool_4 = CheckedListBox1.GetItemChecked(5);
+		AppState.ExportPhone = CheckedListBox1.GetItemChecked(1);
+		AppState.ExportRating = CheckedListBox1.GetItemChecked(2);
+		AppState.ExportType = CheckedListBox1.GetItemChecked(3);
+		AppState.ExportPrice = CheckedListBox1.GetItemChecked(4);
+		AppState.ExportAddress = CheckedListBox1.GetItemChecked(5);
 		//Fecha o dialogo
 		this.Close();
 	}
@@ -193,12 +193,12 @@ public class Seletor : Form
 	private void CancelarBt_Click(System.Object sender, System.EventArgs e)
 	{
 		//Desmarca todos os items
-		AppState.bool_0 = false;
-		AppState.bool_6 = false;
-		AppState.bool_1 = false;
-		AppState.bool_2 = false;
-		AppState.bool_3 = false;
-		AppState.bool_4 = false;
+		AppState.ExportName = false;
+		AppState.ExportPhone = false;
+		AppState.ExportRating = false;
+		AppState.ExportType = false;
+		AppState.ExportPrice = false;
+		AppState.ExportAddress = false;
 		//Fecha o dialogo
 		this.Close();
 	}

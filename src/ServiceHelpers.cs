@@ -285,13 +285,13 @@ internal static class ServiceHelpers
     }
 
     /// <summary>
-    /// Opens the browser that AppState.string_26 names. The profile folder keeps its logins, and a
+    /// Opens the browser that AppState.BrowserName names. The profile folder keeps its logins, and a
     /// WAV file, when given, is the browser's microphone.
     /// </summary>
     public static OperationResult StartDriver(ref WebDriver driver, ref List<string> windowHandles, string profileFolder, string[] extraArguments, bool allowMedia, string audioFile)
     {
         OperationResult result = new OperationResult();
-        if (Operators.CompareString(AppState.string_26, "Edge", false) == 0)
+        if (Operators.CompareString(AppState.BrowserName, "Edge", false) == 0)
         {
             result.Message = LookupText("Mensagens", "NAVEGADOR_EDGE_INDISPONIVEL");
             ShowMessage(result.Message, MsgBoxStyle.Exclamation);

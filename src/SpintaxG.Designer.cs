@@ -195,7 +195,7 @@ public class SpintaxG : Form
 			}
 			text = text.Remove(checked(text.Length - 1));
 			text += "}}";
-			AppState.string_18 = text;
+			AppState.SpintaxText = text;
 		}
 		base.Close();
 	}

@@ -140,7 +140,7 @@ public class SplashCheckout : Form
     /// </summary>
     private void FAQBt_Click(object sender, EventArgs e) => Close();
 
-    private void CompreBt_Click(object sender, EventArgs e) => ServiceHelpers.OpenUrl(AppState.string_6);
+    private void CompreBt_Click(object sender, EventArgs e) => ServiceHelpers.OpenUrl(AppState.CheckoutUrl);
 
     private void SplashCheckout_Load(object sender, EventArgs e)
     {

@@ -16,7 +16,7 @@ public class DialogTests
             splash.FAQBt.PerformClick();
             Assert.True(splash.IsDisposed || !splash.Visible);
         });
-        Assert.Equal(AppState.string_6, Harness.OpenedUrls(start + 1).Last());
+        Assert.Equal(AppState.CheckoutUrl, Harness.OpenedUrls(start + 1).Last());
     }
 
     [Fact]
@@ -29,13 +29,13 @@ public class DialogTests
             seletor.MarcarTodosBt.PerformClick();
             seletor.CheckedListBox1.SetItemChecked(2, false);
             seletor.OKBt.PerformClick();
-            Assert.True(AppState.bool_0 && AppState.bool_6 && AppState.bool_2 && AppState.bool_3 && AppState.bool_4);
-            Assert.False(AppState.bool_1);
+            Assert.True(AppState.ExportName && AppState.ExportPhone && AppState.ExportType && AppState.ExportPrice && AppState.ExportAddress);
+            Assert.False(AppState.ExportRating);
 
             seletor = new Seletor();
             seletor.Show();
             seletor.CancelarBt.PerformClick();
-            Assert.False(AppState.bool_0 || AppState.bool_6 || AppState.bool_2 || AppState.bool_3 || AppState.bool_4);
+            Assert.False(AppState.ExportName || AppState.ExportPhone || AppState.ExportType || AppState.ExportPrice || AppState.ExportAddress);
         });
     }
 }

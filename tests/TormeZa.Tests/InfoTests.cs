@@ -52,7 +52,7 @@ public class InfoTests
         int start = Harness.Messages.Count;
         try
         {
-            AppState.string_4 = "ana@example.com";
+            AppState.LoginEmail = "ana@example.com";
             AppState.ExpirationDate = "31/12/2027";
             Harness.Pump(1500);
             Harness.Ui(() =>
@@ -76,7 +76,7 @@ public class InfoTests
         }
         finally
         {
-            AppState.string_4 = "";
+            AppState.LoginEmail = "";
             Environment.SetEnvironmentVariable("WMI_MEMINFO", null);
         }
     }
@@ -110,12 +110,12 @@ public class InfoTests
         try
         {
             Harness.Ui(() => Panel(menu).RefLoginBt.PerformClick());
-            Assert.True(AppState.bool_10);
+            Assert.True(AppState.ReloginRequested);
             Assert.Equal(new[] { "Form1" }, seen);
         }
         finally
         {
-            AppState.bool_10 = false;
+            AppState.ReloginRequested = false;
             Harness.OtherForms = form => false;
         }
     }
@@ -176,9 +176,9 @@ public class InfoTests
         Harness.Ui(() =>
         {
             Panel(menu).ComboBox1.SelectedIndex = 1;
-            Assert.Equal("Edge", AppState.string_26);
+            Assert.Equal("Edge", AppState.BrowserName);
             Panel(menu).ComboBox1.SelectedIndex = 0;
-            Assert.Equal("Chrome", AppState.string_26);
+            Assert.Equal("Chrome", AppState.BrowserName);
         });
     }
 

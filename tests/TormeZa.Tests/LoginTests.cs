@@ -21,7 +21,7 @@ public class LoginTests
             Harness.Get<TextBox>(login, "txtSenha").Text = "segredo";
             entrar.PerformClick();
             Assert.Equal("❌ Licença não encontrada.", mensagem.Text);
-            Assert.Equal("", AppState.string_4);
+            Assert.Equal("", AppState.LoginEmail);
             login.Dispose();
         });
     }

@@ -175,7 +175,7 @@ public class SendTests
     {
         EnvioPrivado panel = OpenPanel("Aguardando|Ana|5511987654321");
         int opened = Harness.OpenedCount();
-        AppState.string_26 = "Edge";
+        AppState.BrowserName = "Edge";
         try
         {
             Harness.Ui(() => panel.EnviarBt.PerformClick());
@@ -183,7 +183,7 @@ public class SendTests
         }
         finally
         {
-            AppState.string_26 = "Chrome";
+            AppState.BrowserName = "Chrome";
         }
         Assert.Contains("O Edge não está disponível neste computador. Escolha o Chrome.", Harness.Messages);
         Assert.Equal(new[] { "Aguardando" }, Statuses(panel));
