@@ -8,15 +8,15 @@ using Microsoft.VisualBasic.Devices;
 [StandardModule]
 internal static class AppContainer
 {
-    private static readonly TormeZa.My.MyApplication form0_0 = new TormeZa.My.MyApplication();
+    private static readonly TormeZa.My.MyApplication application = new TormeZa.My.MyApplication();
 
     private static readonly Computer computer = new Computer();
 
     private static readonly MyForms forms = new MyForms();
 
-    internal static TormeZa.My.MyApplication Form0_0
+    internal static TormeZa.My.MyApplication Application
     {
-        get { return form0_0; }
+        get { return application; }
     }
 
     internal static Computer Computer
@@ -35,7 +35,7 @@ internal static class AppContainer
         private SplashCheckout m_SplashCheckout;
         private SpintaxG m_SpintaxG;
         private Seletor m_Seletor;
-        private GoogleSearchForm m_GForm1;
+        private GoogleSearchForm m_GoogleSearchForm;
 
         public Form1 FrmLogin
         {
@@ -57,9 +57,9 @@ internal static class AppContainer
             get { return Create(ref m_Seletor); }
         }
 
-        public GoogleSearchForm GForm1
+        public GoogleSearchForm GoogleSearchForm
         {
-            get { return Create(ref m_GForm1); }
+            get { return Create(ref m_GoogleSearchForm); }
         }
 
         // VB's default-instance rule: a new form when the last one is null or disposed.

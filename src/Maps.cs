@@ -168,7 +168,7 @@ public partial class Maps
     {
         if (isRunning)
         {
-            AppContainer.Forms.GForm1.Visible = false;
+            AppContainer.Forms.GoogleSearchForm.Visible = false;
             ListaPrincipalLst.Visible = true;
             Categoriabx.Enabled = false;
             CidadeBx.Enabled = false;

@@ -53,7 +53,7 @@ public class MenuPrincipal : Form
         Load += MenuPrincipal_Load;
         Closing += MenuPrincipal_Closing;
         PrivateSendPanel = new EnvioPrivado();
-        googleSearchForm = AppContainer.Forms.GForm1;
+        googleSearchForm = AppContainer.Forms.GoogleSearchForm;
         listSearchForm = new ListSearchForm();
         NumberFilter = new FiltroNumeros();
         mapsForm = new Maps();

@@ -10,7 +10,7 @@ using Microsoft.VisualBasic.CompilerServices;
 [DesignerGenerated()]
 public class SplashCheckout : Form
 {
-    private IContainer icontainer_0;
+    private IContainer components;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private IconButton _FAQBt;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -29,8 +29,8 @@ public class SplashCheckout : Form
     {
         try
         {
-            if (disposing && icontainer_0 != null)
-                icontainer_0.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
         }
         finally
         {

@@ -23,7 +23,7 @@ public class MenuTests
         Assert.Equal(typeof(TormeZa.My.MyApplication), entry.DeclaringType);
         Harness.Ui(() =>
         {
-            TormeZa.My.MyApplication application = AppContainer.Form0_0;
+            TormeZa.My.MyApplication application = AppContainer.Application;
             typeof(WindowsFormsApplicationBase).GetMethod("OnCreateMainForm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(application, null);
             Form main = (Form)typeof(WindowsFormsApplicationBase).GetProperty("MainForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(application);
             Assert.IsType<Form1>(main);

@@ -24,7 +24,7 @@ namespace TormeZa.My
         [STAThread]
         internal static void Main(string[] args)
         {
-            AppContainer.Form0_0.Run(args);
+            AppContainer.Application.Run(args);
         }
     }
 }

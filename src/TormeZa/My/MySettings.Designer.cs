@@ -25,7 +25,7 @@ namespace TormeZa.My
         [DebuggerNonUserCode]
         private static void AutoSaveSettings(object sender, EventArgs e)
         {
-            if (AppContainer.Form0_0.SaveMySettingsOnExit)
+            if (AppContainer.Application.SaveMySettingsOnExit)
             {
                 MySettings.Default.Save();
             }
@@ -41,7 +41,7 @@ namespace TormeZa.My
                     {
                         if (!addedHandler)
                         {
-                            AppContainer.Form0_0.Shutdown += new ShutdownEventHandler(AutoSaveSettings);
+                            AppContainer.Application.Shutdown += new ShutdownEventHandler(AutoSaveSettings);
                             addedHandler = true;
                         }
                     }
