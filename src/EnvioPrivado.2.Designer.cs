@@ -13,8 +13,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary115;
-			EventHandler value3 = ForwardSecondary116;
+			EventHandler value2 = HoverButton115;
+			EventHandler value3 = LeaveButton116;
 			EventHandler value4 = RemoveBlankNumberRows;
 			Button recmvSNumBt = _RmvSNumBt;
 			if (recmvSNumBt != null)
@@ -71,23 +71,23 @@ public partial class EnvioPrivado : Form
 		}
 	}
 
-	internal virtual Timer SendIntervalTimer
+	internal virtual Timer BlinkTimer
 	{
 		get
 		{
-			return RemoveTimer;
+			return _BlinkTimer;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
 			EventHandler value2 = BlinkRecordButton;
-			Timer timer = RemoveTimer;
+			Timer timer = _BlinkTimer;
 			if (timer != null)
 			{
                 timer.Tick -= value2;
 			}
-			RemoveTimer = value;
-			timer = RemoveTimer;
+			_BlinkTimer = value;
+			timer = _BlinkTimer;
 			if (timer != null)
 			{
                 timer.Tick += value2;
@@ -130,8 +130,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary117;
-			EventHandler value3 = ForwardSecondary118;
+			EventHandler value2 = HoverButton117;
+			EventHandler value3 = LeaveButton118;
 			EventHandler value4 = FilterByNameContains;
 			FontAwesome.Sharp.IconButton recnomeBt = _NomeBt;
 			if (recnomeBt != null)
@@ -236,26 +236,26 @@ public partial class EnvioPrivado : Form
 		}
 	}
 
-	internal virtual ToolStripMenuItem VarsMenuItemZero
+	internal virtual ToolStripMenuItem SalvarNaoEnviadosToolStripMenuItem
 	{
 		get
 		{
-			return ExtraMenuItem;
+			return _SalvarNaoEnviadosToolStripMenuItem;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
 			EventHandler value2 = ExportPendingCsv;
-			ToolStripMenuItem recremtoolStripMenuItem_ = ExtraMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _SalvarNaoEnviadosToolStripMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
-			ExtraMenuItem = value;
-			recremtoolStripMenuItem_ = ExtraMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			_SalvarNaoEnviadosToolStripMenuItem = value;
+			menuItem = _SalvarNaoEnviadosToolStripMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -319,8 +319,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary119;
-			EventHandler value3 = ForwardSecondary120;
+			EventHandler value2 = HoverButton119;
+			EventHandler value3 = LeaveButton120;
 			EventHandler value4 = InsertNinthDigit;
 			Button recnoveExtraBt = _NoveExtraBt;
 			if (recnoveExtraBt != null)
@@ -340,23 +340,23 @@ public partial class EnvioPrivado : Form
 		}
 	}
 
-	internal virtual Timer RetryTimer
+	internal virtual Timer ItemCountTimer
 	{
 		get
 		{
-			return ItemCountTimer;
+			return _ItemCountTimer;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
 			EventHandler value2 = UpdateItemCount;
-			Timer timer = ItemCountTimer;
+			Timer timer = _ItemCountTimer;
 			if (timer != null)
 			{
                 timer.Tick -= value2;
 			}
-			ItemCountTimer = value;
-			timer = ItemCountTimer;
+			_ItemCountTimer = value;
+			timer = _ItemCountTimer;
 			if (timer != null)
 			{
                 timer.Tick += value2;
@@ -390,94 +390,94 @@ public partial class EnvioPrivado : Form
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnThree
+	internal virtual ColumnHeader Var1Column
 	{
 		get
 		{
-			return FourthColumnHeader;
+			return _Var1Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			FourthColumnHeader = value;
+			_Var1Column = value;
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnFour
+	internal virtual ColumnHeader Var2Column
 	{
 		get
 		{
-			return FifthColumnHeader;
+			return _Var2Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			FifthColumnHeader = value;
+			_Var2Column = value;
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnFive
+	internal virtual ColumnHeader Var3Column
 	{
 		get
 		{
-			return SixthColumnHeader;
+			return _Var3Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			SixthColumnHeader = value;
+			_Var3Column = value;
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnSix
+	internal virtual ColumnHeader Var4Column
 	{
 		get
 		{
-			return SeventhColumnHeader;
+			return _Var4Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			SeventhColumnHeader = value;
+			_Var4Column = value;
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnSeven
+	internal virtual ColumnHeader Var5Column
 	{
 		get
 		{
-			return EighthColumnHeader;
+			return _Var5Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EighthColumnHeader = value;
+			_Var5Column = value;
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnEight
+	internal virtual ColumnHeader Var6Column
 	{
 		get
 		{
-			return NinthColumnHeader;
+			return _Var6Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			NinthColumnHeader = value;
+			_Var6Column = value;
 		}
 	}
 
-	internal virtual ColumnHeader ListColumnNine
+	internal virtual ColumnHeader Var7Column
 	{
 		get
 		{
-			return TenthColumnHeader;
+			return _Var7Column;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			TenthColumnHeader = value;
+			_Var7Column = value;
 		}
 	}
 
@@ -490,8 +490,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary121;
-			EventHandler value3 = ForwardSecondary122;
+			EventHandler value2 = HoverButton121;
+			EventHandler value3 = LeaveButton122;
 			EventHandler value4 = ShowVarsMenu;
 			Button recvarsBt = _VarsBt;
 			if (recvarsBt != null)
@@ -520,8 +520,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary123;
-			EventHandler value3 = ForwardSecondary124;
+			EventHandler value2 = HoverButton123;
+			EventHandler value3 = LeaveButton124;
 			EventHandler value4 = ShowVarsMdMenu;
 			Button recvarsMdBt = _VarsMdBt;
 			if (recvarsMdBt != null)
@@ -564,16 +564,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable1;
-			ToolStripMenuItem recremtoolStripMenuItem_ = VarsFirstMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = VarsFirstMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			VarsFirstMenuItem = value;
-			recremtoolStripMenuItem_ = VarsFirstMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = VarsFirstMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -588,16 +588,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable2;
-			ToolStripMenuItem recremtoolStripMenuItem_ = VarsSecondMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = VarsSecondMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			VarsSecondMenuItem = value;
-			recremtoolStripMenuItem_ = VarsSecondMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = VarsSecondMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -612,16 +612,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable3;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem2;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem2;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem2 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem2;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem2;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -636,16 +636,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable4;
-			ToolStripMenuItem recremtoolStripMenuItem_ = VarsThirdMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = VarsThirdMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			VarsThirdMenuItem = value;
-			recremtoolStripMenuItem_ = VarsThirdMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = VarsThirdMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -660,16 +660,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable5;
-			ToolStripMenuItem recremtoolStripMenuItem_ = VarsFourthMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = VarsFourthMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			VarsFourthMenuItem = value;
-			recremtoolStripMenuItem_ = VarsFourthMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = VarsFourthMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -684,16 +684,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable6;
-			ToolStripMenuItem recremtoolStripMenuItem_ = VarsFifthMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = VarsFifthMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			VarsFifthMenuItem = value;
-			recremtoolStripMenuItem_ = VarsFifthMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = VarsFifthMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -708,16 +708,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVariable7;
-			ToolStripMenuItem recremtoolStripMenuItem_ = VarsSixthMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = VarsSixthMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			VarsSixthMenuItem = value;
-			recremtoolStripMenuItem_ = VarsSixthMenuItem;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = VarsSixthMenuItem;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -745,16 +745,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertLegendVariable1;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem1;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem1;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem1 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem1;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem1;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -769,16 +769,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertLegendVariable2;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem3;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem3;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem3 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem3;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem3;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -793,16 +793,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVar3;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem4;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem4;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem4 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem4;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem4;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -817,16 +817,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVar4;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem5;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem5;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem5 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem5;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem5;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -841,16 +841,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVar5;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem6;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem6;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem6 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem6;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem6;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -865,16 +865,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVar6;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem7;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem7;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem7 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem7;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem7;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -889,16 +889,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertVar7;
-			ToolStripMenuItem recremtoolStripMenuItem_ = _ToolStripMenuItem8;
-			if (recremtoolStripMenuItem_ != null)
+			ToolStripMenuItem menuItem = _ToolStripMenuItem8;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click -= value2;
+                menuItem.Click -= value2;
 			}
 			_ToolStripMenuItem8 = value;
-			recremtoolStripMenuItem_ = _ToolStripMenuItem8;
-			if (recremtoolStripMenuItem_ != null)
+			menuItem = _ToolStripMenuItem8;
+			if (menuItem != null)
 			{
-                recremtoolStripMenuItem_.Click += value2;
+                menuItem.Click += value2;
 			}
 		}
 	}
@@ -938,8 +938,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary125;
-			EventHandler value3 = ForwardSecondary126;
+			EventHandler value2 = HoverButton125;
+			EventHandler value3 = LeaveButton126;
 			EventHandler value4 = FilterByVariable;
 			FontAwesome.Sharp.IconButton recvariavelBt = _VariavelBt;
 			if (recvariavelBt != null)

@@ -62,14 +62,14 @@ public partial class EnvioPrivado : Form
 	private void StopRecordingIfActive()
 	{
 		// Stops without saving, so no attachment is added.
-		if (IsConverting)
+		if (IsRecording)
 			ToggleRecording(false);
 	}
 	private void OnRecordClick(object sender, EventArgs e)
 	{
 		GravarReproduzir.BackColor = Color.Transparent;
-		// Recording is refused while IsStopped is true.
-		if (IsStopped == true)
+		// Recording is refused while IsSending is true.
+		if (IsSending == true)
 		{
 			Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "NAO_E_POSSIVEL_GRAVAR_DURANTE_ENVIOS"), MsgBoxStyle.Exclamation);
 			return;
@@ -78,25 +78,25 @@ public partial class EnvioPrivado : Form
 	}
 	private void ToggleRecording(bool saveFile = true)
 	{
-		if (!IsConverting)
+		if (!IsRecording)
 		{
-			// LastAttemptTime is set one minute after the start and reset to DateTime.MinValue
+			// RecordingDeadline is set one minute after the start and reset to DateTime.MinValue
 			// when recording ends.
-			StartedAt = Microsoft.VisualBasic.DateAndTime.Now;
-			LastAttemptTime = StartedAt.AddMinutes(1.0);
+			RecordingStartedAt = Microsoft.VisualBasic.DateAndTime.Now;
+			RecordingDeadline = RecordingStartedAt.AddMinutes(1.0);
 			mciSendString("open new Type waveaudio Alias recsound", "", 44100, IntPtr.Zero);
 			mciSendString("record recsound", "", 0, IntPtr.Zero);
 			GravarReproduzir.Text = ServiceHelpers.LookupText("Botoes", "PARAR");
-			IsConverting = true;
+			IsRecording = true;
 		}
 		else
 		{
-			LastAttemptTime = DateTime.MinValue;
+			RecordingDeadline = DateTime.MinValue;
 			// The recording is paused rather than stopped, then saved, and only then closed,
 			// because closing releases the recsound alias and its data.
 			mciSendString("pause recsound ", "", 0, IntPtr.Zero);
 			GravarReproduzir.Text = ServiceHelpers.LookupText("Botoes", "GRAVAR");
-			IsConverting = false;
+			IsRecording = false;
 			// The name has one-second resolution, so two recordings saved within the same second
 			// get the same path.
 			WavFileName = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", Microsoft.VisualBasic.DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss"));
@@ -105,20 +105,20 @@ public partial class EnvioPrivado : Form
 				mciSendString("save recsound \"" + WavFileName + "\"", "", 0, IntPtr.Zero);
 				AttachmentsComboBox.Items.Add(WavFileName);
 				// One entry is added here for each combo item, so both lists keep the same count.
-				AttachmentPaths.Add("");
+				AttachmentCaptions.Add("");
 				AttachmentsComboBox.SelectedIndex = AttachmentsComboBox.Items.Count - 1;
 			}
 			mciSendString("close recsound ", "", 0, IntPtr.Zero);
-			// Leaves CurrentNumber as the first .wav attachment in the list, or "" if there is
+			// Leaves VoiceAttachment as the first .wav attachment in the list, or "" if there is
 			// none.
 			foreach (string item in AttachmentsComboBox.Items)
 			{
-				CurrentNumber = item;
-				if (CurrentNumber.ToString().ToLower().EndsWith(".wav"))
+				VoiceAttachment = item;
+				if (VoiceAttachment.ToString().ToLower().EndsWith(".wav"))
 				{
 					break;
 				}
-				CurrentNumber = "";
+				VoiceAttachment = "";
 			}
 			// A recording stopped without saving wrote no file, so there is no duration to read.
 			if (saveFile == true)
@@ -126,7 +126,7 @@ public partial class EnvioPrivado : Form
 				using (var reader = new MediaFoundationReader(WavFileName))
 				{
 					// Duration in whole milliseconds, rounded. For example, 2.5 s gives 2500.
-					PageIndex = (int)Math.Round(reader.TotalTime.TotalMilliseconds);
+					VoiceMilliseconds = (int)Math.Round(reader.TotalTime.TotalMilliseconds);
 				}
 			}
 		}

@@ -167,10 +167,10 @@ public partial class EnvioPrivado : Form
         APartirDeUmCSVTXTToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "A_PARTIR_DE_CSV");
         SalvarTentativasToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_TENTATIVAS");
         SalvarComSucessoToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_COM_SUCESSO");
-        VarsMenuItemZero.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_NAO_ENVIADOS");
+        SalvarNaoEnviadosToolStripMenuItem.Text = ServiceHelpers.LookupText("ToolStrip", "SALVAR_NAO_ENVIADOS");
         Delay1Bx.Value = Conversions.ToDecimal(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay1", ServiceHelpers.GetConfigValue("Delay1")));
         Delay2Bx.Value = Conversions.ToDecimal(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay2", ServiceHelpers.GetConfigValue("Delay2")));
-        IsFiltered = true;
+        IsLoaded = true;
         // The status timer reads the configs, so it starts once they are loaded.
         SendTimer.Enabled = true;
     }
@@ -192,7 +192,7 @@ public partial class EnvioPrivado : Form
     {
         if (AEnviarLst.Items.Count > 0)
         {
-            if (IsConverting)
+            if (IsRecording)
             {
                 GravarReproduzir.PerformClick();
             }
@@ -200,8 +200,8 @@ public partial class EnvioPrivado : Form
             FailedCount2 = 0;
             FailedCount = 0;
             SentCount = 0;
-            CurrentMessage = "";
-            DelaySeconds = 0;
+            ReportRows = "";
+            DriverStarts = 0;
             ProgressoLb.Text = string.Format("{0} 0%", ServiceHelpers.LookupText("LABELS", "PROGRESSO"));
             SuccessCount = 0;
             AttemptCount = 0;
@@ -209,9 +209,9 @@ public partial class EnvioPrivado : Form
             ProgressoBr.Value = 0;
             ProgressoBr.Visible = true;
             ProgressoLb.Visible = true;
-            IsStopped = true;
-            IsOptionEnabled = false;
-            Thread thread = new Thread(method_8);
+            IsSending = true;
+            IsPaused = false;
+            Thread thread = new Thread(SendCampaign);
             thread.SetApartmentState(ApartmentState.MTA);
             thread.Priority = ThreadPriority.AboveNormal;
             thread.Start();
@@ -251,7 +251,7 @@ public partial class EnvioPrivado : Form
                 }
             }
             AttachmentsComboBox.Items.Add(text);
-            AttachmentPaths.Add("");
+            AttachmentCaptions.Add("");
             AttachmentsComboBox.SelectedIndex = checked(AttachmentsComboBox.Items.Count - 1);
         }
     }
@@ -265,14 +265,14 @@ public partial class EnvioPrivado : Form
                 LegendaBx.Enabled = false;
                 LegendaBx.Text = "";
             }
-            if (Operators.CompareString(AttachmentsComboBox.Text, CurrentNumber, TextCompare: false) == 0)
+            if (Operators.CompareString(AttachmentsComboBox.Text, VoiceAttachment, TextCompare: false) == 0)
             {
-                PageIndex = 0;
+                VoiceMilliseconds = 0;
             }
-            AttachmentPaths.RemoveAt(AttachmentsComboBox.SelectedIndex);
+            AttachmentCaptions.RemoveAt(AttachmentsComboBox.SelectedIndex);
             AttachmentsComboBox.Items.RemoveAt(AttachmentsComboBox.SelectedIndex);
             AttachmentsComboBox.SelectedIndex = checked(AttachmentsComboBox.Items.Count - 1);
-            LegendaBx.Text = AttachmentPaths[AttachmentsComboBox.SelectedIndex];
+            LegendaBx.Text = AttachmentCaptions[AttachmentsComboBox.SelectedIndex];
         }
         catch (Exception projectError)
         {
@@ -298,16 +298,16 @@ public partial class EnvioPrivado : Form
         }
         try
         {
-            LegendaBx.Text = AttachmentPaths[AttachmentsComboBox.SelectedIndex];
+            LegendaBx.Text = AttachmentCaptions[AttachmentsComboBox.SelectedIndex];
         }
         catch (Exception projectError)
         {
             ProjectData.SetProjectError(projectError);
-            AttachmentPaths = new List<string>();
+            AttachmentCaptions = new List<string>();
             foreach (object item in AttachmentsComboBox.Items)
             {
                 RuntimeHelpers.GetObjectValue(item);
-                AttachmentPaths.Add("");
+                AttachmentCaptions.Add("");
             }
             ProjectData.ClearProjectError();
         }
@@ -317,16 +317,16 @@ public partial class EnvioPrivado : Form
     {
         try
         {
-            AttachmentPaths[AttachmentsComboBox.SelectedIndex] = LegendaBx.Text;
+            AttachmentCaptions[AttachmentsComboBox.SelectedIndex] = LegendaBx.Text;
         }
         catch (Exception projectError)
         {
             ProjectData.SetProjectError(projectError);
-            AttachmentPaths = new List<string>();
+            AttachmentCaptions = new List<string>();
             foreach (object item in AttachmentsComboBox.Items)
             {
                 RuntimeHelpers.GetObjectValue(item);
-                AttachmentPaths.Add("");
+                AttachmentCaptions.Add("");
             }
             ProjectData.ClearProjectError();
         }
@@ -344,22 +344,22 @@ public partial class EnvioPrivado : Form
         }
     }
 
-    private void SendMessagesWorker()
+    private void StartBrowser()
     {
-        ref int reference = ref DelaySeconds;
+        ref int reference = ref DriverStarts;
         checked
         {
             reference++;
-            ServiceHelpers.StartDriverCleanup(Browser, PendingItems, "");
-            IsSendRunning = true;
+            ServiceHelpers.StartDriverCleanup(Browser, WindowHandles, "");
+            IsDriverStarting = true;
             DriverState.Succeeded = false;
-            DriverState = ServiceHelpers.StartDriver(ref Browser, ref PendingItems, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim(), null, true, CurrentNumber);
-            IsSendRunning = false;
+            DriverState = ServiceHelpers.StartDriver(ref Browser, ref WindowHandles, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim(), null, true, VoiceAttachment);
+            IsDriverStarting = false;
             try
             {
                 if (!DriverState.Succeeded)
                 {
-                    IsClosing = true;
+                    IsStopping = true;
                 }
             }
             catch (Exception projectError)
@@ -372,25 +372,25 @@ public partial class EnvioPrivado : Form
         }
     }
 
-    private void EnterPauseMode(object sender, EventArgs e)
+    private void RecordButtonHover(object sender, EventArgs e)
     {
-        if (IsConverting)
+        if (IsRecording)
         {
-            IsImporting = true;
+            IsRecordButtonHovered = true;
             GravarReproduzir.Text = ServiceHelpers.LookupText("Botoes", "PARAR");
         }
     }
 
-    private void ExitPauseMode(object sender, EventArgs e)
+    private void RecordButtonLeave(object sender, EventArgs e)
     {
-        IsImporting = false;
+        IsRecordButtonHovered = false;
     }
 
     private void BlinkRecordButton(object sender, EventArgs e)
     {
-        if (IsConverting)
+        if (IsRecording)
         {
-            SendIntervalTimer.Enabled = false;
+            BlinkTimer.Enabled = false;
             Button gravarReproduzir = GravarReproduzir;
             gravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
             gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
@@ -423,7 +423,7 @@ public partial class EnvioPrivado : Form
             gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
             ServiceHelpers.WaitWithEvents(90);
             gravarReproduzir = null;
-            SendIntervalTimer.Enabled = true;
+            BlinkTimer.Enabled = true;
         }
         else
         {
@@ -433,14 +433,14 @@ public partial class EnvioPrivado : Form
 
     private void RefreshSendStatus(object sender, EventArgs e)
     {
-        if (!Information.IsNothing(LastAttemptTime) && DateTime.Compare(LastAttemptTime, DateAndTime.Now) <= 0 & IsConverting)
+        if (!Information.IsNothing(RecordingDeadline) && DateTime.Compare(RecordingDeadline, DateAndTime.Now) <= 0 & IsRecording)
         {
             GravarReproduzir.PerformClick();
-            LastAttemptTime = DateTime.MinValue;
+            RecordingDeadline = DateTime.MinValue;
         }
-        if (IsConverting & !IsImporting)
+        if (IsRecording & !IsRecordButtonHovered)
         {
-            GravarReproduzir.Text = string.Format("{0}", LastAttemptTime.Subtract(DateAndTime.Now).ToString("m\\:ss"));
+            GravarReproduzir.Text = string.Format("{0}", RecordingDeadline.Subtract(DateAndTime.Now).ToString("m\\:ss"));
         }
         if (Operators.CompareString(AttachmentsComboBox.Text, "", TextCompare: false) == 0)
         {
@@ -456,28 +456,28 @@ public partial class EnvioPrivado : Form
         }
         checked
         {
-            if (!IsStopped)
+            if (!IsSending)
             {
-                DateTime dateTime_ = DateAndTime.Now;
-                if (Operators.CompareString(CurrentNumber, "", TextCompare: false) == 0)
+                DateTime endTime = DateAndTime.Now;
+                if (Operators.CompareString(VoiceAttachment, "", TextCompare: false) == 0)
                 {
                     foreach (object item in AttachmentsComboBox.Items)
                     {
-                        CurrentNumber = Conversions.ToString(item);
-                        if (!CurrentNumber.ToString().ToLower().EndsWith(".wav"))
+                        VoiceAttachment = Conversions.ToString(item);
+                        if (!VoiceAttachment.ToString().ToLower().EndsWith(".wav"))
                         {
-                            CurrentNumber = "";
+                            VoiceAttachment = "";
                             continue;
                         }
                         break;
                     }
-                    if (Operators.CompareString(CurrentNumber, "", TextCompare: false) != 0 & PageIndex == 0)
+                    if (Operators.CompareString(VoiceAttachment, "", TextCompare: false) != 0 & VoiceMilliseconds == 0)
                     {
                         try
                         {
                             using (WaveStream waveStream = new MediaFoundationReader(WavFileName))
                             {
-                                PageIndex = (int)Math.Round(waveStream.TotalTime.TotalMilliseconds);
+                                VoiceMilliseconds = (int)Math.Round(waveStream.TotalTime.TotalMilliseconds);
                             }
                         }
                         catch (Exception projectError)
@@ -487,26 +487,26 @@ public partial class EnvioPrivado : Form
                         }
                     }
                 }
-                dateTime_ = dateTime_.AddSeconds(30.0);
-                dateTime_ = dateTime_.AddSeconds((Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay1", ServiceHelpers.GetConfigValue("Delay1"))) + Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay2", ServiceHelpers.GetConfigValue("Delay2")))) / 2.0 * (double)AEnviarLst.Items.Count);
-                dateTime_ = dateTime_.AddSeconds(7 * AEnviarLst.Items.Count);
-                dateTime_ = dateTime_.AddMilliseconds(PageIndex * AEnviarLst.Items.Count);
+                endTime = endTime.AddSeconds(30.0);
+                endTime = endTime.AddSeconds((Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay1", ServiceHelpers.GetConfigValue("Delay1"))) + Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Delay2", ServiceHelpers.GetConfigValue("Delay2")))) / 2.0 * (double)AEnviarLst.Items.Count);
+                endTime = endTime.AddSeconds(7 * AEnviarLst.Items.Count);
+                endTime = endTime.AddMilliseconds(VoiceMilliseconds * AEnviarLst.Items.Count);
                 foreach (object item2 in AttachmentsComboBox.Items)
                 {
                     object objectValue = RuntimeHelpers.GetObjectValue(item2);
-                    if (Operators.CompareString(AttachmentsComboBox.Text, "", TextCompare: false) != 0 & Operators.CompareString(objectValue.ToString(), CurrentNumber, TextCompare: false) != 0)
+                    if (Operators.CompareString(AttachmentsComboBox.Text, "", TextCompare: false) != 0 & Operators.CompareString(objectValue.ToString(), VoiceAttachment, TextCompare: false) != 0)
                     {
-                        dateTime_ = dateTime_.AddSeconds(12 * AEnviarLst.Items.Count);
+                        endTime = endTime.AddSeconds(12 * AEnviarLst.Items.Count);
                     }
                 }
                 int num = 0;
                 if (Operators.CompareString(ContatoBx.Text, "", TextCompare: false) != 0)
                 {
-                    dateTime_ = dateTime_.AddSeconds(5 * AEnviarLst.Items.Count);
+                    endTime = endTime.AddSeconds(5 * AEnviarLst.Items.Count);
                 }
                 if (ApagarBx.Checked)
                 {
-                    dateTime_ = dateTime_.AddSeconds(4 * AEnviarLst.Items.Count);
+                    endTime = endTime.AddSeconds(4 * AEnviarLst.Items.Count);
                 }
                 try
                 {
@@ -534,13 +534,13 @@ public partial class EnvioPrivado : Form
                     ProjectData.SetProjectError(projectError3);
                     ProjectData.ClearProjectError();
                 }
-                dateTime_ = dateTime_.AddMilliseconds(Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Digitação", ServiceHelpers.GetConfigValue("Digitação"))) * 5.0 * (double)num * (double)AEnviarLst.Items.Count);
-                dateTime_ = dateTime_.AddSeconds(5.0);
-                DelayStart = dateTime_;
-                PrevLb.Text = string.Format("{0}{1}", ServiceHelpers.LookupText("Labels", "PREVISAO_TERMINO_P"), dateTime_.ToString("HH:mm:ss"));
+                endTime = endTime.AddMilliseconds(Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Digitação", ServiceHelpers.GetConfigValue("Digitação"))) * 5.0 * (double)num * (double)AEnviarLst.Items.Count);
+                endTime = endTime.AddSeconds(5.0);
+                EstimatedEnd = endTime;
+                PrevLb.Text = string.Format("{0}{1}", ServiceHelpers.LookupText("Labels", "PREVISAO_TERMINO_P"), endTime.ToString("HH:mm:ss"));
             }
         }
-        if (IsClosing)
+        if (IsStopping)
         {
             PausarBt.IconColor = Color.FromArgb(0, 0, 0);
             PararBt.IconColor = Color.FromArgb(0, 0, 0);
@@ -552,12 +552,12 @@ public partial class EnvioPrivado : Form
             PausarBt.IconColor = Color.FromArgb(255, 255, 255);
             PararBt.IconColor = Color.FromArgb(255, 255, 255);
         }
-        if (IsStopped)
+        if (IsSending)
         {
             EnviarBt.Visible = false;
             PararBt.Visible = true;
             PausarBt.Visible = true;
-            if (IsClosing)
+            if (IsStopping)
             {
                 EnviarBt.Enabled = false;
                 PararBt.Enabled = false;
@@ -581,7 +581,7 @@ public partial class EnvioPrivado : Form
             }
             else
             {
-                if (IsOptionEnabled)
+                if (IsPaused)
                 {
                     PausarBt.IconChar = IconChar.Play;
                     EnviarBt.Text = ServiceHelpers.LookupText("Botoes", "RESUMIR");
@@ -597,7 +597,7 @@ public partial class EnvioPrivado : Form
         }
         else
         {
-            IsSendRunning = false;
+            IsDriverStarting = false;
             DriverState.Succeeded = false;
             EnviarBt.Visible = true;
             PararBt.Visible = false;

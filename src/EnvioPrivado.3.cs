@@ -63,9 +63,9 @@ public partial class EnvioPrivado : Form
     {
         // The prompt answer goes to the handler as its payload. The handler runs on its own STA
         // thread, so the form stays responsive.
-        SendHandler handler = new SendHandler();
+        VariableFilterHandler handler = new VariableFilterHandler();
         handler.Owner = this;
-        handler.Payload = Interaction.InputBox(ServiceHelpers.LookupText("Mensagens", "AVISO_FILTRAR_VARIAVEL"));
+        handler.Filter = Interaction.InputBox(ServiceHelpers.LookupText("Mensagens", "AVISO_FILTRAR_VARIAVEL"));
         Thread thread = new Thread(handler.Invoke);
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
@@ -260,8 +260,8 @@ public partial class EnvioPrivado : Form
     private void EditPoll(object sender, EventArgs e)
     {
         AdcEnquete adcEnquete = new AdcEnquete();
-        adcEnquete.TituloBx.Text = StatusText;
-        List<string>.Enumerator enumerator = NameList.GetEnumerator();
+        adcEnquete.TituloBx.Text = PollTitle;
+        List<string>.Enumerator enumerator = PollOptions.GetEnumerator();
         try
         {
             while (enumerator.MoveNext())
@@ -277,25 +277,25 @@ public partial class EnvioPrivado : Form
         {
             enumerator.Dispose();
         }
-        adcEnquete.QuantBx.Value = Repetitions;
+        adcEnquete.QuantBx.Value = PollSelectableCount;
         adcEnquete.ShowDialog();
         if (adcEnquete.Confirmed)
         {
-            StatusText = adcEnquete.TituloBx.Text;
-            NameList.Clear();
+            PollTitle = adcEnquete.TituloBx.Text;
+            PollOptions.Clear();
             // Blank lines are dropped and each option is trimmed. Entering no options leaves
-            // NameList empty.
+            // PollOptions empty.
             string[] lines = adcEnquete.OptionsBox.Lines;
             foreach (string text in lines)
             {
                 if (!Operators.CompareString(text.Trim(), "", TextCompare: false).Equals(0))
                 {
-                    NameList.Add(text.TrimStart().TrimEnd());
+                    PollOptions.Add(text.TrimStart().TrimEnd());
                 }
             }
             // QuantBx holds a decimal. Convert.ToInt32 rounds a fractional value to the nearest
             // even integer, so 2.5 becomes 2.
-            Repetitions = Convert.ToInt32(adcEnquete.QuantBx.Value);
+            PollSelectableCount = Convert.ToInt32(adcEnquete.QuantBx.Value);
         }
     }
 
@@ -305,12 +305,12 @@ public partial class EnvioPrivado : Form
     }
 
     /// <summary>
-    /// The delay is written to the per-user settings store only while IsFiltered is true. Otherwise
+    /// The delay is written to the per-user settings store only while IsLoaded is true. Otherwise
     /// a change lasts only for the current session.
     /// </summary>
     private void SaveDelay1(object sender, EventArgs e)
     {
-        if (IsFiltered)
+        if (IsLoaded)
         {
             Interaction.SaveSetting(Application.ProductName, "Configurações", "Delay1", Conversions.ToString(Delay1Bx.Value));
         }
@@ -318,7 +318,7 @@ public partial class EnvioPrivado : Form
 
     private void SaveDelay2(object sender, EventArgs e)
     {
-        if (IsFiltered)
+        if (IsLoaded)
         {
             Interaction.SaveSetting(Application.ProductName, "Configurações", "Delay2", Conversions.ToString(Delay2Bx.Value));
         }
@@ -332,395 +332,395 @@ public partial class EnvioPrivado : Form
     }
 
     /// <summary>
-    /// These handlers are the MouseHover and MouseLeave of every panel button: the primary ones fade
-    /// the buttons' hover colour in and the secondary ones reset it. They send and save nothing.
+    /// These handlers are the MouseHover and MouseLeave of every panel button: the HoverButton ones
+    /// fade the buttons' hover colour in and the LeaveButton ones reset it.
     /// </summary>
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary73(object sender, EventArgs e)
+    private void HoverButton73(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary74(object sender, EventArgs e)
+    private void LeaveButton74(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary75(object sender, EventArgs e)
+    private void HoverButton75(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary76(object sender, EventArgs e)
+    private void LeaveButton76(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary77(object sender, EventArgs e)
+    private void HoverButton77(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary78(object sender, EventArgs e)
+    private void LeaveButton78(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary79(object sender, EventArgs e)
+    private void HoverButton79(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary80(object sender, EventArgs e)
+    private void LeaveButton80(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary81(object sender, EventArgs e)
+    private void HoverButton81(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary82(object sender, EventArgs e)
+    private void LeaveButton82(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary83(object sender, EventArgs e)
+    private void HoverButton83(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary84(object sender, EventArgs e)
+    private void LeaveButton84(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary85(object sender, EventArgs e)
+    private void HoverButton85(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary86(object sender, EventArgs e)
+    private void LeaveButton86(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary87(object sender, EventArgs e)
+    private void HoverButton87(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary88(object sender, EventArgs e)
+    private void LeaveButton88(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary89(object sender, EventArgs e)
+    private void HoverButton89(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary90(object sender, EventArgs e)
+    private void LeaveButton90(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary91(object sender, EventArgs e)
+    private void HoverButton91(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary92(object sender, EventArgs e)
+    private void LeaveButton92(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary93(object sender, EventArgs e)
+    private void HoverButton93(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary94(object sender, EventArgs e)
+    private void LeaveButton94(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary95(object sender, EventArgs e)
+    private void HoverButton95(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary96(object sender, EventArgs e)
+    private void LeaveButton96(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary97(object sender, EventArgs e)
+    private void HoverButton97(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary98(object sender, EventArgs e)
+    private void LeaveButton98(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary99(object sender, EventArgs e)
+    private void HoverButton99(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary100(object sender, EventArgs e)
+    private void LeaveButton100(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary101(object sender, EventArgs e)
+    private void HoverButton101(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary102(object sender, EventArgs e)
+    private void LeaveButton102(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary103(object sender, EventArgs e)
+    private void HoverButton103(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary104(object sender, EventArgs e)
+    private void LeaveButton104(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary105(object sender, EventArgs e)
+    private void HoverButton105(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary106(object sender, EventArgs e)
+    private void LeaveButton106(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary107(object sender, EventArgs e)
+    private void HoverButton107(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary108(object sender, EventArgs e)
+    private void LeaveButton108(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary109(object sender, EventArgs e)
+    private void HoverButton109(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary110(object sender, EventArgs e)
+    private void LeaveButton110(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary111(object sender, EventArgs e)
+    private void HoverButton111(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary112(object sender, EventArgs e)
+    private void LeaveButton112(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary113(object sender, EventArgs e)
+    private void HoverButton113(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary114(object sender, EventArgs e)
+    private void LeaveButton114(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary115(object sender, EventArgs e)
+    private void HoverButton115(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary116(object sender, EventArgs e)
+    private void LeaveButton116(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary117(object sender, EventArgs e)
+    private void HoverButton117(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary118(object sender, EventArgs e)
+    private void LeaveButton118(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary119(object sender, EventArgs e)
+    private void HoverButton119(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary120(object sender, EventArgs e)
+    private void LeaveButton120(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary121(object sender, EventArgs e)
+    private void HoverButton121(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary122(object sender, EventArgs e)
+    private void LeaveButton122(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary123(object sender, EventArgs e)
+    private void HoverButton123(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary124(object sender, EventArgs e)
+    private void LeaveButton124(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardPrimary125(object sender, EventArgs e)
+    private void HoverButton125(object sender, EventArgs e)
     {
-        StartSendAsync();
+        FadeInHoverAsync();
     }
 
     [SpecialName]
     [DebuggerHidden]
-    private void ForwardSecondary126(object sender, EventArgs e)
+    private void LeaveButton126(object sender, EventArgs e)
     {
-        StartSaveReportAsync();
+        ResetHoverAsync();
     }
 
     [SpecialName]
-    private void ApplyDefaults()
+    private void RunSendCampaign()
     {
-        method_8();
+        SendCampaign();
     }
 
     [SpecialName]
-    private void ApplyLayout()
+    private void RunImportContacts()
     {
         ImportContacts();
     }

@@ -274,49 +274,49 @@ public partial class EnvioPrivado : Form
 	private ContextMenuStrip _VarsMn_1;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private Timer ConvertTimer;
+	private Timer _StatusTimer;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader EighthColumnHeader;
+	private ColumnHeader _Var5Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ToolStripMenuItem ExtraMenuItem;
+	private ToolStripMenuItem _SalvarNaoEnviadosToolStripMenuItem;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader FifthColumnHeader;
+	private ColumnHeader _Var2Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader FirstColumnHeader;
+	private ColumnHeader _StatusColumn;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader FourthColumnHeader;
+	private ColumnHeader _Var1Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private Timer ItemCountTimer;
+	private Timer _ItemCountTimer;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader NinthColumnHeader;
+	private ColumnHeader _Var6Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private Timer RemoveTimer;
+	private Timer _BlinkTimer;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader SecondColumnHeader;
+	private ColumnHeader _NameColumn;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private Timer SendTimer2;
+	private Timer _SendTimer;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader SeventhColumnHeader;
+	private ColumnHeader _Var4Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader SixthColumnHeader;
+	private ColumnHeader _Var3Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader TenthColumnHeader;
+	private ColumnHeader _Var7Column;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private ColumnHeader ThirdColumnHeader;
+	private ColumnHeader _NumberColumn;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private ToolStripMenuItem VarsFifthMenuItem;
@@ -399,16 +399,16 @@ public partial class EnvioPrivado : Form
 		AulasBt = new IconButton();
 		TabPage1 = new TabPage();
 		MsgBx = new TextBox();
-		RecipientColumn = new ColumnHeader();
-		MessageColumn = new ColumnHeader();
 		StatusColumn = new ColumnHeader();
-		ListColumnThree = new ColumnHeader();
-		ListColumnFour = new ColumnHeader();
-		ListColumnFive = new ColumnHeader();
-		ListColumnSix = new ColumnHeader();
-		ListColumnSeven = new ColumnHeader();
-		ListColumnEight = new ColumnHeader();
-		ListColumnNine = new ColumnHeader();
+		NameColumn = new ColumnHeader();
+		NumberColumn = new ColumnHeader();
+		Var1Column = new ColumnHeader();
+		Var2Column = new ColumnHeader();
+		Var3Column = new ColumnHeader();
+		Var4Column = new ColumnHeader();
+		Var5Column = new ColumnHeader();
+		Var6Column = new ColumnHeader();
+		Var7Column = new ColumnHeader();
 		ImportMn = new ContextMenuStrip(components);
 		SalvarMn = new ContextMenuStrip(components);
 		VarsMn = new ContextMenuStrip(components);
@@ -420,7 +420,7 @@ public partial class EnvioPrivado : Form
 		SalvarComSucessoToolStripMenuItem = new ToolStripMenuItem();
 		SalvarComFalhaToolStripMenuItem = new ToolStripMenuItem();
 		SalvarTentativasToolStripMenuItem = new ToolStripMenuItem();
-		VarsMenuItemZero = new ToolStripMenuItem();
+		SalvarNaoEnviadosToolStripMenuItem = new ToolStripMenuItem();
 		VarsMenuItemOne = new ToolStripMenuItem();
 		VarsMenuItemTwo = new ToolStripMenuItem();
 		ToolStripMenuItem2 = new ToolStripMenuItem();
@@ -437,8 +437,8 @@ public partial class EnvioPrivado : Form
 		ToolStripMenuItem8 = new ToolStripMenuItem();
 		RemoverItemToolStripMenuItem = new ToolStripMenuItem();
 		SendTimer = new Timer(components);
-		RetryTimer = new Timer(components);
-		SendIntervalTimer = new Timer(components);
+		ItemCountTimer = new Timer(components);
+		BlinkTimer = new Timer(components);
 		StatusTimer = new Timer(components);
 		ImportMn.SuspendLayout();
 		SalvarMn.SuspendLayout();
@@ -508,7 +508,7 @@ public partial class EnvioPrivado : Form
 		// 
 		// AEnviarLst
 		// 
-		AEnviarLst.Columns.AddRange(new ColumnHeader[] { RecipientColumn, MessageColumn, StatusColumn, ListColumnThree, ListColumnFour, ListColumnFive, ListColumnSix, ListColumnSeven, ListColumnEight, ListColumnNine });
+		AEnviarLst.Columns.AddRange(new ColumnHeader[] { StatusColumn, NameColumn, NumberColumn, Var1Column, Var2Column, Var3Column, Var4Column, Var5Column, Var6Column, Var7Column });
 		AEnviarLst.ContextMenuStrip = AEnviarContxMn;
 		AEnviarLst.FullRowSelect = true;
 		AEnviarLst.GridLines = true;
@@ -1173,55 +1173,55 @@ public partial class EnvioPrivado : Form
 		MsgBx.ScrollBars = ScrollBars.Vertical;
 		MsgBx.TabIndex = 0;
 		// 
-		// RecipientColumn
-		// 
-		RecipientColumn.Text = "Status";
-		RecipientColumn.Width = 80;
-		// 
-		// MessageColumn
-		// 
-		MessageColumn.Text = "Nome";
-		MessageColumn.Width = 120;
-		// 
 		// StatusColumn
 		// 
-		StatusColumn.Text = "Número";
-		StatusColumn.Width = 110;
+		StatusColumn.Text = "Status";
+		StatusColumn.Width = 80;
 		// 
-		// ListColumnThree
+		// NameColumn
 		// 
-		ListColumnThree.Text = "VAR1";
-		ListColumnThree.Width = 70;
+		NameColumn.Text = "Nome";
+		NameColumn.Width = 120;
 		// 
-		// ListColumnFour
+		// NumberColumn
 		// 
-		ListColumnFour.Text = "VAR2";
-		ListColumnFour.Width = 70;
+		NumberColumn.Text = "Número";
+		NumberColumn.Width = 110;
 		// 
-		// ListColumnFive
+		// Var1Column
 		// 
-		ListColumnFive.Text = "VAR3";
-		ListColumnFive.Width = 70;
+		Var1Column.Text = "VAR1";
+		Var1Column.Width = 70;
 		// 
-		// ListColumnSix
+		// Var2Column
 		// 
-		ListColumnSix.Text = "VAR4";
-		ListColumnSix.Width = 70;
+		Var2Column.Text = "VAR2";
+		Var2Column.Width = 70;
 		// 
-		// ListColumnSeven
+		// Var3Column
 		// 
-		ListColumnSeven.Text = "VAR5";
-		ListColumnSeven.Width = 70;
+		Var3Column.Text = "VAR3";
+		Var3Column.Width = 70;
 		// 
-		// ListColumnEight
+		// Var4Column
 		// 
-		ListColumnEight.Text = "VAR6";
-		ListColumnEight.Width = 70;
+		Var4Column.Text = "VAR4";
+		Var4Column.Width = 70;
 		// 
-		// ListColumnNine
+		// Var5Column
 		// 
-		ListColumnNine.Text = "VAR7";
-		ListColumnNine.Width = 70;
+		Var5Column.Text = "VAR5";
+		Var5Column.Width = 70;
+		// 
+		// Var6Column
+		// 
+		Var6Column.Text = "VAR6";
+		Var6Column.Width = 70;
+		// 
+		// Var7Column
+		// 
+		Var7Column.Text = "VAR7";
+		Var7Column.Width = 70;
 		// 
 		// ImportMn
 		// 
@@ -1240,7 +1240,7 @@ public partial class EnvioPrivado : Form
 		// 
 		// SalvarMn
 		// 
-		SalvarMn.Items.AddRange(new ToolStripItem[] { SalvarTudoToolStripMenuItem, SalvarComSucessoToolStripMenuItem, SalvarComFalhaToolStripMenuItem, SalvarTentativasToolStripMenuItem, VarsMenuItemZero });
+		SalvarMn.Items.AddRange(new ToolStripItem[] { SalvarTudoToolStripMenuItem, SalvarComSucessoToolStripMenuItem, SalvarComFalhaToolStripMenuItem, SalvarTentativasToolStripMenuItem, SalvarNaoEnviadosToolStripMenuItem });
 		SalvarMn.Name = "SalvarMn";
 		// 
 		// SalvarTudoToolStripMenuItem
@@ -1263,10 +1263,10 @@ public partial class EnvioPrivado : Form
 		SalvarTentativasToolStripMenuItem.Name = "SalvarTentativasToolStripMenuItem";
 		SalvarTentativasToolStripMenuItem.Text = "Salvar tentativas";
 		// 
-		// VarsMenuItemZero
+		// SalvarNaoEnviadosToolStripMenuItem
 		// 
-		VarsMenuItemZero.Name = "VarsMenuItemZero";
-		VarsMenuItemZero.Text = "Salvar não enviados";
+		SalvarNaoEnviadosToolStripMenuItem.Name = "SalvarNaoEnviadosToolStripMenuItem";
+		SalvarNaoEnviadosToolStripMenuItem.Text = "Salvar não enviados";
 		// 
 		// VarsMn
 		// 
@@ -1362,15 +1362,15 @@ public partial class EnvioPrivado : Form
 		// 
 		SendTimer.Interval = 500;
 		// 
-		// RetryTimer
+		// ItemCountTimer
 		// 
-		RetryTimer.Enabled = true;
-		RetryTimer.Interval = 1000;
+		ItemCountTimer.Enabled = true;
+		ItemCountTimer.Interval = 1000;
 		// 
-		// SendIntervalTimer
+		// BlinkTimer
 		// 
-		SendIntervalTimer.Enabled = true;
-		SendIntervalTimer.Interval = 100;
+		BlinkTimer.Enabled = true;
+		BlinkTimer.Interval = 100;
 		// 
 		// StatusTimer
 		// 

@@ -16,35 +16,35 @@ using OpenQA.Selenium;
 public partial class EnvioPrivado : Form
 {
 	// Recording and its attachment.
-	private bool IsConverting;
-	private bool IsImporting;
+	private bool IsRecording;
+	private bool IsRecordButtonHovered;
 	private string WavFileName = "";
-	private string CurrentNumber = "";
-	private int PageIndex;
-	private DateTime StartedAt;
-	private DateTime LastAttemptTime = DateTime.MinValue;
+	private string VoiceAttachment = "";
+	private int VoiceMilliseconds;
+	private DateTime RecordingStartedAt;
+	private DateTime RecordingDeadline = DateTime.MinValue;
 
 	// Captions, one per attachment, parallel to AttachmentsComboBox.Items.
-	private List<string> AttachmentPaths = new List<string>();
+	private List<string> AttachmentCaptions = new List<string>();
 
 	// The poll: title, options and how many may be chosen.
-	private string StatusText = "";
-	private List<string> NameList = new List<string>();
-	private int Repetitions = 1;
+	private string PollTitle = "";
+	private List<string> PollOptions = new List<string>();
+	private int PollSelectableCount = 1;
 
 	// The send and its figures.
-	private bool IsStopped;
-	private bool IsOptionEnabled;
-	private bool IsClosing;
-	private bool IsSendRunning;
-	private bool IsFiltered;
+	private bool IsSending;
+	private bool IsPaused;
+	private bool IsStopping;
+	private bool IsDriverStarting;
+	private bool IsLoaded;
 	private WebDriver Browser;
-	private List<string> PendingItems = new List<string>();
+	private List<string> WindowHandles = new List<string>();
 	private OperationResult DriverState = new OperationResult();
 	private DateTime LastSendTime;
-	private DateTime DelayStart;
-	private string CurrentMessage = "";
-	private int DelaySeconds;
+	private DateTime EstimatedEnd;
+	private string ReportRows = "";
+	private int DriverStarts;
 	private int SentCount;
 	private int SuccessCount;
 	private int FailedCount;
@@ -69,7 +69,7 @@ public partial class EnvioPrivado : Form
 	}
 
 	/// <summary>Fades the panel buttons' hover colour in.</summary>
-	private async Task StartSendAsync()
+	private async Task FadeInHoverAsync()
 	{
 		SetHoverColor(Color.FromArgb(9, 35, 19));
 		ServiceHelpers.WaitWithEvents(30);
@@ -81,7 +81,7 @@ public partial class EnvioPrivado : Form
 	}
 
 	/// <summary>Resets the panel buttons' hover colour.</summary>
-	private async Task StartSaveReportAsync()
+	private async Task ResetHoverAsync()
 	{
 		SetHoverColor(Color.Transparent);
 	}
@@ -91,9 +91,9 @@ public partial class EnvioPrivado : Form
 	/// pane, injects the WhatsApp script and sends to the waiting rows; then puts the flags back,
 	/// so the panel shows Iniciar again, and shows the report.
 	/// </summary>
-	private void method_8()
+	private void SendCampaign()
 	{
-		SendMessagesWorker();
+		StartBrowser();
 		bool started = DriverState.Succeeded;
 		try
 		{
@@ -101,12 +101,12 @@ public partial class EnvioPrivado : Form
 			{
 				VBMath.Randomize();
 				Browser.Navigate().GoToUrl(TormeZa.My.MySettings.Default.WhatsAppWeb);
-				while (!IsClosing && Browser.FindElements(By.XPath(ElementKeys.WhatsAppLoggedPane)).Count == 0)
+				while (!IsStopping && Browser.FindElements(By.XPath(ElementKeys.WhatsAppLoggedPane)).Count == 0)
 				{
 					Thread.Sleep(500);
 				}
 				Browser.ExecuteScript(AppState.WhatsAppScript);
-				while (!IsClosing && !Conversions.ToBoolean(Browser.ExecuteScript("return typeof WPP !== 'undefined' && WPP.isReady === true;")))
+				while (!IsStopping && !Conversions.ToBoolean(Browser.ExecuteScript("return typeof WPP !== 'undefined' && WPP.isReady === true;")))
 				{
 					Thread.Sleep(500);
 				}
@@ -119,8 +119,8 @@ public partial class EnvioPrivado : Form
 			Debug.WriteLine("Erro no envio: " + ex.Message);
 			ProjectData.ClearProjectError();
 		}
-		IsStopped = false;
-		IsClosing = false;
+		IsSending = false;
+		IsStopping = false;
 		AppState.StopRequested = false;
 		if (started)
 		{
@@ -152,11 +152,11 @@ public partial class EnvioPrivado : Form
 			TotalItems = Math.Max(rows.Count, 1);
 			foreach (ListViewItem row in rows)
 			{
-				while (IsOptionEnabled && !IsClosing)
+				while (IsPaused && !IsStopping)
 				{
 					Thread.Sleep(100);
 				}
-				if (IsClosing)
+				if (IsStopping)
 				{
 					break;
 				}
@@ -172,7 +172,7 @@ public partial class EnvioPrivado : Form
 					FailedCount++;
 				}
 				string status = ServiceHelpers.LookupText("Tabela", sent ? "SUCESSO" : "FALHA");
-				CurrentMessage += string.Format("<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>{0} {1}: {2}</span></td></tr>", number, Cell(row, 1), status);
+				ReportRows += string.Format("<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>{0} {1}: {2}</span></td></tr>", number, Cell(row, 1), status);
 				// The list and the progress are drawn by the UI thread; Mono hangs when another
 				// thread changes them.
 				Invoke((MethodInvoker)delegate
@@ -184,7 +184,7 @@ public partial class EnvioPrivado : Form
 				if (SentCount < rows.Count)
 				{
 					DateTime until = DateAndTime.Now.AddSeconds(Convert.ToDouble(Delay1Bx.Value) + VBMath.Rnd() * Convert.ToDouble(decimal.Subtract(Delay2Bx.Value, Delay1Bx.Value)));
-					while (DateTime.Compare(DateAndTime.Now, until) < 0 && !IsClosing)
+					while (DateTime.Compare(DateAndTime.Now, until) < 0 && !IsStopping)
 					{
 						Thread.Sleep(100);
 					}
@@ -223,16 +223,16 @@ public partial class EnvioPrivado : Form
 				string dataUri = ConvertFileToDataUri(file, Path.GetExtension(file).TrimStart('.').ToLower());
 				// The data URI's media type ("data:image/png;…") gives the kind of message.
 				string type = dataUri.StartsWith("data:audio/") ? "audio" : (dataUri.StartsWith("data:image/") ? "image" : (dataUri.StartsWith("data:video/") ? "video" : "document"));
-				string caption = ServiceHelpers.ReplaceMediaPlaceholders(AttachmentPaths[i], file, Cell(row, 1), Cell(row, 3), Cell(row, 4), Cell(row, 5), Cell(row, 6), Cell(row, 7), Cell(row, 8), Cell(row, 9));
+				string caption = ServiceHelpers.ReplaceMediaPlaceholders(AttachmentCaptions[i], file, Cell(row, 1), Cell(row, 3), Cell(row, 4), Cell(row, 5), Cell(row, 6), Cell(row, 7), Cell(row, 8), Cell(row, 9));
 				RunWpp("WPP.chat.sendFileMessage(arguments[0], arguments[1], { type: arguments[2], isPtt: arguments[2] === 'audio', caption: arguments[3], filename: arguments[4] })", chatId, dataUri, type, caption, Path.GetFileName(file));
 			}
 			if (Operators.CompareString(ContatoBx.Text, "", false) != 0)
 			{
 				RunWpp("WPP.chat.sendVCardContactMessage(arguments[0], { id: arguments[1], name: arguments[2] })", chatId, ServiceHelpers.CleanPhoneNumber(ContatoNumBx.Text) + "@c.us", ContatoBx.Text);
 			}
-			if (Operators.CompareString(StatusText, "", false) != 0 && NameList.Count > 0)
+			if (Operators.CompareString(PollTitle, "", false) != 0 && PollOptions.Count > 0)
 			{
-				RunWpp("WPP.chat.sendCreatePollMessage(arguments[0], arguments[1], arguments[2], { selectableCount: arguments[3] })", chatId, StatusText, NameList, Repetitions);
+				RunWpp("WPP.chat.sendCreatePollMessage(arguments[0], arguments[1], arguments[2], { selectableCount: arguments[3] })", chatId, PollTitle, PollOptions, PollSelectableCount);
 			}
 			if (SilenciarBx.Checked)
 			{
@@ -296,15 +296,15 @@ public partial class EnvioPrivado : Form
 	}
 
 	/// <summary>Runs the variable filter on the thread that FilterByVariable starts.</summary>
-	private sealed class SendHandler
+	private sealed class VariableFilterHandler
 	{
 		public EnvioPrivado Owner;
 
-		public string Payload;
+		public string Filter;
 
 		public void Invoke()
 		{
-			Owner.FilterSendList(Payload);
+			Owner.FilterSendList(Filter);
 		}
 	}
 }

@@ -15,8 +15,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = StartSending;
-			EventHandler value3 = ForwardPrimary73;
-			EventHandler value4 = ForwardSecondary74;
+			EventHandler value3 = HoverButton73;
+			EventHandler value4 = LeaveButton74;
 			Button enviarBt = _EnviarBt;
 			if (enviarBt != null)
 			{
@@ -71,8 +71,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = RemoveSelectedFile;
-			EventHandler value3 = ForwardPrimary75;
-			EventHandler value4 = ForwardSecondary76;
+			EventHandler value3 = HoverButton75;
+			EventHandler value4 = LeaveButton76;
 			Button limparArqBt = _LimparArqBt;
 			if (limparArqBt != null)
 			{
@@ -101,8 +101,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = AddAudioFile;
-			EventHandler value3 = ForwardPrimary77;
-			EventHandler value4 = ForwardSecondary78;
+			EventHandler value3 = HoverButton77;
+			EventHandler value4 = LeaveButton78;
 			Button importArqBt = _ImportArqBt;
 			if (importArqBt != null)
 			{
@@ -144,8 +144,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = ClearSendList;
-			EventHandler value3 = ForwardPrimary79;
-			EventHandler value4 = ForwardSecondary80;
+			EventHandler value3 = HoverButton79;
+			EventHandler value4 = LeaveButton80;
 			Button limparLstBt = _LimparLstBt;
 			if (limparLstBt != null)
 			{
@@ -164,16 +164,16 @@ public partial class EnvioPrivado : Form
 		}
 	}
 
-	internal virtual ColumnHeader RecipientColumn
+	internal virtual ColumnHeader StatusColumn
 	{
 		get
 		{
-			return FirstColumnHeader;
+			return _StatusColumn;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			FirstColumnHeader = value;
+			_StatusColumn = value;
 		}
 	}
 
@@ -187,8 +187,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = ShowImportMenu;
-			EventHandler value3 = ForwardPrimary81;
-			EventHandler value4 = ForwardSecondary82;
+			EventHandler value3 = HoverButton81;
+			EventHandler value4 = LeaveButton82;
 			Button importBt = _ImportBt;
 			if (importBt != null)
 			{
@@ -224,19 +224,19 @@ public partial class EnvioPrivado : Form
 	{
 		get
 		{
-			return SendTimer2;
+			return _SendTimer;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
 			EventHandler value2 = RefreshSendStatus;
-			Timer obj = SendTimer2;
+			Timer obj = _SendTimer;
 			if (obj != null)
 			{
 				obj.Tick -= value2;
 			}
-			SendTimer2 = value;
-			obj = SendTimer2;
+			_SendTimer = value;
+			obj = _SendTimer;
 			if (obj != null)
 			{
 				obj.Tick += value2;
@@ -330,8 +330,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = RemoveMessageTab;
-			EventHandler value3 = ForwardPrimary83;
-			EventHandler value4 = ForwardSecondary84;
+			EventHandler value3 = HoverButton83;
+			EventHandler value4 = LeaveButton84;
 			Button remBt = _RemBt;
 			if (remBt != null)
 			{
@@ -360,8 +360,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = AddMessageTab;
-			EventHandler value3 = ForwardPrimary85;
-			EventHandler value4 = ForwardSecondary86;
+			EventHandler value3 = HoverButton85;
+			EventHandler value4 = LeaveButton86;
 			Button adcBt = _AdcBt;
 			if (adcBt != null)
 			{
@@ -389,8 +389,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary87;
-			EventHandler value3 = ForwardSecondary88;
+			EventHandler value2 = HoverButton87;
+			EventHandler value3 = LeaveButton88;
 			EventHandler value4 = PrefixDdiToShortNumbers;
 			Button dDIBt = _DDIBt;
 			if (dDIBt != null)
@@ -420,8 +420,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertSpintaxIntoAllTabs;
-			EventHandler value3 = ForwardPrimary89;
-			EventHandler value4 = ForwardSecondary90;
+			EventHandler value3 = HoverButton89;
+			EventHandler value4 = LeaveButton90;
 			Button spintaxMsgBt = _SpintaxMsgBt;
 			if (spintaxMsgBt != null)
 			{
@@ -440,29 +440,29 @@ public partial class EnvioPrivado : Form
 		}
 	}
 
-	internal virtual ColumnHeader MessageColumn
+	internal virtual ColumnHeader NameColumn
 	{
 		get
 		{
-			return SecondColumnHeader;
+			return _NameColumn;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			SecondColumnHeader = value;
+			_NameColumn = value;
 		}
 	}
 
-	internal virtual ColumnHeader StatusColumn
+	internal virtual ColumnHeader NumberColumn
 	{
 		get
 		{
-			return ThirdColumnHeader;
+			return _NumberColumn;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			ThirdColumnHeader = value;
+			_NumberColumn = value;
 		}
 	}
 
@@ -501,7 +501,7 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = StartSendingThread;
+			EventHandler value2 = StartImportThread;
 			ToolStripMenuItem aPartirDeUmCSVTXTToolStripMenuItem = _APartirDeUmCSVTXTToolStripMenuItem;
 			if (aPartirDeUmCSVTXTToolStripMenuItem != null)
 			{
@@ -550,8 +550,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = RemoveSuccessfulItems;
-			EventHandler value3 = ForwardPrimary91;
-			EventHandler value4 = ForwardSecondary92;
+			EventHandler value3 = HoverButton91;
+			EventHandler value4 = LeaveButton92;
 			Button rmvEnvBt = _RmvEnvBt;
 			if (rmvEnvBt != null)
 			{
@@ -593,8 +593,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = RemoveFailedItems;
-			EventHandler value3 = ForwardPrimary93;
-			EventHandler value4 = ForwardSecondary94;
+			EventHandler value3 = HoverButton93;
+			EventHandler value4 = LeaveButton94;
 			Button rmvFalhasBt = _RmvFalhasBt;
 			if (rmvFalhasBt != null)
 			{
@@ -623,8 +623,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = ExportListToCsv;
-			EventHandler value3 = ForwardPrimary95;
-			EventHandler value4 = ForwardSecondary96;
+			EventHandler value3 = HoverButton95;
+			EventHandler value4 = LeaveButton96;
 			Button salvarEnvBt = _SalvarEnvBt;
 			if (salvarEnvBt != null)
 			{
@@ -647,12 +647,12 @@ public partial class EnvioPrivado : Form
 	{
 		get
 		{
-			return ConvertTimer;
+			return _StatusTimer;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			ConvertTimer = value;
+			_StatusTimer = value;
 		}
 	}
 
@@ -666,8 +666,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = OnPlaceholderClick;
-			EventHandler value3 = ForwardPrimary97;
-			EventHandler value4 = ForwardSecondary98;
+			EventHandler value3 = HoverButton97;
+			EventHandler value4 = LeaveButton98;
 			IconButton aulasBt = _AulasBt;
 			if (aulasBt != null)
 			{
@@ -722,8 +722,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary99;
-			EventHandler value3 = ForwardSecondary100;
+			EventHandler value2 = HoverButton99;
+			EventHandler value3 = LeaveButton100;
 			EventHandler value4 = InsertSpintaxIntoLegend;
 			Button spintaxLegBt = _SpintaxLegBt;
 			if (spintaxLegBt != null)
@@ -752,8 +752,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary101;
-			EventHandler value3 = ForwardSecondary102;
+			EventHandler value2 = HoverButton101;
+			EventHandler value3 = LeaveButton102;
 			EventHandler value4 = InsertNameTagIntoLegend;
 			Button nomeLegBt = _NomeLegBt;
 			if (nomeLegBt != null)
@@ -782,8 +782,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary103;
-			EventHandler value3 = ForwardSecondary104;
+			EventHandler value2 = HoverButton103;
+			EventHandler value3 = LeaveButton104;
 			EventHandler value4 = ApplyDigitCorrection;
 			Button rmvDigBt = _RmvDigBt;
 			if (rmvDigBt != null)
@@ -813,8 +813,8 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = InsertNameTagIntoAllTabs;
-			EventHandler value3 = ForwardPrimary105;
-			EventHandler value4 = ForwardSecondary106;
+			EventHandler value3 = HoverButton105;
+			EventHandler value4 = LeaveButton106;
 			Button nomeMsgBt = _NomeMsgBt;
 			if (nomeMsgBt != null)
 			{
@@ -855,9 +855,9 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary107;
-			EventHandler value3 = ForwardSecondary108;
-			EventHandler value4 = ToggleOption;
+			EventHandler value2 = HoverButton107;
+			EventHandler value3 = LeaveButton108;
+			EventHandler value4 = TogglePause;
 			IconButton pausarBt = _PausarBt;
 			if (pausarBt != null)
 			{
@@ -885,9 +885,9 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary109;
-			EventHandler value3 = ForwardSecondary110;
-			EventHandler value4 = OnCloseRequested;
+			EventHandler value2 = HoverButton109;
+			EventHandler value3 = LeaveButton110;
+			EventHandler value4 = RequestStop;
 			IconButton pararBt = _PararBt;
 			if (pararBt != null)
 			{
@@ -939,8 +939,8 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = ForwardPrimary111;
-			EventHandler value3 = ForwardSecondary112;
+			EventHandler value2 = HoverButton111;
+			EventHandler value3 = LeaveButton112;
 			EventHandler value4 = FilterByPrefix;
 			IconButton filtroBt = _FiltroBt;
 			if (filtroBt != null)
@@ -969,10 +969,10 @@ public partial class EnvioPrivado : Form
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			EventHandler value2 = EnterPauseMode;
-			EventHandler value3 = ExitPauseMode;
-			EventHandler value4 = ForwardPrimary113;
-			EventHandler value5 = ForwardSecondary114;
+			EventHandler value2 = RecordButtonHover;
+			EventHandler value3 = RecordButtonLeave;
+			EventHandler value4 = HoverButton113;
+			EventHandler value5 = LeaveButton114;
 			EventHandler value6 = OnRecordClick;
 			Button gravarReproduzir = _GravarReproduzir;
 			if (gravarReproduzir != null)

@@ -345,13 +345,13 @@ public partial class EnvioPrivado : Form
         }
     }
 
-    private void StartSendingThread(object sender, EventArgs e)
+    private void StartImportThread(object sender, EventArgs e)
     {
         checked
         {
             try
             {
-                // The send work runs off the UI thread. Windows Forms dialogs and clipboard calls
+                // The import runs off the UI thread. Windows Forms dialogs and clipboard calls
                 // require an STA thread.
                 Thread thread = new Thread(this.ImportContacts);
                 thread.SetApartmentState(ApartmentState.STA);
@@ -359,7 +359,7 @@ public partial class EnvioPrivado : Form
             }
             catch (Exception ex)
             {
-                // A failure to start the thread is swallowed, so nothing is sent and no message is
+                // A failure to start the thread is swallowed, so nothing is imported and no message is
                 // shown.
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
@@ -709,25 +709,25 @@ public partial class EnvioPrivado : Form
         }
     }
 
-    private void OnCloseRequested(object sender, EventArgs e)
+    private void RequestStop(object sender, EventArgs e)
     {
-        if (this.IsSendRunning)
+        if (this.IsDriverStarting)
         {
-            // AppState.StopRequested is set only while a send is running, while IsClosing is set in
-            // every case.
+            // AppState.StopRequested is set only while the browser is starting, while IsStopping is
+            // set in every case.
             AppState.StopRequested = true;
         }
-        this.IsClosing = true;
+        this.IsStopping = true;
     }
 
-    private void ToggleOption(object sender, EventArgs e)
+    private void TogglePause(object sender, EventArgs e)
     {
-        if (this.IsOptionEnabled)
+        if (this.IsPaused)
         {
-            this.IsOptionEnabled = false;
+            this.IsPaused = false;
             return;
         }
-        this.IsOptionEnabled = true;
+        this.IsPaused = true;
     }
 
     /// <summary>
@@ -799,10 +799,10 @@ public partial class EnvioPrivado : Form
                         object objectValue = RuntimeHelpers.GetObjectValue(enumerator3.Current);
                         if (Operators.CompareString(objectValue.ToString(), null, false) != 0 && Operators.CompareString(objectValue.ToString(), "", false) != 0)
                         {
-                            // AttachmentPaths must stay parallel to the combo items. IndexOf
+                            // AttachmentCaptions must stay parallel to the combo items. IndexOf
                             // returns the first match, so two attachments with the same name both
-                            // show the first path.
-                            text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + objectValue.ToString() + "<br>" + this.AttachmentPaths[this.AttachmentsComboBox.Items.IndexOf(RuntimeHelpers.GetObjectValue(objectValue))] + "</span></td></tr>";
+                            // show the first caption.
+                            text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + objectValue.ToString() + "<br>" + this.AttachmentCaptions[this.AttachmentsComboBox.Items.IndexOf(RuntimeHelpers.GetObjectValue(objectValue))] + "</span></td></tr>";
                             num++;
                         }
                     }
@@ -819,7 +819,7 @@ public partial class EnvioPrivado : Form
                     text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + string.Format("Contato:{0}", this.ContatoBx.Text) + "</span></td></tr>";
                 }
                 text = text.Replace("{{ATTACHMENTS}}", text3);
-                text = text.Replace("{{NUMBERS}}", this.CurrentMessage);
+                text = text.Replace("{{NUMBERS}}", this.ReportRows);
                 VBMath.Randomize();
                 // The setting is stored as a string. A value that does not convert to Boolean
                 // throws, and the whole report returns "".

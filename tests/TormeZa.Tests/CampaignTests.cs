@@ -247,7 +247,7 @@ public class CampaignTests
             { "falha", panel.SalvarComFalhaToolStripMenuItem },
             { "sucesso", panel.SalvarComSucessoToolStripMenuItem },
             { "tentativas", panel.SalvarTentativasToolStripMenuItem },
-            { "pendentes", panel.VarsMenuItemZero },
+            { "pendentes", panel.SalvarNaoEnviadosToolStripMenuItem },
         };
         var written = new Dictionary<string, string[]>();
         foreach (var export in exports)
@@ -407,9 +407,9 @@ public class CampaignTests
         {
             Harness.OtherForms = form => false;
         }
-        Assert.Equal("Melhor dia?", Harness.Get<string>(panel, "StatusText"));
-        Assert.Equal(new[] { "Sábado", "Domingo" }, Harness.Get<List<string>>(panel, "NameList"));
-        Assert.Equal(2, Harness.Get<int>(panel, "Repetitions"));
+        Assert.Equal("Melhor dia?", Harness.Get<string>(panel, "PollTitle"));
+        Assert.Equal(new[] { "Sábado", "Domingo" }, Harness.Get<List<string>>(panel, "PollOptions"));
+        Assert.Equal(2, Harness.Get<int>(panel, "PollSelectableCount"));
     }
 
     [Fact]

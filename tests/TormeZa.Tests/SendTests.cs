@@ -47,7 +47,7 @@ public class SendTests
 
     private static bool Sending(EnvioPrivado panel)
     {
-        return Harness.Ui(() => Harness.Get<bool>(panel, "IsStopped"));
+        return Harness.Ui(() => Harness.Get<bool>(panel, "IsSending"));
     }
 
     private static void WaitUntil(Func<bool> condition)
