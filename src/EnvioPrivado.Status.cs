@@ -306,7 +306,6 @@ public partial class EnvioPrivado : Form
             AttachmentCaptions = new List<string>();
             foreach (object item in AttachmentsComboBox.Items)
             {
-                RuntimeHelpers.GetObjectValue(item);
                 AttachmentCaptions.Add("");
             }
             ProjectData.ClearProjectError();
@@ -325,7 +324,6 @@ public partial class EnvioPrivado : Form
             AttachmentCaptions = new List<string>();
             foreach (object item in AttachmentsComboBox.Items)
             {
-                RuntimeHelpers.GetObjectValue(item);
                 AttachmentCaptions.Add("");
             }
             ProjectData.ClearProjectError();
@@ -346,10 +344,9 @@ public partial class EnvioPrivado : Form
 
     private void StartBrowser()
     {
-        ref int reference = ref DriverStarts;
         checked
         {
-            reference++;
+            DriverStarts++;
             ServiceHelpers.StartDriverCleanup(Browser, WindowHandles, "");
             IsDriverStarting = true;
             DriverState.Succeeded = false;
@@ -391,38 +388,36 @@ public partial class EnvioPrivado : Form
         if (IsRecording)
         {
             BlinkTimer.Enabled = false;
-            Button gravarReproduzir = GravarReproduzir;
-            gravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
+            GravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(89, 27, 25);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(89, 27, 25);
+            GravarReproduzir.BackColor = Color.FromArgb(89, 27, 25);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(89, 27, 25);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(169, 18, 32);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(169, 18, 32);
+            GravarReproduzir.BackColor = Color.FromArgb(169, 18, 32);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(169, 18, 32);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(249, 9, 37);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(249, 9, 37);
+            GravarReproduzir.BackColor = Color.FromArgb(249, 9, 37);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(249, 9, 37);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(255, 0, 42);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 0, 42);
+            GravarReproduzir.BackColor = Color.FromArgb(255, 0, 42);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 0, 42);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(255, 0, 42);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 0, 42);
+            GravarReproduzir.BackColor = Color.FromArgb(255, 0, 42);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 0, 42);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(249, 9, 37);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(249, 9, 37);
+            GravarReproduzir.BackColor = Color.FromArgb(249, 9, 37);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(249, 9, 37);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(169, 18, 32);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(169, 18, 32);
+            GravarReproduzir.BackColor = Color.FromArgb(169, 18, 32);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(169, 18, 32);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(89, 27, 25);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(89, 27, 25);
+            GravarReproduzir.BackColor = Color.FromArgb(89, 27, 25);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(89, 27, 25);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
-            gravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
+            GravarReproduzir.BackColor = Color.FromArgb(9, 35, 19);
+            GravarReproduzir.FlatAppearance.MouseOverBackColor = Color.FromArgb(9, 35, 19);
             ServiceHelpers.WaitWithEvents(90);
-            gravarReproduzir = null;
             BlinkTimer.Enabled = true;
         }
         else
@@ -513,9 +508,8 @@ public partial class EnvioPrivado : Form
                     foreach (object tabPage in MensagensTab.TabPages)
                     {
                         object objectValue2 = RuntimeHelpers.GetObjectValue(tabPage);
-                        foreach (TextBox item3 in (IEnumerable)NewLateBinding.LateGet(objectValue2, null, "Controls", new object[0], null, null, null))
+                        foreach (TextBox textBox in (IEnumerable)NewLateBinding.LateGet(objectValue2, null, "Controls", new object[0], null, null, null))
                         {
-                            TextBox textBox = item3;
                             try
                             {
                                 num += textBox.Text.Length;
