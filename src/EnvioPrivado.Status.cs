@@ -347,7 +347,7 @@ public partial class EnvioPrivado : Form
         checked
         {
             DriverStarts++;
-            ServiceHelpers.StartDriverCleanup(Browser, WindowHandles, "");
+            ServiceHelpers.CloseDriver(Browser, WindowHandles, "");
             IsDriverStarting = true;
             DriverState.Succeeded = false;
             DriverState = ServiceHelpers.StartDriver(ref Browser, ref WindowHandles, Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + Application.ProductName.Trim(), null, true, VoiceAttachment);

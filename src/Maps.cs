@@ -248,7 +248,7 @@ public partial class Maps
         isRunning = false;
         try
         {
-            ServiceHelpers.StartDriverCleanup(driver, windowHandles, "");
+            ServiceHelpers.CloseDriver(driver, windowHandles, "");
         }
         catch (Exception)
         {
@@ -832,7 +832,7 @@ public partial class Maps
         Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "FIM!"), MsgBoxStyle.OkOnly);
         try
         {
-            ServiceHelpers.StartDriverCleanup(driver, windowHandles, "");
+            ServiceHelpers.CloseDriver(driver, windowHandles, "");
         }
         catch (Exception)
         {

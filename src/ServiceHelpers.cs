@@ -350,7 +350,7 @@ internal static class ServiceHelpers
     }
 
     /// <summary>Closes what StartDriver opened.</summary>
-    public static void StartDriverCleanup(WebDriver driver, List<string> windowHandles, string profileFolder)
+    public static void CloseDriver(WebDriver driver, List<string> windowHandles, string profileFolder)
     {
         if (driver != null)
         {

@@ -60,7 +60,7 @@ public class SendTests
 
     private static void Quit(EnvioPrivado panel)
     {
-        ServiceHelpers.StartDriverCleanup(Harness.Get<WebDriver>(panel, "Browser"), null, "");
+        ServiceHelpers.CloseDriver(Harness.Get<WebDriver>(panel, "Browser"), null, "");
     }
 
     [Fact]
