@@ -15,29 +15,29 @@ public sealed class ModuleIntegrityChecker
 	/// </summary>
 	public static bool VerifyRegions(IntPtr moduleBase, string startOffsets, string endOffsets, string hashes)
 	{
-		byte[] array = ModuleIntegrityChecker.ToBytes(startOffsets);
-		byte[] array2 = ModuleIntegrityChecker.ToBytes(endOffsets);
-		byte[] bytes = ModuleIntegrityChecker.ToBytes(hashes);
-		byte[] array3 = new byte[20];
-		int num = array.Length / 8;
+		byte[] starts = ModuleIntegrityChecker.ToBytes(startOffsets);
+		byte[] ends = ModuleIntegrityChecker.ToBytes(endOffsets);
+		byte[] hashBytes = ModuleIntegrityChecker.ToBytes(hashes);
+		byte[] expected = new byte[20];
+		int regionCount = starts.Length / 8;
 
 		// Starts false when there are no regions, so an empty offset string fails the check.
-		bool flag = num > 0;
-		for (int i = 0; i < num; i++)
+		bool verified = regionCount > 0;
+		for (int i = 0; i < regionCount; i++)
 		{
-			long value = BitConverter.ToInt64(array, i * 8);
-			long value2 = BitConverter.ToInt64(array2, i * 8);
-			// If hashes is too short for num regions, Array.Copy throws ArgumentException.
-			Array.Copy(bytes, i * 20, array3, 0, 20);
-			long num2 = value2 - value;
-			IntPtr baseAddress = ModuleIntegrityChecker.ReadPointer(moduleBase, value);
+			long start = BitConverter.ToInt64(starts, i * 8);
+			long end = BitConverter.ToInt64(ends, i * 8);
+			// If hashes is too short for the regions, Array.Copy throws ArgumentException.
+			Array.Copy(hashBytes, i * 20, expected, 0, 20);
+			long length = end - start;
+			IntPtr baseAddress = ModuleIntegrityChecker.ReadPointer(moduleBase, start);
 			Stream stream = null;
 			try
 			{
-				stream = new LimitedStream(new PointerStream(baseAddress), num2);
+				stream = new LimitedStream(new PointerStream(baseAddress), length);
 				byte[] hash = new SHA1CryptoServiceProvider().ComputeHash(stream);
 				// Once false, the result stays false, but the remaining regions are still hashed.
-				flag = (flag && ModuleIntegrityChecker.BytesEqual(array3, hash));
+				verified = (verified && ModuleIntegrityChecker.BytesEqual(expected, hash));
 			}
 			finally
 			{
@@ -48,7 +48,7 @@ public sealed class ModuleIntegrityChecker
 				}
 			}
 		}
-		return flag;
+		return verified;
 	}
 
 	/// <summary>
@@ -56,14 +56,14 @@ public sealed class ModuleIntegrityChecker
 	/// </summary>
 	public static bool BytesEqual(byte[] first, byte[] second)
 	{
-		int num = first.Length;
-		int num2 = second.Length;
-		if (num != num2)
+		int firstLength = first.Length;
+		int secondLength = second.Length;
+		if (firstLength != secondLength)
 		{
 			return false;
 		}
-		int num3 = (num - 1);
-		for (int i = 0; i <= num3; i++)
+		int lastIndex = (firstLength - 1);
+		for (int i = 0; i <= lastIndex; i++)
 		{
 			if (first[i] != second[i])
 			{
@@ -80,12 +80,12 @@ public sealed class ModuleIntegrityChecker
 	public static IntPtr GetModuleHandle(Assembly assembly)
 	{
 		Module[] loadedModules = assembly.GetLoadedModules();
-		IntPtr zero = IntPtr.Zero;
+		IntPtr handle = IntPtr.Zero;
 		try
 		{
 			if (loadedModules.Length != 0)
 			{
-				zero = Marshal.GetHINSTANCE(loadedModules[0]);
+				handle = Marshal.GetHINSTANCE(loadedModules[0]);
 			}
 		}
 		catch (Exception ex)
@@ -93,7 +93,7 @@ public sealed class ModuleIntegrityChecker
 			ProjectData.SetProjectError(ex);
 			ProjectData.ClearProjectError();
 		}
-		return zero;
+		return handle;
 	}
 
 	/// <summary>
@@ -101,14 +101,14 @@ public sealed class ModuleIntegrityChecker
 	/// </summary>
 	private static byte[] ToBytes(string text)
 	{
-		char[] array = text.ToCharArray();
-		byte[] array2 = new byte[array.Length * 2];
-		int num = array.Length - 1;
-		for (int i = 0; i <= num; i++)
+		char[] chars = text.ToCharArray();
+		byte[] bytes = new byte[chars.Length * 2];
+		int lastIndex = chars.Length - 1;
+		for (int i = 0; i <= lastIndex; i++)
 		{
-			Array.Copy(BitConverter.GetBytes(array[i]), 0, array2, i * 2, 2);
+			Array.Copy(BitConverter.GetBytes(chars[i]), 0, bytes, i * 2, 2);
 		}
-		return array2;
+		return bytes;
 	}
 
 	private static IntPtr ReadPointer(IntPtr baseAddress, long offset)
