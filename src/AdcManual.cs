@@ -423,32 +423,32 @@ public class AdcManual : Form
         {
             if (Operators.CompareString(NomeBx.Text, "", false) != 0 | Operators.CompareString(PhoneBox.Text, "", false) != 0)
             {
-                string num;
+                string entry;
                 // With both boxes filled, they are joined with a comma so the split path below
                 // separates them, e.g. "Ana" and "11987654321" give "Ana,11987654321". With only
                 // one box filled, a comma or semicolon typed inside it is the only way into that
                 // path.
                 if (Operators.CompareString(NomeBx.Text, "", false) != 0 & Operators.CompareString(PhoneBox.Text, "", false) != 0)
                 {
-                    num = string.Format("{0},{1}", NomeBx.Text, PhoneBox.Text);
+                    entry = string.Format("{0},{1}", NomeBx.Text, PhoneBox.Text);
                 }
                 else
                 {
-                    num = string.Format("{0}{1}", NomeBx.Text, PhoneBox.Text);
+                    entry = string.Format("{0}{1}", NomeBx.Text, PhoneBox.Text);
                 }
 
                 // Semicolons count as separators too, so "Ana;11987654321" typed in one box is
                 // also split.
-                num = num.Replace(";", ",");
+                entry = entry.Replace(";", ",");
                 string number, DDD2;
                 var itemList = new ListViewItem();
-                if (num.Contains(","))
+                if (entry.Contains(","))
                 {
                     try
                     {
                         string[] numberSplit;
                         string nome;
-                        numberSplit = num.Split(Conversions.ToChar(","));
+                        numberSplit = entry.Split(Conversions.ToChar(","));
                         nome = "";
                         // Whichever part is numeric after cleaning becomes the number, so both
                         // "name,number" and "number,name" are accepted.
@@ -524,7 +524,7 @@ public class AdcManual : Form
                     }
                 }
 
-                number = ServiceHelpers.CleanPhoneNumber(num);
+                number = ServiceHelpers.CleanPhoneNumber(entry);
                 string name = NomeBx.Text;
                 // Number checks run only when the name is blank, so a lone name is added without
                 // any validation.

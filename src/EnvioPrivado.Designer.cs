@@ -230,16 +230,16 @@ public partial class EnvioPrivado : Form
 		set
 		{
 			EventHandler value2 = RefreshSendStatus;
-			Timer obj = _SendTimer;
-			if (obj != null)
+			Timer sendTimer = _SendTimer;
+			if (sendTimer != null)
 			{
-				obj.Tick -= value2;
+				sendTimer.Tick -= value2;
 			}
 			_SendTimer = value;
-			obj = _SendTimer;
-			if (obj != null)
+			sendTimer = _SendTimer;
+			if (sendTimer != null)
 			{
-				obj.Tick += value2;
+				sendTimer.Tick += value2;
 			}
 		}
 	}

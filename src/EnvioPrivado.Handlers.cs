@@ -84,7 +84,7 @@ public partial class EnvioPrivado : Form
         {
             // Rows are checked from the last index down, so removing the current row never shifts
             // the index of a row still to be checked. With 5 rows the first check is on index 4.
-            int num = AEnviarLst.Items.Count - 1;
+            int index = AEnviarLst.Items.Count - 1;
             // The rows are cloned into a detached list and the loop walks that copy, so removing
             // rows from AEnviarLst does not disturb the enumerator.
             ListView listView = new ListView();
@@ -126,27 +126,27 @@ public partial class EnvioPrivado : Form
                 {
                     try
                     {
-                        bool flag = false;
-                        int num2 = 0;
+                        bool matched = false;
+                        int cellIndex = 0;
                         try
                         {
                             // The copy and AEnviarLst share indices, so the row checked in the
                             // copy is the same row that gets removed below.
-                            enumerator2 = listView.Items[num].SubItems.GetEnumerator();
+                            enumerator2 = listView.Items[index].SubItems.GetEnumerator();
                             while (enumerator2.MoveNext())
                             {
                                 ListViewItem.ListViewSubItem listViewSubItem = (ListViewItem.ListViewSubItem)enumerator2.Current;
                                 // The first three subitems are the status, name and phone columns
                                 // that LoadFromListView creates. Only the columns after them are
                                 // matched.
-                                if (num2 < 3)
+                                if (cellIndex < 3)
                                 {
-                                    num2++;
+                                    cellIndex++;
                                     continue;
                                 }
                                 if (listViewSubItem.Text.ToLower().Contains(filter.ToLower()))
                                 {
-                                    flag = true;
+                                    matched = true;
                                     break;
                                 }
                             }
@@ -160,9 +160,9 @@ public partial class EnvioPrivado : Form
                         }
                         // A row without any matching variable is removed, so several filters in a
                         // row narrow the list further.
-                        if (!flag)
+                        if (!matched)
                         {
-                            Invoke((MethodInvoker)delegate { AEnviarLst.Items[num].Remove(); });
+                            Invoke((MethodInvoker)delegate { AEnviarLst.Items[index].Remove(); });
                         }
                     }
                     catch (Exception ex)
@@ -172,7 +172,7 @@ public partial class EnvioPrivado : Form
                         ProjectData.SetProjectError(ex);
                         ProjectData.ClearProjectError();
                     }
-                    num--;
+                    index--;
                 }
             }
             finally
@@ -208,16 +208,16 @@ public partial class EnvioPrivado : Form
                     ListViewItem listViewItem = (ListViewItem)enumerator.Current;
                     // With more than one column, column 0 is the name and column 1 the phone. With
                     // a single column, column 0 is the phone and the name is left blank.
-                    bool num2 = source.Columns.Count > 1;
+                    bool hasNameColumn = source.Columns.Count > 1;
                     // In the two-column case a row is skipped only when both name and phone are
                     // blank. A single-column source never skips a row.
-                    if (!num2 || (!(Operators.CompareString(listViewItem.Text.Trim(), "", TextCompare: false) == 0) || !(Operators.CompareString(listViewItem.SubItems[1].Text.Trim(), "", TextCompare: false) == 0)))
+                    if (!hasNameColumn || (!(Operators.CompareString(listViewItem.Text.Trim(), "", TextCompare: false) == 0) || !(Operators.CompareString(listViewItem.SubItems[1].Text.Trim(), "", TextCompare: false) == 0)))
                     {
                         // Every new row starts with the waiting status text. Its name and cleaned
                         // phone follow as subitems 1 and 2.
                         ListViewItem listViewItem2 = new ListViewItem(ServiceHelpers.LookupText("Botoes", "AGUARDANDO"));
-                        listViewItem2.SubItems.Add(num2 ? listViewItem.Text : "");
-                        listViewItem2.SubItems.Add(ServiceHelpers.CleanPhoneNumber(num2 ? listViewItem.SubItems[1].Text : listViewItem.Text));
+                        listViewItem2.SubItems.Add(hasNameColumn ? listViewItem.Text : "");
+                        listViewItem2.SubItems.Add(ServiceHelpers.CleanPhoneNumber(hasNameColumn ? listViewItem.SubItems[1].Text : listViewItem.Text));
                         AEnviarLst.Items.Add(listViewItem2);
                     }
                 }

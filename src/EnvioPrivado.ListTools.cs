@@ -372,12 +372,12 @@ public partial class EnvioPrivado : Form
 		{
 			try
 			{
-				string num = AEnviarLst.Items[item].SubItems[2].Text;
+				string phone = AEnviarLst.Items[item].SubItems[2].Text;
 				// Numbers shorter than 13 characters get "9" inserted at index 4. "551187654321"
 				// becomes "5511987654321", so a second run leaves it unchanged. Numbers shorter
 				// than 4 characters throw and are skipped by the catch.
-				if (num.Length < 13)
-					AEnviarLst.Items[item].SubItems[2].Text = num.Insert(4, "9");
+				if (phone.Length < 13)
+					AEnviarLst.Items[item].SubItems[2].Text = phone.Insert(4, "9");
 			}
 			catch (Exception ex)
 			{

@@ -232,17 +232,17 @@ public partial class EnvioPrivado : Form
                 Interaction.MsgBox(ServiceHelpers.LookupText("Mensagens", "TAMANHO_ARQUIVO_NAO_PODE_SER_MAIOR_80MB"), MsgBoxStyle.Exclamation);
                 return;
             }
-            string text = openFileDialog.FileName;
+            string file = openFileDialog.FileName;
             if (openFileDialog.FileName.ToLower().EndsWith(".mp3") & Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Configurações", "MP3Convert", ServiceHelpers.GetConfigValue("MP3Convert"))))
             {
                 try
                 {
-                    string text2 = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", DateAndTime.Now.ToString("ddMMyyyyHHmmss"));
-                    using (Mp3FileReader waveProvider = new Mp3FileReader(text))
+                    string wavFile = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + string.Format("\\{0}.wav", DateAndTime.Now.ToString("ddMMyyyyHHmmss"));
+                    using (Mp3FileReader waveProvider = new Mp3FileReader(file))
                     {
-                        WaveFileWriter.CreateWaveFile(text2, waveProvider);
+                        WaveFileWriter.CreateWaveFile(wavFile, waveProvider);
                     }
-                    text = text2;
+                    file = wavFile;
                 }
                 catch (Exception projectError)
                 {
@@ -250,7 +250,7 @@ public partial class EnvioPrivado : Form
                     ProjectData.ClearProjectError();
                 }
             }
-            AttachmentsComboBox.Items.Add(text);
+            AttachmentsComboBox.Items.Add(file);
             AttachmentCaptions.Add("");
             AttachmentsComboBox.SelectedIndex = checked(AttachmentsComboBox.Items.Count - 1);
         }
@@ -494,7 +494,7 @@ public partial class EnvioPrivado : Form
                         endTime = endTime.AddSeconds(12 * AEnviarLst.Items.Count);
                     }
                 }
-                int num = 0;
+                int averageLength = 0;
                 if (Operators.CompareString(ContatoBx.Text, "", TextCompare: false) != 0)
                 {
                     endTime = endTime.AddSeconds(5 * AEnviarLst.Items.Count);
@@ -512,7 +512,7 @@ public partial class EnvioPrivado : Form
                         {
                             try
                             {
-                                num += textBox.Text.Length;
+                                averageLength += textBox.Text.Length;
                             }
                             catch (Exception projectError2)
                             {
@@ -521,14 +521,14 @@ public partial class EnvioPrivado : Form
                             }
                         }
                     }
-                    num = (int)Math.Round((double)num / (double)MensagensTab.TabPages.Count);
+                    averageLength = (int)Math.Round((double)averageLength / (double)MensagensTab.TabPages.Count);
                 }
                 catch (Exception projectError3)
                 {
                     ProjectData.SetProjectError(projectError3);
                     ProjectData.ClearProjectError();
                 }
-                endTime = endTime.AddMilliseconds(Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Digitação", ServiceHelpers.GetConfigValue("Digitação"))) * 5.0 * (double)num * (double)AEnviarLst.Items.Count);
+                endTime = endTime.AddMilliseconds(Conversions.ToDouble(Interaction.GetSetting(Application.ProductName, "Configurações", "Digitação", ServiceHelpers.GetConfigValue("Digitação"))) * 5.0 * (double)averageLength * (double)AEnviarLst.Items.Count);
                 endTime = endTime.AddSeconds(5.0);
                 EstimatedEnd = endTime;
                 PrevLb.Text = string.Format("{0}{1}", ServiceHelpers.LookupText("Labels", "PREVISAO_TERMINO_P"), endTime.ToString("HH:mm:ss"));

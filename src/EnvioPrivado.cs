@@ -132,11 +132,11 @@ public partial class EnvioPrivado : Form
         {
             try
             {
-                string[] array;
+                string[] lines;
                 try
                 {
                     // The dialog is shown by the UI thread; its error comes back wrapped by Invoke.
-                    array = (string[])this.Invoke(new Func<string[]>(() => HighbornBD.Miscelaneas.ImportarArquivos("CSV, TXT ou XLSX|*.csv;*.txt;*.xlsx", false)));
+                    lines = (string[])this.Invoke(new Func<string[]>(() => HighbornBD.Miscelaneas.ImportarArquivos("CSV, TXT ou XLSX|*.csv;*.txt;*.xlsx", false)));
                 }
                 catch (Exception ex)
                 {
@@ -155,69 +155,67 @@ public partial class EnvioPrivado : Form
                     this.AEnviarLst.Visible = false;
                     this.ImportBr.Visible = true;
                 });
-                int num = 0;
-                string[] array2 = array;
-                for (int i = 0; i < array2.Length; i++)
+                int lineCount = 0;
+                for (int i = 0; i < lines.Length; i++)
                 {
-                    string text2 = array2[i];
-                    string text3 = null;
-                    string text4 = "";
-                    List<string> list = new List<string>();
+                    string line = lines[i];
+                    string name = null;
+                    string phone = "";
+                    List<string> extras = new List<string>();
                     try
                     {
-                        num++;
-                        if (num % 100 == 0)
+                        lineCount++;
+                        if (lineCount % 100 == 0)
                         {
-                            this.Invoke((MethodInvoker)delegate { this.ImportBr.Value = (int)Math.Round(100.0 * (double)num / unchecked((double)array.Length)); });
+                            this.Invoke((MethodInvoker)delegate { this.ImportBr.Value = (int)Math.Round(100.0 * (double)lineCount / unchecked((double)lines.Length)); });
                         }
                         try
                         {
                             // Semicolons are treated like commas, so both separators split fields
                             // the same way.
-                            text2 = text2.Replace(";", ",");
-                            if (text2.Contains(","))
+                            line = line.Replace(";", ",");
+                            if (line.Contains(","))
                             {
-                                string[] array3 = text2.Split(new char[]
+                                string[] fields = line.Split(new char[]
                                 {
                                     ','
                                 });
-                                string[] array4 = array3;
                                 int j = 0;
-                                while (j < array4.Length)
+                                while (j < fields.Length)
                                 {
-                                    string text5 = array4[j];
+                                    string field = fields[j];
                                     try
                                     {
-                                        if (Operators.CompareString(text5.Trim(), "", false) != 0)
+                                        if (Operators.CompareString(field.Trim(), "", false) != 0)
                                         {
                                             // Only the first field that is numeric after
                                             // CleanPhoneNumber becomes the phone. Later numeric
                                             // fields fall through and are treated as name or
                                             // extras.
-                                            if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(text5)) & Operators.CompareString(text4, "", false) == 0)
+                                            if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(field)) & Operators.CompareString(phone, "", false) == 0)
                                             {
-                                                text4 = ServiceHelpers.CleanPhoneNumber(text5);
+                                                phone = ServiceHelpers.CleanPhoneNumber(field);
                                             }
                                             else
                                             {
                                                 // The first remaining non-blank field is the name.
                                                 // Blank fields are skipped and never take a slot.
-                                                if (Information.IsNothing(text3))
+                                                if (Information.IsNothing(name))
                                                 {
-                                                    text3 = text5;
+                                                    name = field;
                                                 }
                                                 else
                                                 {
                                                     // At most 7 extra fields are kept. Once they are
                                                     // full and a phone is known, the rest of the line is
                                                     // ignored.
-                                                    if (list.Count < 7)
+                                                    if (extras.Count < 7)
                                                     {
-                                                        list.Add(text5);
+                                                        extras.Add(field);
                                                     }
                                                     else
                                                     {
-                                                        if (list.Count >= 7 & Operators.CompareString(text4, "", false) != 0)
+                                                        if (extras.Count >= 7 & Operators.CompareString(phone, "", false) != 0)
                                                         {
                                                             break;
                                                         }
@@ -234,30 +232,30 @@ public partial class EnvioPrivado : Form
                                     j++;
                                 }
                             }
-                            else if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(text2)))
+                            else if (Versioned.IsNumeric(ServiceHelpers.CleanPhoneNumber(line)))
                             {
-                                text4 = ServiceHelpers.CleanPhoneNumber(text2);
+                                phone = ServiceHelpers.CleanPhoneNumber(line);
                             }
                             else
                             {
-                                text3 = text2;
+                                name = line;
                             }
-                            if (Information.IsNothing(text3))
+                            if (Information.IsNothing(name))
                             {
-                                text3 = "";
+                                name = "";
                             }
                             else
                             {
                                 // Lines whose name contains a WhatsApp group invite link are
                                 // skipped. The continue still runs the per-line finally.
-                                if (text3.Contains("chat.whatsapp.com"))
+                                if (name.Contains("chat.whatsapp.com"))
                                 {
                                     continue;
                                 }
                             }
                             // A line is kept if it has a numeric phone or a non-empty name. A line
                             // with neither is dropped silently.
-                            if (object.Equals(Versioned.IsNumeric(text4), true) | Operators.CompareString(text3, "", false) != 0)
+                            if (object.Equals(Versioned.IsNumeric(phone), true) | Operators.CompareString(name, "", false) != 0)
                             {
                                 ListViewItem listViewItem = new ListViewItem
                                 {
@@ -265,9 +263,9 @@ public partial class EnvioPrivado : Form
                                 };
                                 // Extra columns follow name and phone in file order, so the list
                                 // needs enough columns for up to 9 subitems after the status.
-                                listViewItem.SubItems.Add(text3.TrimStart(new char[0]).TrimEnd(new char[0]));
-                                listViewItem.SubItems.Add(text4);
-                                foreach (string value in list)
+                                listViewItem.SubItems.Add(name.TrimStart(new char[0]).TrimEnd(new char[0]));
+                                listViewItem.SubItems.Add(phone);
+                                foreach (string value in extras)
                                 {
                                     listViewItem.SubItems.Add(value.TrimStart(new char[0]).TrimEnd(new char[0]));
                                 }
@@ -277,7 +275,7 @@ public partial class EnvioPrivado : Form
                                     // Duplicate checking scans every existing row for each new
                                     // line. It only runs for files under 2000 lines, so larger
                                     // files can add duplicates.
-                                    if (array.Length < 2000)
+                                    if (lines.Length < 2000)
                                     {
                                         IEnumerator enumerator = null;
                                         try
@@ -285,11 +283,11 @@ public partial class EnvioPrivado : Form
                                             enumerator = this.AEnviarLst.Items.GetEnumerator();
                                             while (enumerator.MoveNext())
                                             {
-                                                ListViewItem listViewItem2 = (ListViewItem)enumerator.Current;
+                                                ListViewItem existingItem = (ListViewItem)enumerator.Current;
                                                 // A duplicate has the same name and phone, or the
                                                 // same non-empty phone. Rows that both have no phone
                                                 // but different names are kept.
-                                                if ((Operators.CompareString(listViewItem2.SubItems[1].Text, listViewItem.SubItems[1].Text, false) == 0 & Operators.CompareString(listViewItem2.SubItems[2].Text, listViewItem.SubItems[2].Text, false) == 0) || (Operators.CompareString(listViewItem.SubItems[2].Text, "", false) != 0 & Operators.CompareString(listViewItem2.SubItems[2].Text, listViewItem.SubItems[2].Text, false) == 0))
+                                                if ((Operators.CompareString(existingItem.SubItems[1].Text, listViewItem.SubItems[1].Text, false) == 0 & Operators.CompareString(existingItem.SubItems[2].Text, listViewItem.SubItems[2].Text, false) == 0) || (Operators.CompareString(listViewItem.SubItems[2].Text, "", false) != 0 & Operators.CompareString(existingItem.SubItems[2].Text, listViewItem.SubItems[2].Text, false) == 0))
                                                 {
                                                     isDuplicate = true;
                                                     break;
@@ -324,9 +322,9 @@ public partial class EnvioPrivado : Form
                     {
                         // Per-line state is reset here, so a line skipped by continue or an
                         // exception never leaks its name, phone or extras into the next line.
-                        text3 = null;
-                        text4 = "";
-                        list.Clear();
+                        name = null;
+                        phone = "";
+                        extras.Clear();
                     }
                 }
             }
@@ -661,13 +659,13 @@ public partial class EnvioPrivado : Form
                 {
                     try
                     {
-                        string text = this.AEnviarLst.Items[i].SubItems[2].Text;
+                        string phone = this.AEnviarLst.Items[i].SubItems[2].Text;
                         // Only phones longer than 12 characters lose the character at index 4. For
                         // example, "5511999990000" becomes "551199990000", and 12-character
                         // numbers stay as they are.
-                        if (text.Length > 12)
+                        if (phone.Length > 12)
                         {
-                            this.AEnviarLst.Items[i].SubItems[2].Text = text.Substring(0, 4) + text.Substring(5);
+                            this.AEnviarLst.Items[i].SubItems[2].Text = phone.Substring(0, 4) + phone.Substring(5);
                         }
                     }
                     catch (Exception ex)
@@ -691,11 +689,11 @@ public partial class EnvioPrivado : Form
                         {
                             try
                             {
-                                string text = this.AEnviarLst.Items[i].SubItems[2].Text;
+                                string phone = this.AEnviarLst.Items[i].SubItems[2].Text;
                                 // Removes the character at 1-based position selectedDigit. Numbers
                                 // shorter than that position make Substring throw and are left
                                 // unchanged.
-                                this.AEnviarLst.Items[i].SubItems[2].Text = text.Substring(0, seletorDeDigito.selectedDigit - 1) + text.Substring(seletorDeDigito.selectedDigit);
+                                this.AEnviarLst.Items[i].SubItems[2].Text = phone.Substring(0, seletorDeDigito.selectedDigit - 1) + phone.Substring(seletorDeDigito.selectedDigit);
                             }
                             catch (Exception ex2)
                             {
@@ -741,12 +739,12 @@ public partial class EnvioPrivado : Form
             string result;
             try
             {
-                string text = AppState.ReportTemplate;
-                text = text.Replace("{{DATE}}", Conversions.ToString(this.LastSendTime));
-                text = text.Replace("{{TOTAL}}", Conversions.ToString(this.SentCount));
-                text = text.Replace("{{SUCCESS}}", Conversions.ToString(this.SuccessCount));
-                text = text.Replace("{{FAILED}}", Conversions.ToString(this.FailedCount));
-                string text2 = "";
+                string html = AppState.ReportTemplate;
+                html = html.Replace("{{DATE}}", Conversions.ToString(this.LastSendTime));
+                html = html.Replace("{{TOTAL}}", Conversions.ToString(this.SentCount));
+                html = html.Replace("{{SUCCESS}}", Conversions.ToString(this.SuccessCount));
+                html = html.Replace("{{FAILED}}", Conversions.ToString(this.FailedCount));
+                string messageRows = "";
                 IEnumerator enumerator = null;
                 try
                 {
@@ -767,7 +765,7 @@ public partial class EnvioPrivado : Form
                                 // row, in tab and control order.
                                 if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null), null, false) && Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null), "", false))
                                 {
-                                    text2 = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(text2 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>", NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null)), "</span></td></tr>"));
+                                    messageRows = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(messageRows + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>", NewLateBinding.LateGet(control, null, "text", new object[0], null, null, null)), "</span></td></tr>"));
                                 }
                             }
                         }
@@ -787,9 +785,9 @@ public partial class EnvioPrivado : Form
                         (enumerator as IDisposable).Dispose();
                     }
                 }
-                text = text.Replace("{{MESSAGES}}", text2);
-                string text3 = "";
-                int num = 0;
+                html = html.Replace("{{MESSAGES}}", messageRows);
+                string attachmentRows = "";
+                int attachmentCount = 0;
                 IEnumerator enumerator3 = null;
                 try
                 {
@@ -802,8 +800,8 @@ public partial class EnvioPrivado : Form
                             // AttachmentCaptions must stay parallel to the combo items. IndexOf
                             // returns the first match, so two attachments with the same name both
                             // show the first caption.
-                            text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + objectValue.ToString() + "<br>" + this.AttachmentCaptions[this.AttachmentsComboBox.Items.IndexOf(RuntimeHelpers.GetObjectValue(objectValue))] + "</span></td></tr>";
-                            num++;
+                            attachmentRows = attachmentRows + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + objectValue.ToString() + "<br>" + this.AttachmentCaptions[this.AttachmentsComboBox.Items.IndexOf(RuntimeHelpers.GetObjectValue(objectValue))] + "</span></td></tr>";
+                            attachmentCount++;
                         }
                     }
                 }
@@ -816,49 +814,49 @@ public partial class EnvioPrivado : Form
                 }
                 if (Operators.CompareString(this.ContatoBx.Text, "", false) != 0)
                 {
-                    text3 = text3 + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + string.Format("Contato:{0}", this.ContatoBx.Text) + "</span></td></tr>";
+                    attachmentRows = attachmentRows + "<tr><td style='width: 207px'><span _locid='OverviewSolutionSpan'>" + string.Format("Contato:{0}", this.ContatoBx.Text) + "</span></td></tr>";
                 }
-                text = text.Replace("{{ATTACHMENTS}}", text3);
-                text = text.Replace("{{NUMBERS}}", this.ReportRows);
+                html = html.Replace("{{ATTACHMENTS}}", attachmentRows);
+                html = html.Replace("{{NUMBERS}}", this.ReportRows);
                 VBMath.Randomize();
                 // The setting is stored as a string. A value that does not convert to Boolean
                 // throws, and the whole report returns "".
                 if (Conversions.ToBoolean(Interaction.GetSetting(Application.ProductName, "Informações", "Cabeçalho", Conversions.ToString(false))))
                 {
-                    string setting = Interaction.GetSetting(Application.ProductName, "Informações", "Icone", "");
-                    string setting2 = Interaction.GetSetting(Application.ProductName, "Informações", "RS", "");
-                    string setting3 = Interaction.GetSetting(Application.ProductName, "Informações", "Nome", "");
-                    string setting4 = Interaction.GetSetting(Application.ProductName, "Informações", "Tel", "");
-                    string setting5 = Interaction.GetSetting(Application.ProductName, "Informações", "Site", "");
-                    string setting6 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional0", "");
-                    string setting7 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional1", "");
-                    string setting8 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional2", "");
-                    text = text.Replace("[[LOGO]]", setting);
-                    text = text.Replace("[[NOME]]", setting3);
-                    text = text.Replace("[[RAZÃO SOCIAL]]", setting2);
-                    text = text.Replace("[[TELEFONE]]", setting4);
-                    text = text.Replace("[[SITE]]", setting5);
+                    string logo = Interaction.GetSetting(Application.ProductName, "Informações", "Icone", "");
+                    string razaoSocial = Interaction.GetSetting(Application.ProductName, "Informações", "RS", "");
+                    string nome = Interaction.GetSetting(Application.ProductName, "Informações", "Nome", "");
+                    string telefone = Interaction.GetSetting(Application.ProductName, "Informações", "Tel", "");
+                    string site = Interaction.GetSetting(Application.ProductName, "Informações", "Site", "");
+                    string opcional0 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional0", "");
+                    string opcional1 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional1", "");
+                    string opcional2 = Interaction.GetSetting(Application.ProductName, "Informações", "Opcional2", "");
+                    html = html.Replace("[[LOGO]]", logo);
+                    html = html.Replace("[[NOME]]", nome);
+                    html = html.Replace("[[RAZÃO SOCIAL]]", razaoSocial);
+                    html = html.Replace("[[TELEFONE]]", telefone);
+                    html = html.Replace("[[SITE]]", site);
                     // These placeholder spellings must match the template exactly. Any that do not
                     // match are left in the output.
-                    text = text.Replace("[[OPICIONAL0]]", setting6);
-                    text = text.Replace("[[OPICIONAL1]]", setting7);
-                    text = text.Replace("[[OPICIONAL2]]", setting8);
+                    html = html.Replace("[[OPICIONAL0]]", opcional0);
+                    html = html.Replace("[[OPICIONAL1]]", opcional1);
+                    html = html.Replace("[[OPICIONAL2]]", opcional2);
                 }
                 else
                 {
                     // Without the header option, the header block is removed by exact text match,
                     // including CRLFs and indentation. Any whitespace change in the template
                     // leaves the block and its placeholders in place.
-                    text = text.Replace("<div style=\"float: top;height: 180px;\">\r\n         <div style=\"float: left;width: 345px;\">\r\n            <img class=\"container\" width=\"320\" height=\"180\" src=\"[[LOGO]]\">\r\n         </div>\r\n         \r\n         <div>[[NOME]]</div>\r\n         <div>[[RAZÃO SOCIAL]]</div>\r\n         <div>[[TELEFONE]]</div>\r\n         <div>[[SITE]]</div>\r\n         <div>[[OPICIONAL0]]</div>\r\n         <div>[[OPICIONAL1]]</div>\r\n         <div>[[OPICIONAL2]]</div>\r\n      </div>", "");
+                    html = html.Replace("<div style=\"float: top;height: 180px;\">\r\n         <div style=\"float: left;width: 345px;\">\r\n            <img class=\"container\" width=\"320\" height=\"180\" src=\"[[LOGO]]\">\r\n         </div>\r\n         \r\n         <div>[[NOME]]</div>\r\n         <div>[[RAZÃO SOCIAL]]</div>\r\n         <div>[[TELEFONE]]</div>\r\n         <div>[[SITE]]</div>\r\n         <div>[[OPICIONAL0]]</div>\r\n         <div>[[OPICIONAL1]]</div>\r\n         <div>[[OPICIONAL2]]</div>\r\n      </div>", "");
                 }
                 // The timestamp uses hyphens instead of colons, which Windows file names do not
                 // allow. Two reports in the same second share one file.
-                string text4 = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + "\\Envio Privado " + DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".html";
+                string reportPath = AppContainer.Computer.FileSystem.SpecialDirectories.Temp + "\\Envio Privado " + DateAndTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".html";
                 try
                 {
                     // StreamWriter writes UTF-8 by default, which keeps accented text intact.
-                    StreamWriter streamWriter = new StreamWriter(text4);
-                    streamWriter.Write(text);
+                    StreamWriter streamWriter = new StreamWriter(reportPath);
+                    streamWriter.Write(html);
                     streamWriter.Close();
                 }
                 catch (Exception ex)
@@ -868,7 +866,7 @@ public partial class EnvioPrivado : Form
                     ProjectData.SetProjectError(ex);
                     ProjectData.ClearProjectError();
                 }
-                result = text4;
+                result = reportPath;
             }
             catch (Exception ex2)
             {
