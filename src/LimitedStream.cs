@@ -92,15 +92,15 @@ public sealed class LimitedStream : Stream, IDisposable
 			throw new ObjectDisposedException("stream", "Stream is closed");
 		}
 
-		int num = count;
+		int toRead = count;
 		long remaining = this.limit - this.position;
 		// Example: with limit 100, position 96 and count 4096, only 4 bytes are requested.
-		if (num > remaining)
+		if (toRead > remaining)
 		{
-			num = (int)remaining;
+			toRead = (int)remaining;
 		}
 
-		int read = this.innerStream.Read(buffer, offset, num);
+		int read = this.innerStream.Read(buffer, offset, toRead);
 		// The position advances by what the inner stream actually returned, which may be less than
 		// requested.
 		this.position += read;

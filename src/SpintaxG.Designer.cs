@@ -170,8 +170,8 @@ public class SpintaxG : Form
 
 	private void AddBt_Click(object sender, EventArgs e)
 	{
-		bool flag = !this.TextoBx.Text.Contains("{{");
-		if (!(flag & !this.TextoBx.Text.Contains("}}") & !this.TextoBx.Text.Contains("|")))
+		bool noOpeningBraces = !this.TextoBx.Text.Contains("{{");
+		if (!(noOpeningBraces & !this.TextoBx.Text.Contains("}}") & !this.TextoBx.Text.Contains("|")))
 		{
 			Interaction.MsgBox(string.Format("{0}({{{{,|,}}}})", Conversions.ToString(ServiceHelpers.LookupText("Mensagens", "CARACTERE_INVALIDO"))), MsgBoxStyle.OkOnly, null);
 		}
@@ -188,9 +188,8 @@ public class SpintaxG : Form
 		if (this.TextosLst.Items.Count > 0)
 		{
 			string text = "{{";
-			foreach (object obj in this.TextosLst.Items)
+			foreach (ListViewItem listViewItem in this.TextosLst.Items)
 			{
-				ListViewItem listViewItem = (ListViewItem)obj;
 				text = text + listViewItem.Text + "|";
 			}
 			text = text.Remove(checked(text.Length - 1));

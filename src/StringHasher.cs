@@ -12,16 +12,16 @@ internal sealed class StringHasher
 {
 	internal static uint ComputeHash(string text)
 	{
-		uint num = 2166136261U;
+		uint hash = 2166136261U;
 		// Null and "" both return the offset basis, so they hash alike.
 		if (text != null)
 		{
 			for (int i = 0; i < text.Length; i++)
 			{
 				// The multiply wraps modulo 2^32, because the default context is unchecked.
-				num = (text[i] ^ num) * 16777619U;
+				hash = (text[i] ^ hash) * 16777619U;
 			}
 		}
-		return num;
+		return hash;
 	}
 }
