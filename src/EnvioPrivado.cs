@@ -381,19 +381,19 @@ public partial class EnvioPrivado : Form
                 enumerator = adcManual.ContatosLst.Items.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    ListViewItem listViewItem = (ListViewItem)enumerator.Current;
-                    ListViewItem listViewItem2 = new ListViewItem
+                    ListViewItem manualItem = (ListViewItem)enumerator.Current;
+                    ListViewItem newItem = new ListViewItem
                     {
                         Text = ServiceHelpers.LookupText("Botoes", "AGUARDANDO")
                     };
                     IEnumerator enumerator2 = null;
                     try
                     {
-                        enumerator2 = listViewItem.SubItems.GetEnumerator();
+                        enumerator2 = manualItem.SubItems.GetEnumerator();
                         while (enumerator2.MoveNext())
                         {
                             ListViewItem.ListViewSubItem subItem = (ListViewItem.ListViewSubItem)enumerator2.Current;
-                            listViewItem2.SubItems.Add(subItem.Text);
+                            newItem.SubItems.Add(subItem.Text);
                         }
                     }
                     finally
@@ -403,7 +403,7 @@ public partial class EnvioPrivado : Form
                             (enumerator2 as IDisposable).Dispose();
                         }
                     }
-                    this.AEnviarLst.Items.Add(listViewItem2);
+                    this.AEnviarLst.Items.Add(newItem);
                 }
                 this.NumericUpDown1.Value = new decimal(this.AEnviarLst.Items.Count);
                 adcManual.Close();
@@ -425,11 +425,11 @@ public partial class EnvioPrivado : Form
     public string ConvertFileToDataUri(string filePath, string extension)
     {
         Debug.WriteLine(string.Format("Entrou no convert: {0}, {1}", filePath, extension));
-        byte[] array = File.ReadAllBytes(filePath);
+        byte[] bytes = File.ReadAllBytes(filePath);
         Debug.WriteLine("Leu os bytes");
-        string base64 = Convert.ToBase64String(array);
+        string base64 = Convert.ToBase64String(bytes);
         Debug.WriteLine("Converteu");
-        string text = "data:";
+        string dataUri = "data:";
         Debug.WriteLine("gerando data");
         // Extensions are compared case-sensitively and without a dot. "MP3" or ".mp3" match
         // nothing, and an unmatched extension returns just "data:" with no payload.
@@ -441,9 +441,9 @@ public partial class EnvioPrivado : Form
                 // "data:audio/mpeg;base64,...".
                 extension = "mpeg";
             }
-            text = string.Concat(new string[]
+            dataUri = string.Concat(new string[]
             {
-                text,
+                dataUri,
                 "audio/",
                 extension,
                 ";base64,",
@@ -453,9 +453,9 @@ public partial class EnvioPrivado : Form
         else
             if (((Operators.CompareString(extension, "jpg", false) == 0 | Operators.CompareString(extension, "png", false) == 0) | Operators.CompareString(extension, "jpeg", false) == 0) | Operators.CompareString(extension, "gif", false) == 0)
             {
-                text = string.Concat(new string[]
+                dataUri = string.Concat(new string[]
                 {
-                    text,
+                    dataUri,
                     "image/",
                     extension,
                     ";base64,",
@@ -465,9 +465,9 @@ public partial class EnvioPrivado : Form
             else
                 if (Operators.CompareString(extension, "mp4", false) == 0 | Operators.CompareString(extension, "mp4v", false) == 0)
                 {
-                    text = string.Concat(new string[]
+                    dataUri = string.Concat(new string[]
                     {
-                        text,
+                        dataUri,
                         "video/",
                         extension,
                         ";base64,",
@@ -477,9 +477,9 @@ public partial class EnvioPrivado : Form
                 else
                     if (Operators.CompareString(extension, "pdf", false) == 0)
                     {
-                        text = string.Concat(new string[]
+                        dataUri = string.Concat(new string[]
                         {
-                            text,
+                            dataUri,
                             "application/",
                             extension,
                             ";base64,",
@@ -487,27 +487,27 @@ public partial class EnvioPrivado : Form
                         });
                     }
         Debug.WriteLine("Retornou:");
-        return text;
+        return dataUri;
     }
 
     private void RemoveSuccessfulItems(object sender, EventArgs e)
     {
         checked
         {
-            int num = 0;
+            int index = 0;
             // The index advances only when nothing was removed, because a removal shifts the next
             // row into the same index.
-            while (num < this.AEnviarLst.Items.Count)
+            while (index < this.AEnviarLst.Items.Count)
             {
                 // The status column holds the localized label text, so matching uses the same
                 // lookup that wrote it.
-                if (Operators.CompareString(this.AEnviarLst.Items[num].Text, ServiceHelpers.LookupText("Tabela", "SUCESSO"), false) == 0)
+                if (Operators.CompareString(this.AEnviarLst.Items[index].Text, ServiceHelpers.LookupText("Tabela", "SUCESSO"), false) == 0)
                 {
-                    this.AEnviarLst.Items[num].Remove();
+                    this.AEnviarLst.Items[index].Remove();
                 }
                 else
                 {
-                    num++;
+                    index++;
                 }
             }
         }
@@ -517,16 +517,16 @@ public partial class EnvioPrivado : Form
     {
         checked
         {
-            int num = 0;
-            while (num < this.AEnviarLst.Items.Count)
+            int index = 0;
+            while (index < this.AEnviarLst.Items.Count)
             {
-                if (Operators.CompareString(this.AEnviarLst.Items[num].Text, ServiceHelpers.LookupText("Tabela", "FALHA"), false) == 0)
+                if (Operators.CompareString(this.AEnviarLst.Items[index].Text, ServiceHelpers.LookupText("Tabela", "FALHA"), false) == 0)
                 {
-                    this.AEnviarLst.Items[num].Remove();
+                    this.AEnviarLst.Items[index].Remove();
                 }
                 else
                 {
-                    num++;
+                    index++;
                 }
             }
         }
@@ -565,9 +565,9 @@ public partial class EnvioPrivado : Form
                 while (enumerator2.MoveNext())
                 {
                     ListViewItem listViewItem = (ListViewItem)enumerator2.Current;
-                    ListViewItem listViewItem2 = (ListViewItem)listViewItem.Clone();
-                    listViewItem2.SubItems.RemoveAt(0);
-                    listView.Items.Add(listViewItem2);
+                    ListViewItem exportItem = (ListViewItem)listViewItem.Clone();
+                    exportItem.SubItems.RemoveAt(0);
+                    listView.Items.Add(exportItem);
                 }
             }
             finally
