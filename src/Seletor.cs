@@ -176,8 +176,6 @@ public class Seletor : Form
 	{
 		//Verifica os itens do checked list
 		AppState.ExportName = CheckedListBox1.GetItemChecked(0);
-		// Index 1 ("Número") feeds ExportPhone. Reordering the items or flags would
-		// silently swap fields.
 		AppState.ExportPhone = CheckedListBox1.GetItemChecked(1);
 		AppState.ExportRating = CheckedListBox1.GetItemChecked(2);
 		AppState.ExportType = CheckedListBox1.GetItemChecked(3);

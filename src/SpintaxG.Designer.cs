@@ -170,8 +170,7 @@ public class SpintaxG : Form
 
 	private void AddBt_Click(object sender, EventArgs e)
 	{
-		bool noOpeningBraces = !this.TextoBx.Text.Contains("{{");
-		if (!(noOpeningBraces & !this.TextoBx.Text.Contains("}}") & !this.TextoBx.Text.Contains("|")))
+		if (this.TextoBx.Text.Contains("{{") | this.TextoBx.Text.Contains("}}") | this.TextoBx.Text.Contains("|"))
 		{
 			Interaction.MsgBox(string.Format("{0}({{{{,|,}}}})", Conversions.ToString(ServiceHelpers.LookupText("Mensagens", "CARACTERE_INVALIDO"))), MsgBoxStyle.OkOnly, null);
 		}
